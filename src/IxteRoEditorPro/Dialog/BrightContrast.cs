@@ -1,0 +1,301 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace IxteRoEditorPro.Dialog
+{
+	public partial class BrightContrast : Form
+	{
+		private Bitmap imgSrc;
+
+		private int brightness;
+
+		private int contrast;
+
+		private bool processed;
+
+		public string filePath;
+
+		private IContainer components;
+
+		private TableLayoutPanel tableLayoutPanel1;
+
+		private TableLayoutPanel tableLayoutPanel2;
+
+		private Panel panel2;
+
+		private NumericUpDown numBrightness;
+
+		private Panel panel3;
+
+		private Button btnOK;
+
+		private Panel pnMain;
+
+		private PictureControl.PicViewControl picView;
+
+		private ToolStripDropDownButton toolStripDropDownButton1;
+
+		private ToolStripMenuItem fitWindowToolStripMenuItem;
+
+		private ToolStripMenuItem fitWidthToolStripMenuItem;
+
+		private ToolStripMenuItem fitHeightToolStripMenuItem;
+
+		private ToolStripMenuItem actualSizeToolStripMenuItem;
+
+		private ToolStrip toolMain;
+
+		private TrackBar trackBrightness;
+
+		private TrackBar trackContrast;
+
+		private NumericUpDown numContrast;
+
+		private PictureBox pictureBox2;
+
+		private PictureBox pictureBox1;
+
+		private Label label1;
+
+		private Label label3;
+
+		private Label label2;
+
+		private BravoLio.HistogramControl histogramControl;
+
+		private Button btnCancel;
+
+		private Timer tmTrick;
+
+		private Button btnReset;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BrightContrast()
+		{
+			// Must be true before processImage, which returns early while it is false.
+			processed = true;
+			InitializeComponent();
+			setting();
+			processImage();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BrightContrast(int Brightness, int Contrast, Bitmap img)
+		{
+			processed = true;
+			InitializeComponent();
+			imgSrc = img;
+			brightness = Brightness;
+			contrast = Contrast;
+			// The fields are set before setting() so the number boxes receive the passed values. A
+			// value outside a box's Minimum–Maximum range throws.
+			setting();
+			processImage();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void setting()
+		{
+			picView.LoadImage(imgSrc);
+			numBrightness.Value = brightness;
+			numContrast.Value = contrast;
+		}
+
+		public Bitmap ImgSrc
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return imgSrc;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				imgSrc = value;
+			}
+		}
+
+		public int Brightness
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return brightness;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				brightness = value;
+			}
+		}
+
+		public int Contrast
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return contrast;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				contrast = value;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void numBrightness_ValueChanged(object sender, EventArgs e)
+		{
+			// The number box drives the track bar, and the field is read back from the track bar.
+			// An out-of-range value for the track bar throws.
+			trackBrightness.Value = (int)numBrightness.Value;
+			brightness = trackBrightness.Value;
+			// Processing waits for the timer tick, so rapid changes are batched into one refresh.
+			tmTrick.Enabled = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void trackBrightness_Scroll(object sender, EventArgs e)
+		{
+			// Assigning the same value raises no ValueChanged. Otherwise the box handler syncs the
+			// field and starts the timer.
+			numBrightness.Value = trackBrightness.Value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void numContrast_ValueChanged(object sender, EventArgs e)
+		{
+			trackContrast.Value = (int)numContrast.Value;
+			contrast = trackContrast.Value;
+			tmTrick.Enabled = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void trackContrast_Scroll(object sender, EventArgs e)
+		{
+			numContrast.Value = trackContrast.Value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void tmTrick_Tick(object sender, EventArgs e)
+		{
+			// The timer keeps ticking until the fields match the track bars and no run is in
+			// progress.
+			if (brightness == trackBrightness.Value && contrast == trackContrast.Value && processed)
+			{
+				tmTrick.Enabled = false;
+				processImage();
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void processImage()
+		{
+			// processed acts as a busy flag. If Apply or LoadImage throws, it stays false and
+			// later calls do nothing.
+			if (!processed)
+			{
+				return;
+			}
+			try
+			{
+				processed = false;
+				Process.Imaging.Filters.BrightnessContrast brightnessContrast = new Process.Imaging.Filters.BrightnessContrast(brightness, contrast);
+				// Applying the filter to a clone leaves imgSrc unchanged, so every preview starts
+				// from the original image.
+				Bitmap bitmap = brightnessContrast.Apply(Process.Imaging.Image.Clone(imgSrc));
+				picView.LoadImage(bitmap);
+				bitmap.Dispose();
+				processed = true;
+			}
+			catch
+			{
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fitWindowToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitPage);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fitWidthToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitWidth);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fitHeightToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitHeight);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void actualSizeToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.Actual);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnOK_Click(object sender, EventArgs e)
+		{
+			// Setting DialogResult closes the modal dialog. The caller then reads Brightness and
+			// Contrast.
+			base.DialogResult = DialogResult.OK;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BrightContrast_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// The bitmap passed to the constructor is disposed here. After closing, the caller
+			// must not use it or ImgSrc.
+			picView.DisposeAll();
+			if (imgSrc != null)
+			{
+				imgSrc.Dispose();
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BrightContrast_Load(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnReset_Click(object sender, EventArgs e)
+		{
+			// Each box raises ValueChanged only if its value actually changes, which then
+			// schedules a refresh.
+			numBrightness.Value = 0;
+			numContrast.Value = 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void picView_ImageChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				// Redraws the histogram from the image the view now holds. A failure leaves the
+				// preview shown.
+				histogramControl.DrawHistogram(picView.ImageBitmap);
+			}
+			catch
+			{
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
