@@ -3,11 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CanonSDK.Temp;
-using CanonSDK;
-using CanonSDK.Command;
-using CanonSDK.Camera;
-using EDSDK;
 
 namespace LogManage {
     /// <summary>
