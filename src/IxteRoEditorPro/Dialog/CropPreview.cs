@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using ThumbPagesControl.DualThumbnails;
+using static ThumbPagesControl.DualThumbnails;
 using FilterProperties;
 
 using CanonSDK.RAW;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ThumbPagesControl;
-using ThumbPagesControl.DualThumbnails;
+using static ThumbPagesControl.DualThumbnails;
 
 namespace IxteRoEditorPro.Dialog
 {
