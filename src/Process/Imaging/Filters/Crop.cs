@@ -4,13 +4,15 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
-namespace PictureControl
+namespace Process.Imaging.Filters
 {
+    using Math = System.Math;
+
     /// <summary>
     /// Copies a rectangle out of a bitmap into a new one, with optional blank margins around the
     /// copied area.
     /// </summary>
-    public class Crop
+    public class Crop : IFilter
     {
         public struct Padding
         {
@@ -134,7 +136,7 @@ namespace PictureControl
 
             Bitmap dstBmp;
             if (pixelfmt == PixelFormat.Format8bppIndexed) {
-                dstBmp = ImageProcess.CreateGrayscaleImage(w, h);
+                dstBmp = Process.Imaging.Image.CreateGrayscaleImage(w, h);
             } else {
                 dstBmp = new Bitmap(w, h, pixelfmt);
             }
@@ -152,9 +154,8 @@ namespace PictureControl
 
             for (int y = 0; y < h; y++) {
                 for (int x = 0; x < w; x++) {
-                    // Margin pixels are skipped without moving pd, so pd only advances for copied
-                    // pixels. The margin bytes are left as the new bitmap holds them, and each row
-                    // still ends with exactly w * pixelbytes bytes before strideDst is added.
+                    // pd advances for every pixel; margin pixels are made white, so each row
+                    // ends with exactly w * pixelbytes bytes before strideDst is added.
                     if ((x >= this.sellPadding.Left) && (x <= w - 1 - this.sellPadding.Right) && 
                         (y >= this.sellPadding.Top) && (y <= h - 1 - this.sellPadding.Bottom) )
                     {
@@ -165,8 +166,15 @@ namespace PictureControl
                         {
                             pd[0 + j] = p[indSrc + j];
                         }
-                        pd += pixelbytes;
                     }
+                    else
+                    {
+                        for (int j = 0; j < pixelbytes; j++)
+                        {
+                            pd[0 + j] = 255;
+                        }
+                    }
+                    pd += pixelbytes;
                 }
                 pd += strideDst;
             }
