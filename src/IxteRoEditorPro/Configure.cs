@@ -53,6 +53,10 @@ namespace IxteRoEditorPro
 		public Configure()
 		{
 			capConfig = default(ConfigCap);
+			capConfig.SettingName = new List<string>();
+			capConfig.SettingFile = new List<string>();
+			capConfig.UserSettingName = new List<string>();
+			capConfig.UserSettingFile = new List<string>();
 			// Holds only a file name here. LoadConfig prefixes the directory.
 			filepath = LSH1IvEDia2sKbWgPr.ySdEOnZ47(12612);
 			strName = new string[0];

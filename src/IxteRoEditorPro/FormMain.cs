@@ -2128,17 +2128,17 @@ namespace IxteRoEditorPro
         #region "Activation"
         private void InitActivateEvent()
         {
-            objActivation.AnswerReturn += new IxteRoEditorPro.Activation.Activation.Answer_Return(objActivation_AnswerReturn);
+            objActivation.AnswerReturn += new Activation.Activation.Answer_Return(objActivation_AnswerReturn);
         }
 
         /// <summary>
-        /// Activation result handler. On Complete it loads the config, language and last settings
+        /// Activation result handler. On Full or Lite it loads the config, language and last settings
         /// and sets up the status bar. The splash screen is closed in every case, and Exit ends the
         /// application.
         /// </summary>
-        private void objActivation_AnswerReturn(IxteRoEditorPro.Activation.Activation.ActivateAnswer answer)
+        private void objActivation_AnswerReturn(Activation.Activation.ActivateAnswer answer)
         {
-            if (answer == Activation.Activation.ActivateAnswer.Complete)
+            if (answer == Activation.Activation.ActivateAnswer.Full || answer == Activation.Activation.ActivateAnswer.Lite)
             {
                 activationToolStripMenuItem.Enabled = false;
                 deactivateToolStripMenuItem.Enabled = true;

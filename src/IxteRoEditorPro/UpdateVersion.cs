@@ -31,7 +31,7 @@ namespace IxteRoEditorPro
             try
             {
                 // The URL is handed to the shell, which opens it with the default handler.
-                Process.Start("https://downloads.example/releases/latest/setup.exe"); // Open the download page for the new version
+                System.Diagnostics.Process.Start("https://downloads.example/releases/latest/setup.exe"); // Open the download page for the new version
             }
             catch
             {
