@@ -22,7 +22,10 @@ namespace Process.Imaging
             {
                 dest.Palette = source.Palette;
             }
-            dest.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            if (source.HorizontalResolution > 0 && source.VerticalResolution > 0)
+            {
+                dest.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            }
 
             BitmapData srcData = source.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, format);
             BitmapData dstData = dest.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, format);

@@ -16,6 +16,7 @@ namespace Process.Imaging
         public int Channels;
         public bool Binary;
         public byte[] Data;
+        public float DpiX = 96, DpiY = 96;
 
         public PixelData(int width, int height, int channels)
         {
@@ -25,15 +26,25 @@ namespace Process.Imaging
             Data = new byte[width * height * channels];
         }
 
-        /// <summary>A blank copy of the layout, same size, channels and output format.</summary>
-        public PixelData Like()
+        /// <summary>A blank image of this one's channels, output format and resolution.</summary>
+        public PixelData Blank(int width, int height)
         {
-            PixelData p = new PixelData(Width, Height, Channels);
+            PixelData p = new PixelData(width, height, Channels);
             p.Binary = Binary;
+            p.DpiX = DpiX;
+            p.DpiY = DpiY;
             return p;
         }
 
-        public static unsafe PixelData Read(Bitmap image)
+        public static PixelData Read(Bitmap image)
+        {
+            PixelData p = ReadPixels(image);
+            p.DpiX = image.HorizontalResolution;
+            p.DpiY = image.VerticalResolution;
+            return p;
+        }
+
+        private static unsafe PixelData ReadPixels(Bitmap image)
         {
             int w = image.Width, h = image.Height;
             PixelFormat format = image.PixelFormat;
@@ -98,6 +109,7 @@ namespace Process.Imaging
                 image = Image.CreateGrayscaleImage(Width, Height);
             }
             Write(image);
+            if (DpiX > 0 && DpiY > 0) image.SetResolution(DpiX, DpiY);
             return image;
         }
 
