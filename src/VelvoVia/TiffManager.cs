@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Process.Imaging;
 
 using Process.Imaging.Filters;
-using Process.Imaging.Statistics;
+using Image = System.Drawing.Image;
 
 
 using BitonalConverter;

@@ -16,6 +16,7 @@ namespace VelvoVia
     using Gios.Pdf.SplitMerge;
     using Process.Imaging;
     using Process.Imaging.Filters;
+    using Image = System.Drawing.Image;
     using Properties;
 
     /// <summary>

@@ -7,8 +7,8 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using VelvoVia.developerAlnezaHW;
-using LibTiff;
+using BitMiracle.LibTiff.Classic;
+using LibTiff = BitMiracle.LibTiff.Classic;
 
 namespace VelvoVia.TIFF
 {
@@ -59,7 +59,8 @@ namespace VelvoVia.TIFF
             // pgbAll counts pages, not input files, because multipage files were already split
             // into one entry per page.
             pgbAll.Maximum = count;
-            TiffCP.Process(fileNamesA, compression, isPreview, indexFiles, pgb1, pgbAll, picSource, lblStatus);
+            // TiffCP (the tiffcp copier) is left out of the build.
+            throw new NotSupportedException("TiffCP is not part of this build.");
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -220,8 +221,8 @@ namespace VelvoVia.TIFF
                 case LibTiff.Compression.LZW:
                     fnProcessed = SetResizeFile(bmp, fileName, outFile, isResize, compression);
                     break;
-                case LibTiff.Compression.CCITT3:
-                case LibTiff.Compression.CCITT4:
+                case LibTiff.Compression.CCITTFAX3:
+                case LibTiff.Compression.CCITTFAX4:
                     // Non-bitonal pages are encoded to G4 into outFile first, and that file
                     // becomes the source for the merge. Already bitonal pages use their source
                     // file as it is.
@@ -257,7 +258,8 @@ namespace VelvoVia.TIFF
             // numbers start at 0.
             var inputFile = fileMultiTiff + ",0x" + indexPage.ToString();
             var args = new string[] { inputFile, outFile };
-            TiffCP.Process(args, compression, isPreview, indexFiles, pgb1, pgbAll, picSource, lblStatus);
+            // TiffCP (the tiffcp copier) is left out of the build.
+            throw new NotSupportedException("TiffCP is not part of this build.");
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -295,7 +297,7 @@ namespace VelvoVia.TIFF
                         tiffImage.SetField(TiffTag.IMAGELENGTH, img.Height);
                         // The output is always 1-bit CCITT G4, whatever compression the caller
                         // chose. The compression only affects the resize step elsewhere.
-                        tiffImage.SetField(TiffTag.COMPRESSION, LibTiff.Compression.CCITT4);
+                        tiffImage.SetField(TiffTag.COMPRESSION, LibTiff.Compression.CCITTFAX4);
                         tiffImage.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
                         // The whole page is written as one strip, so strip index 0 is the only
                         // strip written below.
@@ -395,7 +397,7 @@ namespace VelvoVia.TIFF
             {
                 if (img.PixelFormat != PixelFormat.Format1bppIndexed)
                 {
-                    working = convertToBitonal(img);
+                    working = convertToBitonal(img, 500);
                 }
                 // Locking as Format1bppIndexed needs a bitmap that is already 1bpp, which is why
                 // other formats are converted first.
@@ -417,7 +419,7 @@ namespace VelvoVia.TIFF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Bitmap convertToBitonal(Bitmap original)
+        internal static Bitmap convertToBitonal(Bitmap original, int cutoff)
         {
             int stride;
             var sourceData = extractBytes(original, out stride);
@@ -438,9 +440,8 @@ namespace VelvoVia.TIFF
             int bit = 128;
             int height = newBitmap.Height;
             int width = newBitmap.Width;
-            // Threshold on a sum of three channels (0..765). A sum above 500 sets the bit, which
+            // Threshold on a sum of three channels (0..765). A sum above cutoff sets the bit, which
             // marks the pixel as white in the 1bpp palette.
-            int cutoff = 250 * 2;
             for (int y = 0; y < height; ++y)
             {
                 xIndex = y*stride;
@@ -452,7 +453,7 @@ namespace VelvoVia.TIFF
                 {
                     // Reads bytes 1..3 of each 32bpp ARGB pixel from extractBytes, which on
                     // little-endian memory are G, R and A, not R, G, B. Because A is included, a
-                    // fully opaque pixel already contributes 255, so the cutoff of 500 is crossed
+                    // fully opaque pixel already contributes 255, so a cutoff of 500 is crossed
                     // when G+R exceed 245.
                     index = sourceData[xIndex + 1] + sourceData[xIndex + 2] + sourceData[xIndex + 3];
                     if (index > cutoff)
@@ -555,10 +556,10 @@ namespace VelvoVia.TIFF
                 case LibTiff.Compression.LZW:
                     encoderValue = EncoderValue.CompressionLZW;
                     break;
-                case LibTiff.Compression.CCITT3:
+                case LibTiff.Compression.CCITTFAX3:
                     encoderValue = EncoderValue.CompressionCCITT3;
                     break;
-                case LibTiff.Compression.CCITT4:
+                case LibTiff.Compression.CCITTFAX4:
                     encoderValue = EncoderValue.CompressionCCITT4;
                     break;
             }
