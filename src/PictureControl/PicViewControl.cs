@@ -216,7 +216,7 @@ namespace PictureControl
         {
             Bitmap dst = new Bitmap(src.Width, src.Height, src.PixelFormat);
             if ((src.PixelFormat & PixelFormat.Indexed) != 0) dst.Palette = src.Palette;
-            dst.SetResolution(src.HorizontalResolution, src.VerticalResolution);
+            if (src.HorizontalResolution > 0 && src.VerticalResolution > 0) dst.SetResolution(src.HorizontalResolution, src.VerticalResolution);
             Rectangle r = new Rectangle(0, 0, src.Width, src.Height);
             BitmapData sd = src.LockBits(r, ImageLockMode.ReadOnly, src.PixelFormat);
             BitmapData dd = dst.LockBits(r, ImageLockMode.WriteOnly, src.PixelFormat);
