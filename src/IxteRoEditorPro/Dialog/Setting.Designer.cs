@@ -38,27 +38,27 @@ namespace IxteRoEditorPro.Dialog
 			this.chkSepFolder = new System.Windows.Forms.CheckBox();
 			this.pnImageProcess = new System.Windows.Forms.Panel();
 			this.lblImageProcessing = new System.Windows.Forms.Label();
-			this.picRotate = new IxteRoEditorPro.Component.PicButton();
+			this.picRotate = new IxteRoEditorPro.Component.FilterButton();
 			this.lblRotate = new System.Windows.Forms.Label();
-			this.picDeskew = new IxteRoEditorPro.Component.PicButton();
+			this.picDeskew = new IxteRoEditorPro.Component.FilterButton();
 			this.lblDeskew = new System.Windows.Forms.Label();
-			this.picLevel = new IxteRoEditorPro.Component.PicButton();
+			this.picLevel = new IxteRoEditorPro.Component.FilterButton();
 			this.lblAutoLevel = new System.Windows.Forms.Label();
-			this.picCrop = new IxteRoEditorPro.Component.PicButton();
+			this.picCrop = new IxteRoEditorPro.Component.FilterButton();
 			this.lblCrop = new System.Windows.Forms.Label();
-			this.picBrightnessContrast = new IxteRoEditorPro.Component.PicButton();
+			this.picBrightnessContrast = new IxteRoEditorPro.Component.FilterButton();
 			this.lblBC = new System.Windows.Forms.Label();
-			this.picSharpen = new IxteRoEditorPro.Component.PicButton();
+			this.picSharpen = new IxteRoEditorPro.Component.FilterButton();
 			this.lblSharpen = new System.Windows.Forms.Label();
-			this.picSegmentation = new IxteRoEditorPro.Component.PicButton();
+			this.picSegmentation = new IxteRoEditorPro.Component.FilterButton();
 			this.label12 = new System.Windows.Forms.Label();
-			this.picDespeckle = new IxteRoEditorPro.Component.PicButton();
+			this.picDespeckle = new IxteRoEditorPro.Component.FilterButton();
 			this.lblDespeckle = new System.Windows.Forms.Label();
-			this.picBlackBorder = new IxteRoEditorPro.Component.PicButton();
+			this.picBlackBorder = new IxteRoEditorPro.Component.FilterButton();
 			this.lblBlackBorder = new System.Windows.Forms.Label();
-			this.picBackground = new IxteRoEditorPro.Component.PicButton();
+			this.picBackground = new IxteRoEditorPro.Component.FilterButton();
 			this.lblBackground = new System.Windows.Forms.Label();
-			this.picResize = new IxteRoEditorPro.Component.PicButton();
+			this.picResize = new IxteRoEditorPro.Component.FilterButton();
 			this.lblResize = new System.Windows.Forms.Label();
 			this.pnRotation = new System.Windows.Forms.Panel();
 			this.label1 = new System.Windows.Forms.Label();
@@ -497,7 +497,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picRotate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picRotate.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picRotate.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Rotate;
+			this.picRotate.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Rotate;
 			this.picRotate.Location = new System.Drawing.Point(8, 24);
 			this.picRotate.Name = "picRotate";
 			this.picRotate.Size = new System.Drawing.Size(36, 36);
@@ -517,7 +517,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picDeskew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picDeskew.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picDeskew.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Deskew;
+			this.picDeskew.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Deskew;
 			this.picDeskew.Location = new System.Drawing.Point(8, 64);
 			this.picDeskew.Name = "picDeskew";
 			this.picDeskew.Size = new System.Drawing.Size(36, 36);
@@ -537,7 +537,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picLevel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picLevel.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picLevel.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Level;
+			this.picLevel.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Level;
 			this.picLevel.Location = new System.Drawing.Point(8, 104);
 			this.picLevel.Name = "picLevel";
 			this.picLevel.Size = new System.Drawing.Size(36, 36);
@@ -557,7 +557,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picCrop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picCrop.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picCrop.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Crop;
+			this.picCrop.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Crop;
 			this.picCrop.Location = new System.Drawing.Point(8, 144);
 			this.picCrop.Name = "picCrop";
 			this.picCrop.Size = new System.Drawing.Size(36, 36);
@@ -577,7 +577,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picBrightnessContrast.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picBrightnessContrast.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picBrightnessContrast.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Contrast;
+			this.picBrightnessContrast.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Contrast;
 			this.picBrightnessContrast.Location = new System.Drawing.Point(8, 278);
 			this.picBrightnessContrast.Name = "picBrightnessContrast";
 			this.picBrightnessContrast.Size = new System.Drawing.Size(36, 36);
@@ -597,7 +597,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picSharpen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picSharpen.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picSharpen.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Sharpen;
+			this.picSharpen.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Sharpen;
 			this.picSharpen.Location = new System.Drawing.Point(8, 338);
 			this.picSharpen.Name = "picSharpen";
 			this.picSharpen.Size = new System.Drawing.Size(36, 36);
@@ -617,7 +617,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picSegmentation.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picSegmentation.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picSegmentation.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Sharpen;
+			this.picSegmentation.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Sharpen;
 			this.picSegmentation.Location = new System.Drawing.Point(8, 378);
 			this.picSegmentation.Name = "picSegmentation";
 			this.picSegmentation.Size = new System.Drawing.Size(36, 36);
@@ -637,7 +637,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picDespeckle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picDespeckle.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picDespeckle.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Despeckle;
+			this.picDespeckle.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Despeckle;
 			this.picDespeckle.Location = new System.Drawing.Point(8, 418);
 			this.picDespeckle.Name = "picDespeckle";
 			this.picDespeckle.Size = new System.Drawing.Size(36, 36);
@@ -657,7 +657,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picBlackBorder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picBlackBorder.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picBlackBorder.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.BlackBorder;
+			this.picBlackBorder.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.BlackBorder;
 			this.picBlackBorder.Location = new System.Drawing.Point(8, 458);
 			this.picBlackBorder.Name = "picBlackBorder";
 			this.picBlackBorder.Size = new System.Drawing.Size(36, 36);
@@ -677,7 +677,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picBackground.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picBackground.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picBackground.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Background;
+			this.picBackground.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Background;
 			this.picBackground.Location = new System.Drawing.Point(8, 498);
 			this.picBackground.Name = "picBackground";
 			this.picBackground.Size = new System.Drawing.Size(36, 36);
@@ -697,7 +697,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			this.picResize.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.picResize.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.picResize.FilterImage = IxteRoEditorPro.Component.PicButton.FilterPicture.Resize;
+			this.picResize.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Resize;
 			this.picResize.Location = new System.Drawing.Point(8, 538);
 			this.picResize.Name = "picResize";
 			this.picResize.Size = new System.Drawing.Size(36, 36);
