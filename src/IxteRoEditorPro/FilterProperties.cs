@@ -523,8 +523,10 @@ namespace IxteRoEditorPro
 
             strini = setvalue(strini, sesLeft, "Rotation=", filProp.LeftRotation.ToString());
             strini = setvalue(strini, sesRight, "Rotation=", filProp.RightRotation.ToString());
-            strini = setvalue(strini, sesLeft, "Deskew=", filProp.LeftRotation.ToString());
-            strini = setvalue(strini, sesRight, "Deskew=", filProp.RightRotation.ToString());
+            strini = setvalue(strini, sesLeft, "DeskewMode=", filProp.LeftDeskewMode);
+            strini = setvalue(strini, sesRight, "DeskewMode=", filProp.RightDeskewMode);
+            strini = setvalue(strini, sesLeft, "Deskew=", filProp.LeftDeskew.ToString());
+            strini = setvalue(strini, sesRight, "Deskew=", filProp.RightDeskew.ToString());
 
             strini = setvalue(strini, sesParam, "LevelMode=", filProp.LevelMode);
             strini = setvalue(strini, sesParam, "LevelMin=", filProp.LevelMin.ToString());
@@ -536,6 +538,7 @@ namespace IxteRoEditorPro
             strini = setvalue(strini, sesLeft, "CropY=", filProp.CropLeftBorder.Y.ToString());
             strini = setvalue(strini, sesLeft, "CropWidth=", filProp.CropLeftBorder.Width.ToString());
             strini = setvalue(strini, sesLeft, "CropHeight=", filProp.CropLeftBorder.Height.ToString());
+            strini = setvalue(strini, sesLeft, "Enabled=", filProp.CropLPEnabled.ToString());
             strini = setvalue(strini, sesLeft, "PaddingL=", filProp.CropLeftPadding.Left.ToString());
             strini = setvalue(strini, sesLeft, "PaddingR=", filProp.CropLeftPadding.Right.ToString());
             strini = setvalue(strini, sesLeft, "PaddingT=", filProp.CropLeftPadding.Top.ToString());
@@ -544,6 +547,7 @@ namespace IxteRoEditorPro
             strini = setvalue(strini, sesRight, "CropY=", filProp.CropRightBorder.Y.ToString());
             strini = setvalue(strini, sesRight, "CropWidth=", filProp.CropRightBorder.Width.ToString());
             strini = setvalue(strini, sesRight, "CropHeight=", filProp.CropRightBorder.Height.ToString());
+            strini = setvalue(strini, sesRight, "Enabled=", filProp.CropRPEnabled.ToString());
             strini = setvalue(strini, sesRight, "PaddingL=", filProp.CropRightPadding.Left.ToString());
             strini = setvalue(strini, sesRight, "PaddingR=", filProp.CropRightPadding.Right.ToString());
             strini = setvalue(strini, sesRight, "PaddingT=", filProp.CropRightPadding.Top.ToString());
@@ -684,7 +688,7 @@ namespace IxteRoEditorPro
                         int end = ini.IndexOf("\n", start);
                         int len = end - start;
                         ini = ini.Remove(start, len);
-                        ini = ini.Insert(start, "=" + value);
+                        ini = ini.Insert(start, value);
                     }
                 }
             }
