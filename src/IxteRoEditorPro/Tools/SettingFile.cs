@@ -17,36 +17,103 @@ namespace IxteRoEditorPro.Tools
   <Project xml=""LastPath"">C:\Users\USER\Desktop\ixteroeditor-src</Project>
 </EditorConfig>";
 
-            // Default book setting text; the messages with {0} are format strings that receive the
-            // pixel limit.
-            defaultSetting = @"<ConfigFile xmlns=""http://www.ixtero.example/2004/XMLSchema"">
-  <outputPath>last</outputPath>
-  <walkTree>True</walkTree>
-  <autoplay>False</autoplay>
-  <autoplayWhenError>False</autoplayWhenError>
-  <autoplayDelay>1</autoplayDelay>
-  <cacheSizeMB>3</cacheSizeMB>
-  <cacheNextPage>False</cacheNextPage>
-  <maxFitSize>1</maxFitSize>
-  <singlePage>True</singlePage>
-  <isRTL>False</isRTL>
-  <filterOffset>-1</filterOffset>
-  <isEncrypted>False</isEncrypted>
-  <Encrypt>ENCRYPTED_VALUE_PLACEHOLDER</Encrypt>
-  <OpenDefPage>0</OpenDefPage>
-  <ResLimitRow>512</ResLimitRow>
-  <ResLimitHeight>512</ResLimitHeight>
-  <ResLimitRotate>180</ResLimitRotate>
-  <JpegQuality>90</JpegQuality>
-  <defaultFilter>False</defaultFilter>
-  <FilterList />
-  <outOfMemory>Out of memory., we will continue to open without caching this page</outOfMemory>
-  <outOfResolutionY>This book was limited to {0} pixels ask owner to remove limited size.</outOfResolutionY>
-  <outOfResolutionX>This book was limited to {0} pixels ask owner to remove limited size.</outOfResolutionX>
-  <outPageLimit>Could not open this page. The display of this book has been limited.</outPageLimit>
-  <isImageProtect>True</isImageProtect>
-  <NoticeList />
-</ConfigFile>";
+            // Default book setting text, in the sections and keys FilterProperties.readSetting
+            // reads (a key is found by searching from its section header, so the order counts):
+            // output to the Documents folder, JPEG at 300 dpi, 24-bit colour, no filter on.
+            defaultSetting = @"#Name
+Mode=" + System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments) + @"
+Prefix=
+Number=1
+Digit=4
+Suffix=
+Step=1
+#Filter
+DPI=300
+Pixel=137224
+Format=Jpeg
+CompMode=6
+CompQuality=90
+ThreholMode=0
+ThreholValue=128
+#ImageFilter
+Rotation=False
+Deskew=False
+Despeckle=False
+Crop=False
+AutoLevel=False
+BrightContrast=False
+Sharpen=False
+BlackBorder=False
+Segmentation=False
+Background=False
+Resize=False
+#LeftPage
+Rotation=0
+DeskewMode=+
+Deskew=0
+CropX=0
+CropY=0
+CropWidth=100
+CropHeight=100
+Enabled=False
+PaddingL=0
+PaddingR=0
+PaddingT=0
+PaddingB=0
+#RightPage
+Rotation=0
+DeskewMode=+
+Deskew=0
+CropX=0
+CropY=0
+CropWidth=100
+CropHeight=100
+Enabled=False
+PaddingL=0
+PaddingR=0
+PaddingT=0
+PaddingB=0
+#Param
+LevelMode=Auto
+LevelMin=0
+LevelMax=255
+CropDynamic=False
+CropClean=False
+Brightness=0
+Contrast=0
+SegBrightness=0
+SegContrast=0
+DespeckleSize=3
+BlackBorderSize=10
+ResizePaper=1
+ResizeWidth=2481
+ResizeHeight=3508
+Unit=0
+#Background
+Mode=0
+MethodLeft=0
+OptionLeft=0
+FilSizeLeft=0
+ThresholdLeft=0
+RedLeft=0
+GreenLeft=0
+BlueLeft=0
+ThresholdConstLeft=0
+RedConstLeft=0
+GreenConstLeft=0
+BlueConstLeft=0
+MethodRight=0
+OptionRight=0
+FilSizeRight=0
+ThresholdRight=0
+RedRight=0
+GreenRight=0
+BlueRight=0
+ThresholdConstRight=0
+RedConstRight=0
+GreenConstRight=0
+BlueConstRight=0
+";
         }
     }
 }
