@@ -248,7 +248,7 @@ namespace Activation
 
         private void  ReadDataFileStart()
         {
-            dataStartString = ReadDataInfo(filePathStart, 100).Replace("0","");
+            dataStartString = ReadDataInfo(filePathStart, 100);
             int len = dataStartString.Trim().Length;
             DateTime tmp = new DateTime();
             int x = 0;
@@ -416,7 +416,7 @@ namespace Activation
             int start=0;
             int refCode=0;
 
-            dataSysString = ReadDataInfo(filePathSys, 300).Replace("0","");
+            dataSysString = ReadDataInfo(filePathSys, 300);
             int len = dataSysString.Trim().Length;
 
             DataSysFile.Product.Version = RemoveDot(Data.Product.Version);
@@ -853,7 +853,7 @@ namespace Activation
 
             if (isHaveFileStart)
             {
-                dataStartString = ReadDataInfo(filePathStart, 100).Replace("0", "");
+                dataStartString = ReadDataInfo(filePathStart, 100);
                 if (dataStartString.Length < 17)
                 {
                     isHaveFileStart = false;
@@ -869,7 +869,7 @@ namespace Activation
             }
             if (isHaveFileSys)
             {
-                dataSysString = ReadDataInfo(filePathSys, 300).Replace("0", "");
+                dataSysString = ReadDataInfo(filePathSys, 300);
 
                 if (dataSysString.Length < 30)
                 {
@@ -1510,12 +1510,7 @@ namespace Activation
             {
                 try
                 {
-                    string dateStrPlus = date1.Subtract(date2).ToString();
-                    int pos = dateStrPlus.IndexOf("day");
-                    if (pos > -1)
-                    {
-                        dayNum = int.Parse(dateStrPlus.Substring(0, pos));
-                    }
+                    dayNum = date1.Subtract(date2).Days;
                 }
                 catch
                 {
@@ -1757,13 +1752,13 @@ namespace Activation
             switch (type)
             { 
                 case "VALID_1":
-                    str_url = "http://webres.example/dd/valid/1?" + token;
+                    str_url = Properties.Settings.Default.LicenceServerUrl + "1?" + token;
                     break;
                 case "VALID_2":
-                    str_url = "http://webres.example/dd/valid/2?" + token;
+                    str_url = Properties.Settings.Default.LicenceServerUrl + "2?" + token;
                     break;
                 case "TEST_CONN" :
-                    str_url = "http://webres.example/dd/valid/exist";
+                    str_url = Properties.Settings.Default.LicenceServerUrl + "exist";
                     break;
             }
             str = "";

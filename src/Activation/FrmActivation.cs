@@ -2,7 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Activation.Data;
+using static Activation.Activation;
+using static Activation.Activation.Data;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -96,7 +97,7 @@ namespace Activation
             flagStartErr = false;
             if (rdoActOnline.Checked == true)
             {
-                strStatus = "StartActivateOnline";
+                strStatus = "StartConnectToServer";
                 ShowTab(tbProcess);
             }
             else if (rdoActOff.Checked == true)
@@ -320,6 +321,10 @@ namespace Activation
             switch (type)
             {
                 case "DataInvalid":
+                case "WrongData":
+                case "WrongDataReal":
+                case "ErrorWrongRegCode":
+                case "ErrorAccountBanned":
                     lblEndHead.Text = "Activation Key or Registration ID Invalid.";
                     lblMsgHeadEnd.Text = "Got error from the activation process !";
                     break;
@@ -352,6 +357,7 @@ namespace Activation
         #region "Buy"
               void Buy(TabPage objPage)
         {
+            pageBuy = objPage;
             strStatus = "OpenLinkBuy";
             ShowTab(tbProcess);
         }
@@ -909,18 +915,20 @@ namespace Activation
 
         private void btnNextReg_Click(object sender, EventArgs e)
         {
-            strStatus = "StartActivateInfo";
+            strStatus = "StartActivateOnline";
             ShowTab(tbProcess);
         }
 
         private void lblLinkBuy2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Buy(tbReg);
+            StartBuy();
         }
 
         private void lblLinkBuy3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Buy(tbActOff);
+            StartBuy();
         }
 
         private void lblLinkHowGetAct_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1014,7 +1022,7 @@ namespace Activation
                         percent = 100;
                         progressBar1.Value = percent;
                         Application.DoEvents();
-                        if (strStatus == "")
+                        if (strStatus == "StartConnectToServer")
                         {
                             if (flag_process)
                             {
@@ -1058,19 +1066,19 @@ namespace Activation
                                 break;
 
                             case "StartActivateOnline":
-                                StartConnect();
+                                StartActivate();
                                 break;
 
                             case "StartActivateOffline":
-                                StartActivate();
+                                StartActivateOff();
                                 break;
 
                             case "StartActivateInfo":
                                 StartActivateInfo();
                                 break;
 
-                            case "StartActivateOffile":
-                                StartActivateOff();
+                            case "OpenLinkBuy":
+                                percentEnd = 100;
                                 break;
                         }
                     }

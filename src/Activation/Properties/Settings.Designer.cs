@@ -12,5 +12,14 @@ namespace Activation.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://webres.example/dd/valid/")]
+        public string LicenceServerUrl {
+            get {
+                return ((string)(this["LicenceServerUrl"]));
+            }
+        }
     }
 }
