@@ -151,9 +151,7 @@ namespace IxteRoEditorPro.Dialog
                 }
                 catch { btnReset_Click(this, null); }
             }
-            // Rectangle's third and fourth arguments are width and height but the end corner is
-            // passed; PicViewControl receives these values as they stand.
-            picView.CropRect = new Rectangle(p_start.X, p_start.Y, p_end.X, p_end.Y);
+            picView.CropRect = new Rectangle(p_start.X, p_start.Y, p_end.X - p_start.X, p_end.Y - p_start.Y);
             picView.ShowCrop = true;
         }
 
@@ -351,6 +349,8 @@ namespace IxteRoEditorPro.Dialog
                 rect.Height = (int)numCropH.Value;
                 picView.CropRect = rect;
                 picView.ShowCrop = true;
+                p_start = rect.Location;
+                p_end = new Point(rect.Right, rect.Bottom);
             }
         }
 

@@ -1721,8 +1721,8 @@ namespace IxteRoEditorPro.Dialog
 					cs.deskew=true;
 				cs.p_start.X = (int)numCropLX.Value;
 				cs.p_start.Y = (int)numCropLY.Value;
-				cs.p_end.X = (int)numCropLW.Value;
-				cs.p_end.Y = (int)numCropLH.Value;
+				cs.p_end.X = (int)numCropLX.Value + (int)numCropLW.Value;
+				cs.p_end.Y = (int)numCropLY.Value + (int)numCropLH.Value;
 				cs.padding = propn.filProp.CropLeftPadding;
 				cs.chk_padding = propn.filProp.CropLPEnabled;
 			}
@@ -1736,8 +1736,8 @@ namespace IxteRoEditorPro.Dialog
 					cs.deskew=true;
 				cs.p_start.X = (int)numCropRX.Value;
 				cs.p_start.Y = (int)numCropRY.Value;
-				cs.p_end.X = (int)numCropRW.Value;
-				cs.p_end.Y = (int)numCropRH.Value;
+				cs.p_end.X = (int)numCropRX.Value + (int)numCropRW.Value;
+				cs.p_end.Y = (int)numCropRY.Value + (int)numCropRH.Value;
 				cs.padding = propn.filProp.CropRightPadding;
 				cs.chk_padding = propn.filProp.CropRPEnabled;
 			}
@@ -2161,15 +2161,15 @@ namespace IxteRoEditorPro.Dialog
 		/// <summary>
 		/// Sets the unit's lower bound before assigning Value. NumericUpDown throws
 		/// ArgumentOutOfRangeException for a value under Minimum. Values below the bound are raised
-		/// to it: 762 for mm, 3 for inches, 500 for pixels.
+		/// to it: 76 for mm (3 inches), 3 for inches, 500 for pixels.
 		/// </summary>
 		private void limitMinSize(decimal width, decimal height)
 		{
 			switch(propn.filProp.Unit)
 			{
 				case 0:
-					numResizeWidth.Minimum=762;
-					numResizeHeight.Minimum=762;					
+					numResizeWidth.Minimum=76;
+					numResizeHeight.Minimum=76;					
 					break;
 				case 1:
 					numResizeWidth.Minimum=3;
