@@ -94,6 +94,8 @@ namespace IxteRoEditorPro.Dialog
         private void numThreshold_ValueChanged(object sender, EventArgs e)
         {
             trackThreshold.Value = (int)numThreshold.Value;
+            // Setting Value in code raises no Scroll, so the threshold and preview follow here.
+            trackThreshold_Scroll(sender, e);
         }
 
         private void trackThreshold_Scroll(object sender, EventArgs e)
