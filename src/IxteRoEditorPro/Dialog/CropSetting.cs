@@ -165,10 +165,10 @@ namespace IxteRoEditorPro.Dialog
             border = filter.GetBorder(img);
             p_start.X = border.Left;
             p_start.Y = border.Top;
-            // Border.Width and Border.Height are stored as the end corner, so DrawCrop subtracts
-            // the start from them to get the size.
-            p_end.X = border.Width;
-            p_end.Y = border.Height;
+            // Border.Width and Border.Height are the size of the page, so the end corner is the
+            // start plus that size.
+            p_end.X = border.Left + border.Width;
+            p_end.Y = border.Top + border.Height;
 
             DrawCrop();
         }
