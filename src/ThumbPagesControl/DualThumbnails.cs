@@ -173,7 +173,14 @@ namespace ThumbPagesControl
 		{
 			SuspendLayout();
 			int y = 0;
-			int width = Math.Max(ClientSize.Width, thumbWidth);
+			foreach (BookStruct book in books)
+			{
+				y += book.Bar.Height + book.Thumb.Count * thumbHeight;
+			}
+			// The bars fill the width left beside the vertical scroll bar, if the list needs one,
+			// and a border.
+			int width = Math.Max(Width - 4 - (y > Height - 4 ? SystemInformation.VerticalScrollBarWidth : 0), thumbWidth);
+			y = 0;
 			Point origin = AutoScrollPosition;
 			for (int i = 0; i < books.Count; i++)
 			{
