@@ -14,7 +14,7 @@ namespace CanonSDK
             // Visual styles and text rendering must be set before the first form is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FormTest());
+            Application.Run(new FormMain());
         }
     }
 }
