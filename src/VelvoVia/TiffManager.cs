@@ -356,6 +356,7 @@ namespace VelvoVia
             Progress.Value = 0;
             Bitmap MultiTiffBitmap = null;
             Bitmap currBitmap = null;
+            TiffPageWriter writer = null;
             try
             {
             	ImageCodecInfo info = GetEncoderInfo("image/jpeg");
@@ -379,7 +380,12 @@ namespace VelvoVia
                         MultiTiffBitmap = (Bitmap)Image.FromStream(fs);
                         
 
-                        MultiTiffBitmap.Save(outFile, info, encoderParams);
+                        if(isResize)
+                        {
+                        	MultiTiffBitmap = ResizeTiffImage(MultiTiffBitmap,compressEncoder);
+                        }
+                        writer = new TiffPageWriter(outFile);
+                        writer.Add(MultiTiffBitmap, compressEncoder);
                         fs.Close();
                     }
                     else
@@ -390,13 +396,11 @@ namespace VelvoVia
 
                         currBitmap = (Bitmap)Image.FromFile(tiffImageName);
                         
-                        // Only pages after the first pass through ResizeTiffImage. The first page
-                        // is written at its loaded size.
                         if(isResize)
                         {
                         	currBitmap = ResizeTiffImage(currBitmap,compressEncoder);
                         }
-                        MultiTiffBitmap.SaveAdd(currBitmap, encoderParams);
+                        writer.Add(currBitmap, compressEncoder);
 
                     }
                     if (frame == imageFiles.Count - 1)
@@ -404,7 +408,7 @@ namespace VelvoVia
                         //this one is different from Microsoft example
                         
                         encoderParams.Param[0] = new EncoderParameter(enc, (long)EncoderValue.Flush);
-                        MultiTiffBitmap.SaveAdd(encoderParams);
+                        writer.Dispose();
                     }
                     if(showPreview)
                     {
@@ -1014,7 +1018,7 @@ namespace VelvoVia
             myEncoderParameters = new EncoderParameters(1);
             myEncoderParameter = new EncoderParameter(myEncoder, (long)compressEncoder);
             myEncoderParameters.Param[0] = myEncoderParameter;
-            bmpBiTonal.Save(strNewImageFileName, myImageCodecInfo, myEncoderParameters);
+            TiffPageWriter.Save(bmpBiTonal, strNewImageFileName, compressEncoder);
             bmp.Dispose();
             bmpRBG.Dispose();
             bmpBiTonal.Dispose();
@@ -1037,7 +1041,7 @@ namespace VelvoVia
             myEncoderParameters = new EncoderParameters(1);
             myEncoderParameter = new EncoderParameter(myEncoder, (long)compressEncoder);
             myEncoderParameters.Param[0] = myEncoderParameter;
-            bmpBiTonal.Save(outputFileName, myImageCodecInfo, myEncoderParameters);
+            TiffPageWriter.Save(bmpBiTonal, outputFileName, compressEncoder);
             bmp.Dispose();
             bmpRBG.Dispose();
             bmpBiTonal.Dispose();

@@ -2077,7 +2077,7 @@ namespace VelvoVia
                 for (int i = 0; i < NumLoop; i++)
                 {
                     ProjectPart partMerge = new ProjectPart();
-                    partMerge.Load(pathTmp + i + ".atip");
+                    partMerge.Load(pathTmp + i + ".pdf");
                     pdfMerge.Add(File.OpenRead(partMerge.path), partMerge.Pages);
                     CurrMerge++;
                     Application.DoEvents();
@@ -2107,7 +2107,7 @@ namespace VelvoVia
                     ProjectPart partMerge = new ProjectPart();
                     partMerge.Load(Member.GetPathTmp +
                                    txtFileName.Text.Trim() +
-                                   i + ".atip");
+                                   i + ".pdf");
                     pdfMerge.Add(File.OpenRead(partMerge.path), partMerge.Pages);
                     CurrMerge++;
                     Application.DoEvents();
@@ -2265,6 +2265,7 @@ namespace VelvoVia
                 pgbAll.Value = 0;
                 pgbAll.Visible = false;
                 pgb1.Visible = true;
+                sourceTiffFullName.Clear();
                 List<string> filesMerge = new List<string>();
 
                 filesMerge = AllBookFiles();
@@ -2434,7 +2435,7 @@ namespace VelvoVia
 
                     DirectoryInfo dirInfoTmp = new DirectoryInfo(Application.StartupPath.ToString().Trim());
                     StringBuilder sbCreateDir = new StringBuilder();
-                    sbCreateDir.Append("TMP_");
+                    sbCreateDir.Append(Member.GetSubDirTmp + @"\");
                     sbCreateDir.Append(bookName);
                     dirInfoTmp.CreateSubdirectory(sbCreateDir.ToString());
                     int totCount = 0;
@@ -2533,7 +2534,7 @@ namespace VelvoVia
                         picSource,
                         chkPreview.Checked,
                         chkSmallSize.Checked);
-                    if (chkOpenOutput.Checked) openOutputFile();
+                    if (chkOpenOutput.Checked) openOutputFile(bookName + ".tif");
                     IsCompleted = true;
                     string a = (bookPos + 1).ToString();
                     statPDF.Text = "Processing " + a + " of " + totFiles.ToString() + "  Books";
