@@ -1777,6 +1777,7 @@ namespace IxteRoEditorPro.Dialog
 			this.cropToolToolStripMenuItem});
 			this.contextMenuPic.Name = "contextMenuPic";
 			this.contextMenuPic.Size = new System.Drawing.Size(150, 48);
+			this.contextMenuPic.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuPic_Opening);
 			// 
 			// toolTipSet
 			// 

@@ -1664,6 +1664,14 @@ namespace IxteRoEditorPro.Dialog
 			numCropRH.Value=propn.filProp.CropRightBorder.Height;
 
 		}
+		/// <summary>
+		/// The context menu acts on the viewer it was opened on.
+		/// </summary>
+		private void contextMenuPic_Opening(object sender, CancelEventArgs e)
+		{
+			picHandle=(contextMenuPic.SourceControl==picLeft)?1:2;
+		}
+
 		private void loadImageToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			openImageDlg.InitialDirectory=propn.nameProp.Destination;
@@ -2343,7 +2351,7 @@ namespace IxteRoEditorPro.Dialog
 		{
 			try
 			{
-				this.Text=strSetting.Setting;
+				this.Text=strSetting.Setting+(bookName!=""?" - "+bookName:"");
 				existingProfileToolStripMenuItem.Text=strSetting.ProfileCommand[0];
 				saveToolStripMenuItem.Text=strSetting.ProfileCommand[1];
 				saveAsToolStripMenuItem.Text=strSetting.ProfileCommand[2];
@@ -2552,8 +2560,9 @@ namespace IxteRoEditorPro.Dialog
 			try
 			{
 				ProfileManage pf=new ProfileManage();
-				pf.UserProfile=config.capConfig.UserSettingName;
-				pf.UserFile=config.capConfig.UserSettingFile;
+				// Copies, so that Cancel leaves the lists as they were.
+				pf.UserProfile=new List<string>(config.capConfig.UserSettingName);
+				pf.UserFile=new List<string>(config.capConfig.UserSettingFile);
 				if(pf.ShowDialog()==DialogResult.OK)
 				{
 					config.capConfig.UserSettingName=pf.UserProfile;
