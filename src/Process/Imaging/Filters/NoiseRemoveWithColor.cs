@@ -4,8 +4,9 @@ using System.Drawing;
 namespace Process.Imaging.Filters
 {
     /// <summary>
-    /// Despeckle: dark specks that fit in size x size pixels are painted over with the colour
-    /// of the paper around them. Works on colour, grey and 1 bpp pages.
+    /// Despeckle: isolated dark specks smaller than size x size pixels are painted over with the
+    /// colour of the paper around them. A speck with other ink within size pixels (the dot
+    /// of an i, a comma) stays. Works on colour, grey and 1 bpp pages.
     /// </summary>
     public class NoiseRemoveWithColor : IFilter
     {
@@ -27,7 +28,7 @@ namespace Process.Imaging.Filters
             for (int b = 0; b < boxes.Count; b++)
             {
                 Rectangle box = boxes[b];
-                if (box.Width > size || box.Height > size) continue;
+                if (box.Width >= size || box.Height >= size || !Isolated(labels, w, h, box, b + 1, System.Math.Max(2, size))) continue;
 
                 // Paper colour: the mean of the light pixels on the ring just round the speck.
                 Rectangle ring = Rectangle.Intersect(Rectangle.Inflate(box, 1, 1), new Rectangle(0, 0, w, h));
@@ -55,6 +56,21 @@ namespace Process.Imaging.Filters
                 }
             }
             return pixels.ToBitmap();
+        }
+
+        /// <summary>True when no other ink lies within distance of the speck's box.</summary>
+        private static bool Isolated(int[] labels, int w, int h, Rectangle box, int label, int distance)
+        {
+            Rectangle around = Rectangle.Intersect(Rectangle.Inflate(box, distance, distance), new Rectangle(0, 0, w, h));
+            for (int y = around.Top; y < around.Bottom; y++)
+            {
+                for (int x = around.Left; x < around.Right; x++)
+                {
+                    int l = labels[y * w + x];
+                    if (l != 0 && l != label) return false;
+                }
+            }
+            return true;
         }
     }
 }
