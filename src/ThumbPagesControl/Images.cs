@@ -20,7 +20,6 @@ namespace ThumbPagesControl
 			Bitmap copy = new Bitmap(source.Width, source.Height, source.PixelFormat);
 			if ((source.PixelFormat & PixelFormat.Indexed) != 0)
 				copy.Palette = source.Palette;
-			copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
 			BitmapData src = source.LockBits(rect, ImageLockMode.ReadOnly, source.PixelFormat);
 			BitmapData dst = copy.LockBits(rect, ImageLockMode.WriteOnly, source.PixelFormat);
 			byte[] row = new byte[Math.Abs(src.Stride)];
