@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using static ThumbPagesControl.DualThumbnails;
-using FilterProperties;
 
 using CanonSDK.RAW;
 
