@@ -394,7 +394,9 @@ namespace VelvoVia
                         //this one is different from Microsoft example
                         encoderParams.Param[0] = new EncoderParameter(enc, (long)EncoderValue.FrameDimensionPage);
 
-                        currBitmap = (Bitmap)Image.FromFile(tiffImageName);
+                        // Read through a stream, as the first page is: GDI+ under Mono takes a file
+                        // name as it is, without mapping the backslashes of the temporary paths.
+                        currBitmap = (Bitmap)Image.FromStream(File.OpenRead(tiffImageName));
                         
                         if(isResize)
                         {
@@ -412,7 +414,7 @@ namespace VelvoVia
                     }
                     if(showPreview)
                     {
-                    	picShow.Image = Image.FromFile(tiffImageName);
+                    	picShow.Image = Image.FromStream(File.OpenRead(tiffImageName));
                     }
                     frame++;
 
