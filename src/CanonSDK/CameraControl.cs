@@ -13,7 +13,8 @@ namespace CanonSDK
     /// <summary>
     /// Drives one camera, the one at CameraIndex in the SDK's camera list. The camera's events
     /// arrive on the SDK's threads; this control raises them on the UI thread. A picture the
-    /// camera takes is downloaded to FileNameSave plus the camera file's extension.
+    /// camera takes is downloaded at once, to the id given to TakePicture, or else to the camera
+    /// file's own name; FileNameSave plus FileExtension is the last file downloaded.
     /// </summary>
     public class CameraControl : UserControl, Observer
     {
@@ -47,6 +48,7 @@ namespace CanonSDK
         EdsObjectEventHandler objectEventHandler;
         EdsPropertyEventHandler propertyEventHandler;
         string fileNameSave;
+        string pictureName;
 
         public CameraControl()
         {
@@ -128,13 +130,14 @@ namespace CanonSDK
         /// <summary>Takes a picture; it is downloaded to a file named id once the camera has it.</summary>
         public void TakePicture(string id)
         {
-            fileNameSave = id;
+            pictureName = id;
             SendCommand("TakePicture " + id, EDSDK.EDSDK.CameraCommand_TakePicture, 0);
         }
 
         /// <summary>Presses the shutter button fully and lets it go.</summary>
         public void CameraPressButton()
         {
+            pictureName = null;
             SendCommand("PressShutterButton", EDSDK.EDSDK.CameraCommand_PressShutterButton, EDSDK.EDSDK.CameraCommand_ShutterButton_Completely);
             SendCommand("ReleaseShutterButton", EDSDK.EDSDK.CameraCommand_PressShutterButton, EDSDK.EDSDK.CameraCommand_ShutterButton_OFF);
         }
@@ -174,23 +177,29 @@ namespace CanonSDK
                 update(commandName.Error, (int)err);
                 return;
             }
-            if (fileNameSave == null) fileNameSave = Path.GetFileNameWithoutExtension(info.szFileName);
-            ThreadPool.QueueUserWorkItem(delegate { Download(item); });
+            ThreadPool.QueueUserWorkItem(delegate { Download(item, null); });
         }
 
-        void Download(IntPtr dirItem)
+        void Download(IntPtr dirItem, string name)
         {
             lock (downloadLock)
             {
+                if (name == null)
+                {
+                    EdsDirectoryItemInfo info;
+                    EDSDK.EDSDK.EdsGetDirectoryItemInfo(dirItem, out info);
+                    name = Path.GetFileNameWithoutExtension(info.szFileName);
+                }
+                fileNameSave = name;
                 model = cameraModel;
-                new DownloadCommand(cameraModel, dirItem, fileNameSave).execute();
+                new DownloadCommand(cameraModel, dirItem, name).execute();
             }
         }
 
         uint ObjectEvent(uint inEvent, IntPtr inRef, IntPtr inContext)
         {
             if (inEvent == EDSDK.EDSDK.ObjectEvent_DirItemCreated && cameraModel != null)
-                Download(inRef);
+                Download(inRef, pictureName);
             else
                 EDSDK.EDSDK.EdsRelease(inRef);
             return EDSDK.EDSDK.EDS_ERR_OK;
@@ -222,6 +231,7 @@ namespace CanonSDK
                     break;
                 case commandName.Completed:
                     log.AddLog(Name + " Download completed", fileNameSave + fileExtension);
+                    if (DeviceStatus != null) DeviceStatus("Download completed", EventArgs.Empty);
                     if (LoadCompleted != null) LoadCompleted(this, new AsyncCompletedEventArgs(null, false, null));
                     break;
                 case commandName.Warning:

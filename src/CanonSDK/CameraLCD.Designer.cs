@@ -36,7 +36,7 @@ namespace CanonSDK
             // 
             // guiImageQuality1
             // 
-            this.guiImageQuality1.Location = new System.Drawing.Point(8, 8);
+            this.guiImageQuality1.Location = new System.Drawing.Point(8, 4);
             this.guiImageQuality1.Name = "guiImageQuality1";
             this.guiImageQuality1.Size = new System.Drawing.Size(56, 15);
             this.guiImageQuality1.TabIndex = 0;
@@ -44,7 +44,7 @@ namespace CanonSDK
             // exposureCompensation1
             // 
             this.exposureCompensation1.BackColor = System.Drawing.Color.Transparent;
-            this.exposureCompensation1.Location = new System.Drawing.Point(8, 30);
+            this.exposureCompensation1.Location = new System.Drawing.Point(8, 21);
             this.exposureCompensation1.Name = "exposureCompensation1";
             this.exposureCompensation1.Size = new System.Drawing.Size(114, 15);
             this.exposureCompensation1.TabIndex = 1;
@@ -52,20 +52,18 @@ namespace CanonSDK
             // lblShots
             // 
             this.lblShots.BackColor = System.Drawing.Color.Transparent;
-            this.lblShots.Location = new System.Drawing.Point(130, 8);
+            this.lblShots.Location = new System.Drawing.Point(70, 4);
             this.lblShots.Name = "lblShots";
             this.lblShots.Size = new System.Drawing.Size(60, 15);
             this.lblShots.TabIndex = 2;
-            this.lblShots.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblBattery
             // 
             this.lblBattery.BackColor = System.Drawing.Color.Transparent;
-            this.lblBattery.Location = new System.Drawing.Point(130, 30);
+            this.lblBattery.Location = new System.Drawing.Point(130, 21);
             this.lblBattery.Name = "lblBattery";
             this.lblBattery.Size = new System.Drawing.Size(60, 15);
             this.lblBattery.TabIndex = 3;
-            this.lblBattery.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // CameraLCD
             // 

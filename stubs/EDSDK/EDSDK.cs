@@ -435,7 +435,9 @@ namespace CanonSDK.EDSDK
             s.Stream.Position = 0;
             s.Stream.CopyTo(copy);
             try {
-                outImageRef = NewRef(new Bitmap(copy));
+                // Copying the image makes System.Drawing decode all of it here.
+                using (Image image = Image.FromStream(copy))
+                    outImageRef = NewRef(new Bitmap(image, image.Size));
                 return EDS_ERR_OK;
             } catch (ArgumentException) {
                 return EDS_ERR_FILE_FORMAT_UNRECOGNIZED;

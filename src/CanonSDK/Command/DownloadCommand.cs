@@ -70,9 +70,9 @@ namespace CanonSDK.Command
                     err = EDSDK.EDSDK.EdsDownloadComplete(directoryItem);
             }
             // These releases run whether or not the earlier steps succeeded.
-            err = EDSDK.EDSDK.EdsRelease(directoryItem);
+            EDSDK.EDSDK.EdsRelease(directoryItem);
             directoryItem = IntPtr.Zero;//メモリを解放
-            err = EDSDK.EDSDK.EdsRelease(outputStream);
+            EDSDK.EDSDK.EdsRelease(outputStream);
             outputStream = IntPtr.Zero;//メモリを解放
 
             if (err == EDSDK.EDSDK.EDS_ERR_OK)
