@@ -146,7 +146,7 @@ namespace Process.Imaging
         public void CopyTo(Bitmap image)
         {
             PixelFormat format = image.PixelFormat;
-            if ((format & PixelFormat.Indexed) != 0)
+            if (format == PixelFormat.Format1bppIndexed || format == PixelFormat.Format8bppIndexed)
             {
                 // Palette entries are replaced by the ramp that the grey values refer to.
                 ColorPalette palette = image.Palette;
