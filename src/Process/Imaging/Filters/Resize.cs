@@ -26,37 +26,20 @@ namespace Process.Imaging.Filters
             PixelData src = PixelData.Read(srcImg);
             PixelData dst = src.Blank(newWidth, newHeight);
             int ch = src.Channels;
-            double xFactor = (double)src.Width / newWidth;
-            double yFactor = (double)src.Height / newHeight;
+            int[][] xi, yi;
+            double[][] xw, yw;
+            Taps(src.Width, newWidth, out xi, out xw);
+            Taps(src.Height, newHeight, out yi, out yw);
             for (int y = 0, o = 0; y < newHeight; y++)
             {
-                double sy = (y + 0.5) * yFactor - 0.5;
-                int y0 = (int)System.Math.Floor(sy);
-                double dy = sy - y0;
                 for (int x = 0; x < newWidth; x++)
                 {
-                    double sx = (x + 0.5) * xFactor - 0.5;
-                    int x0 = (int)System.Math.Floor(sx);
-                    double dx = sx - x0;
                     for (int c = 0; c < ch; c++, o++)
                     {
-                        double v;
-                        switch (method)
-                        {
-                            case InterpolationMethod.NearestNeighbor:
-                                v = At(src, (int)System.Math.Floor(sx + 0.5), (int)System.Math.Floor(sy + 0.5), c);
-                                break;
-                            case InterpolationMethod.Bilinear:
-                                v = (1 - dy) * ((1 - dx) * At(src, x0, y0, c) + dx * At(src, x0 + 1, y0, c))
-                                    + dy * ((1 - dx) * At(src, x0, y0 + 1, c) + dx * At(src, x0 + 1, y0 + 1, c));
-                                break;
-                            default:
-                                v = 0;
-                                for (int n = -1; n <= 2; n++)
-                                    for (int m = -1; m <= 2; m++)
-                                        v += At(src, x0 + m, y0 + n, c) * Cubic(m - dx) * Cubic(n - dy);
-                                break;
-                        }
+                        double v = 0;
+                        for (int n = 0; n < yi[y].Length; n++)
+                            for (int m = 0; m < xi[x].Length; m++)
+                                v += yw[y][n] * xw[x][m] * src.Data[(yi[y][n] * src.Width + xi[x][m]) * ch + c];
                         dst.Data[o] = (byte)System.Math.Max(0, System.Math.Min(255, (int)(v + 0.5)));
                     }
                 }
@@ -64,11 +47,29 @@ namespace Process.Imaging.Filters
             return dst.ToBitmap();
         }
 
-        private static int At(PixelData p, int x, int y, int c)
+        /// <summary>
+        /// Source pixels and their weights for each new pixel along one axis: 1 for nearest
+        /// neighbour, 2 for bilinear, 4 for bicubic.
+        /// </summary>
+        private void Taps(int size, int newSize, out int[][] index, out double[][] weight)
         {
-            x = System.Math.Max(0, System.Math.Min(p.Width - 1, x));
-            y = System.Math.Max(0, System.Math.Min(p.Height - 1, y));
-            return p.Data[(y * p.Width + x) * p.Channels + c];
+            int taps = method == InterpolationMethod.NearestNeighbor ? 1 : method == InterpolationMethod.Bilinear ? 2 : 4;
+            double factor = (double)size / newSize;
+            index = new int[newSize][];
+            weight = new double[newSize][];
+            for (int i = 0; i < newSize; i++)
+            {
+                double s = (i + 0.5) * factor - 0.5;
+                int first = taps == 1 ? (int)System.Math.Floor(s + 0.5) : (int)System.Math.Floor(s) - taps / 2 + 1;
+                index[i] = new int[taps];
+                weight[i] = new double[taps];
+                for (int k = 0; k < taps; k++)
+                {
+                    double d = System.Math.Abs(s - (first + k));
+                    index[i][k] = System.Math.Max(0, System.Math.Min(size - 1, first + k));
+                    weight[i][k] = taps == 1 ? 1 : taps == 2 ? 1 - d : Cubic(d);
+                }
+            }
         }
 
         /// <summary>
@@ -76,7 +77,6 @@ namespace Process.Imaging.Filters
         /// </summary>
         private static double Cubic(double t)
         {
-            t = System.Math.Abs(t);
             if (t <= 1)
                 return (1.5 * t - 2.5) * t * t + 1;
             if (t < 2)
