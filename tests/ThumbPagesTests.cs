@@ -231,5 +231,24 @@ namespace Tests
 			Assert.False(spreads[0].Selected);
 			Assert.True(spreads[1].Selected);
 		}
+
+		[Fact]
+		public void ImagesCloneCopiesAnIndexedBitmapThatOutlivesItsSource()
+		{
+			Bitmap source = new Bitmap(5, 3, PixelFormat.Format8bppIndexed);
+			ColorPalette palette = source.Palette;
+			palette.Entries[7] = Color.FromArgb(255, 10, 20, 30);
+			source.Palette = palette;
+			BitmapData data = source.LockBits(new Rectangle(0, 0, 5, 3), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
+			System.Runtime.InteropServices.Marshal.WriteByte(data.Scan0, 2 * data.Stride + 4, 7);
+			source.UnlockBits(data);
+
+			Bitmap copy = Images.Clone(source);
+			source.Dispose();
+
+			Assert.Equal(PixelFormat.Format8bppIndexed, copy.PixelFormat);
+			Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), copy.GetPixel(4, 2).ToArgb());
+			Assert.Equal(copy.Palette.Entries[0].ToArgb(), copy.GetPixel(0, 0).ToArgb());
+		}
 	}
 }
