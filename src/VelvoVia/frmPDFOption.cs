@@ -202,7 +202,7 @@ namespace VelvoVia
             // Monochrome has no Quality element, so Reduce_Paper_Size is child 1 here rather than
             // child 2.
             GlobalVar.PdfOpz.monochrome.ReducePaperSize = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
-            nodeList = doc.SelectNodes("/configuration/optimizer/File_Size_Level");
+            nodeList = doc.SelectNodes("/configuration/save_option");
             GlobalVar.PdfOpz.fileSizeLevel = (MultiDocManType.FileSizeLevel)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
             #endregion
 
@@ -216,7 +216,7 @@ namespace VelvoVia
             nodeList = doc.SelectNodes("/configuration/option_tif/monochrome");
             GlobalVar.TiffOpz.monochrome.monochromeCompress = (MultiDocManType.TiffMonochromeCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
             GlobalVar.TiffOpz.monochrome.ReducePaperSize = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
-            nodeList = doc.SelectNodes("/configuration/option_tif/save_option");
+            nodeList = doc.SelectNodes("/configuration/save_option");
             // Child 1 of save_option is Tiff_File_Size_Level; child 0 holds the PDF level.
             GlobalVar.TiffOpz.fileSizeLevel = (MultiDocManType.FileSizeLevel)Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
             #endregion

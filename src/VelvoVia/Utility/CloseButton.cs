@@ -14,7 +14,7 @@ namespace VelvoVia.Utility
 		const int MF_GRAYED = 0x1;
 		const int MF_ENABLED = 0x0;
 
-		static bool m_IsEnable;
+		static bool m_IsEnable = true;
 
 		[DllImport("USER32.DLL", SetLastError = true)]
 		extern static int GetSystemMenu(IntPtr hWnd, int revert);
@@ -39,8 +39,8 @@ namespace VelvoVia.Utility
 		public static void Disable(Form form)
 		{
 			// The flag is set before the native calls, so it keeps the new value even when the
-			// call below throws. It is one static value for all forms, and reads false until
-			// Enable or Disable runs.
+			// call below throws. It is one static value for all forms, and reads true (the close
+			// button a window starts with) until Disable runs.
 			m_IsEnable = false;
 
 			IntPtr hwnd = form.Handle;
