@@ -119,9 +119,9 @@ namespace IxteRoEditorPro.Dialog
 			this.tblMain.Location = new System.Drawing.Point(0, 0);
 			this.tblMain.Name = "tblMain";
 			this.tblMain.RowCount = 3;
-			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 52F));
-			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.43F));
+			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 71.14F));
+			this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 21.43F));
 			this.tblMain.Size = new System.Drawing.Size(980, 652);
 			this.tblMain.TabIndex = 0;
 			// 

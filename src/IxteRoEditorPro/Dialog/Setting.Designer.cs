@@ -496,6 +496,7 @@ namespace IxteRoEditorPro.Dialog
 			// picRotate
 			// 
 			this.picRotate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picRotate.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picRotate.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picRotate.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Rotate;
 			this.picRotate.Location = new System.Drawing.Point(8, 24);
@@ -516,6 +517,7 @@ namespace IxteRoEditorPro.Dialog
 			// picDeskew
 			// 
 			this.picDeskew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picDeskew.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picDeskew.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picDeskew.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Deskew;
 			this.picDeskew.Location = new System.Drawing.Point(8, 64);
@@ -536,6 +538,7 @@ namespace IxteRoEditorPro.Dialog
 			// picLevel
 			// 
 			this.picLevel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picLevel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picLevel.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picLevel.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Level;
 			this.picLevel.Location = new System.Drawing.Point(8, 104);
@@ -556,6 +559,7 @@ namespace IxteRoEditorPro.Dialog
 			// picCrop
 			// 
 			this.picCrop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picCrop.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picCrop.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picCrop.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Crop;
 			this.picCrop.Location = new System.Drawing.Point(8, 144);
@@ -576,6 +580,7 @@ namespace IxteRoEditorPro.Dialog
 			// picBrightnessContrast
 			// 
 			this.picBrightnessContrast.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picBrightnessContrast.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picBrightnessContrast.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picBrightnessContrast.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Contrast;
 			this.picBrightnessContrast.Location = new System.Drawing.Point(8, 278);
@@ -596,6 +601,7 @@ namespace IxteRoEditorPro.Dialog
 			// picSharpen
 			// 
 			this.picSharpen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picSharpen.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picSharpen.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picSharpen.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Sharpen;
 			this.picSharpen.Location = new System.Drawing.Point(8, 338);
@@ -616,6 +622,7 @@ namespace IxteRoEditorPro.Dialog
 			// picSegmentation
 			// 
 			this.picSegmentation.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picSegmentation.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picSegmentation.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picSegmentation.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Sharpen;
 			this.picSegmentation.Location = new System.Drawing.Point(8, 378);
@@ -636,6 +643,7 @@ namespace IxteRoEditorPro.Dialog
 			// picDespeckle
 			// 
 			this.picDespeckle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picDespeckle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picDespeckle.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picDespeckle.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Despeckle;
 			this.picDespeckle.Location = new System.Drawing.Point(8, 418);
@@ -656,6 +664,7 @@ namespace IxteRoEditorPro.Dialog
 			// picBlackBorder
 			// 
 			this.picBlackBorder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picBlackBorder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picBlackBorder.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picBlackBorder.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.BlackBorder;
 			this.picBlackBorder.Location = new System.Drawing.Point(8, 458);
@@ -676,6 +685,7 @@ namespace IxteRoEditorPro.Dialog
 			// picBackground
 			// 
 			this.picBackground.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picBackground.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picBackground.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picBackground.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Background;
 			this.picBackground.Location = new System.Drawing.Point(8, 498);
@@ -696,6 +706,7 @@ namespace IxteRoEditorPro.Dialog
 			// picResize
 			// 
 			this.picResize.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.picResize.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.picResize.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picResize.FilterImage = IxteRoEditorPro.Component.FilterButton.FilterPicture.Resize;
 			this.picResize.Location = new System.Drawing.Point(8, 538);
