@@ -23,7 +23,7 @@ namespace Process.Imaging.Filters
             byte[] lut = new byte[256];
             for (int v = 0; v < 256; v++)
             {
-                double level = (v - 128) * (100 + contrast) / 100.0 + 128 + brightness;
+                double level = (v - 128) * System.Math.Max(0, 100 + contrast) / 100.0 + 128 + brightness;
                 lut[v] = (byte)System.Math.Max(0, System.Math.Min(255, System.Math.Round(level)));
             }
             byte[] data = pixels.Data;
