@@ -17,9 +17,9 @@ namespace EDSDK
     public delegate uint EdsObjectEventHandler(uint inEvent, IntPtr inRef, IntPtr inContext);
     public delegate uint EdsPropertyEventHandler(uint inEvent, uint inPropertyID, uint inParam, IntPtr inContext);
 
-    public enum EdsFileCreateDisposition { CreateNew, CreateAlways, OpenExisting, OpenAlways }
-    public enum EdsAccess { Read, Write, ReadWrite }
-    public enum EdsProgressOption { NoReport, Done, Periodically }
+    public enum EdsFileCreateDisposition { CreateAlways = 1, OpenExisting = 2 }
+    public enum EdsAccess { Read = 0, ReadWrite = 2 }
+    public enum EdsProgressOption { Periodically = 2 }
     public enum EdsTargetImageType { RGB = 9 }
 
     public struct EdsDirectoryItemInfo
@@ -73,7 +73,7 @@ namespace CanonSDK.EDSDKError
 
 namespace CanonSDK.EDSDK
 {
-    public enum EdsImageSource { FullView = 0, Thumbnail, Preview, RAWThumbnail, RAWFullView }
+    public enum EdsImageSource { RAWFullView = 4 }
 
     public class EDSDK
     {
@@ -354,10 +354,10 @@ namespace CanonSDK.EDSDK
         public static uint EdsCreateFileStream(string inFileName, EdsFileCreateDisposition inCreateDisposition, EdsAccess inDesiredAccess, out IntPtr outStream)
         {
             outStream = IntPtr.Zero;
-            FileMode[] modes = { FileMode.CreateNew, FileMode.Create, FileMode.Open, FileMode.OpenOrCreate };
-            FileAccess[] accesses = { FileAccess.Read, FileAccess.Write, FileAccess.ReadWrite };
             try {
-                FileStream fs = new FileStream(inFileName, modes[(int)inCreateDisposition], accesses[(int)inDesiredAccess]);
+                FileStream fs = new FileStream(inFileName,
+                    inCreateDisposition == EdsFileCreateDisposition.CreateAlways ? FileMode.Create : FileMode.Open,
+                    inDesiredAccess == EdsAccess.Read ? FileAccess.Read : FileAccess.ReadWrite);
                 outStream = NewRef(new StreamRef { Stream = fs });
                 return EDS_ERR_OK;
             } catch (FileNotFoundException) {
