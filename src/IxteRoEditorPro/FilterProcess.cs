@@ -305,7 +305,7 @@ namespace IxteRoEditorPro
                 imgProc = filter.Apply(imgProc);
             }
 
-            int segm = pprop.filProp.ImageFilter.Segmentation;
+            bool segm = pprop.filProp.ImageFilter.Segmentation;
 
             /////////////////
             //背景除去・自動微調整

@@ -8,8 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Process.Imaging;
-using Process.Imaging.Transformation;
-using Process.Imaging.Analysis;
 using Process.Imaging.Filters;
 using Process;
 using System.Threading;

@@ -103,8 +103,7 @@ namespace IxteRoEditorPro.Component
             imgButtons = new ImageList(components);
             ((ISupportInitialize)this).BeginInit();
             SuspendLayout();
-            // The button art is not in the source: blank placeholder images stand in for it.
-            for (int i = 0; i < 30; i++) imgButtons.Images.Add(new Bitmap(imgButtons.ImageSize.Width, imgButtons.ImageSize.Height));
+            imgButtons.ImageStream = (ImageListStreamer)resources.GetObject("imgButtons.ImageStream");
             imgButtons.TransparentColor = Color.Transparent;
             imgButtons.Images.SetKeyName(0, "image0");
             imgButtons.Images.SetKeyName(1, "image1");
