@@ -926,9 +926,9 @@ namespace IxteRoEditorPro.Dialog
 			this.groupCropArea.Controls.Add(this.chkPadRight);
 			this.groupCropArea.Controls.Add(this.btnLeftToRight);
 			this.groupCropArea.Controls.Add(this.btnRightToLeft);
-			this.groupCropArea.Location = new System.Drawing.Point(150, 140);
+			this.groupCropArea.Location = new System.Drawing.Point(106, 140);
 			this.groupCropArea.Name = "groupCropArea";
-			this.groupCropArea.Size = new System.Drawing.Size(335, 134);
+			this.groupCropArea.Size = new System.Drawing.Size(380, 134);
 			this.groupCropArea.TabIndex = 26;
 			this.groupCropArea.Text = "Crop area";
 			this.groupCropArea.EnabledChanged += new System.EventHandler(this.groupCropArea_EnabledChanged);
@@ -946,55 +946,55 @@ namespace IxteRoEditorPro.Dialog
 			// label4
 			// 
 			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(6, 42);
+			this.label4.Location = new System.Drawing.Point(4, 42);
 			this.label4.Name = "label4";
 			this.label4.TabIndex = 1;
 			this.label4.Text = "L";
 			// 
 			// numCropLX
 			// 
-			this.numCropLX.Location = new System.Drawing.Point(22, 40);
+			this.numCropLX.Location = new System.Drawing.Point(18, 40);
 			this.numCropLX.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropLX.Name = "numCropLX";
-			this.numCropLX.Size = new System.Drawing.Size(52, 20);
+			this.numCropLX.Size = new System.Drawing.Size(46, 20);
 			this.numCropLX.TabIndex = 2;
 			this.numCropLX.ValueChanged += new System.EventHandler(this.numCropLX_ValueChanged);
 			// 
 			// numCropLY
 			// 
-			this.numCropLY.Location = new System.Drawing.Point(76, 40);
+			this.numCropLY.Location = new System.Drawing.Point(66, 40);
 			this.numCropLY.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropLY.Name = "numCropLY";
-			this.numCropLY.Size = new System.Drawing.Size(52, 20);
+			this.numCropLY.Size = new System.Drawing.Size(46, 20);
 			this.numCropLY.TabIndex = 3;
 			this.numCropLY.ValueChanged += new System.EventHandler(this.numCropLY_ValueChanged);
 			// 
 			// lblCropLW
 			// 
 			this.lblCropLW.AutoSize = true;
-			this.lblCropLW.Location = new System.Drawing.Point(132, 42);
+			this.lblCropLW.Location = new System.Drawing.Point(116, 42);
 			this.lblCropLW.Name = "lblCropLW";
 			this.lblCropLW.TabIndex = 4;
 			this.lblCropLW.Text = "W";
 			// 
 			// numCropLW
 			// 
-			this.numCropLW.Location = new System.Drawing.Point(150, 40);
+			this.numCropLW.Location = new System.Drawing.Point(156, 40);
 			this.numCropLW.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropLW.Name = "numCropLW";
-			this.numCropLW.Size = new System.Drawing.Size(56, 20);
+			this.numCropLW.Size = new System.Drawing.Size(50, 20);
 			this.numCropLW.TabIndex = 5;
 			this.numCropLW.ValueChanged += new System.EventHandler(this.numCropLW_ValueChanged);
 			this.numCropLW.Scroll += new System.Windows.Forms.ScrollEventHandler(this.numCropLW_Scroll);
@@ -1002,28 +1002,28 @@ namespace IxteRoEditorPro.Dialog
 			// lblCropLH
 			// 
 			this.lblCropLH.AutoSize = true;
-			this.lblCropLH.Location = new System.Drawing.Point(208, 42);
+			this.lblCropLH.Location = new System.Drawing.Point(210, 42);
 			this.lblCropLH.Name = "lblCropLH";
 			this.lblCropLH.TabIndex = 6;
 			this.lblCropLH.Text = "H";
 			// 
 			// numCropLH
 			// 
-			this.numCropLH.Location = new System.Drawing.Point(226, 40);
+			this.numCropLH.Location = new System.Drawing.Point(250, 40);
 			this.numCropLH.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropLH.Name = "numCropLH";
-			this.numCropLH.Size = new System.Drawing.Size(56, 20);
+			this.numCropLH.Size = new System.Drawing.Size(50, 20);
 			this.numCropLH.TabIndex = 7;
 			this.numCropLH.ValueChanged += new System.EventHandler(this.numCropLH_ValueChanged);
 			// 
 			// chkPadLeft
 			// 
 			this.chkPadLeft.AutoSize = true;
-			this.chkPadLeft.Location = new System.Drawing.Point(286, 41);
+			this.chkPadLeft.Location = new System.Drawing.Point(304, 41);
 			this.chkPadLeft.Name = "chkPadLeft";
 			this.chkPadLeft.TabIndex = 8;
 			this.chkPadLeft.Text = "Pad";
@@ -1033,83 +1033,83 @@ namespace IxteRoEditorPro.Dialog
 			// label5
 			// 
 			this.label5.AutoSize = true;
-			this.label5.Location = new System.Drawing.Point(6, 68);
+			this.label5.Location = new System.Drawing.Point(4, 68);
 			this.label5.Name = "label5";
 			this.label5.TabIndex = 9;
 			this.label5.Text = "R";
 			// 
 			// numCropRX
 			// 
-			this.numCropRX.Location = new System.Drawing.Point(22, 66);
+			this.numCropRX.Location = new System.Drawing.Point(18, 66);
 			this.numCropRX.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropRX.Name = "numCropRX";
-			this.numCropRX.Size = new System.Drawing.Size(52, 20);
+			this.numCropRX.Size = new System.Drawing.Size(46, 20);
 			this.numCropRX.TabIndex = 10;
 			this.numCropRX.ValueChanged += new System.EventHandler(this.numCropRX_ValueChanged);
 			// 
 			// numCropRY
 			// 
-			this.numCropRY.Location = new System.Drawing.Point(76, 66);
+			this.numCropRY.Location = new System.Drawing.Point(66, 66);
 			this.numCropRY.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropRY.Name = "numCropRY";
-			this.numCropRY.Size = new System.Drawing.Size(52, 20);
+			this.numCropRY.Size = new System.Drawing.Size(46, 20);
 			this.numCropRY.TabIndex = 11;
 			this.numCropRY.ValueChanged += new System.EventHandler(this.numCropRY_ValueChanged);
 			// 
 			// lblCropRW
 			// 
 			this.lblCropRW.AutoSize = true;
-			this.lblCropRW.Location = new System.Drawing.Point(132, 68);
+			this.lblCropRW.Location = new System.Drawing.Point(116, 68);
 			this.lblCropRW.Name = "lblCropRW";
 			this.lblCropRW.TabIndex = 12;
 			this.lblCropRW.Text = "W";
 			// 
 			// numCropRW
 			// 
-			this.numCropRW.Location = new System.Drawing.Point(150, 66);
+			this.numCropRW.Location = new System.Drawing.Point(156, 66);
 			this.numCropRW.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropRW.Name = "numCropRW";
-			this.numCropRW.Size = new System.Drawing.Size(56, 20);
+			this.numCropRW.Size = new System.Drawing.Size(50, 20);
 			this.numCropRW.TabIndex = 13;
 			this.numCropRW.ValueChanged += new System.EventHandler(this.numCropRW_ValueChanged);
 			// 
 			// lblCropRH
 			// 
 			this.lblCropRH.AutoSize = true;
-			this.lblCropRH.Location = new System.Drawing.Point(208, 68);
+			this.lblCropRH.Location = new System.Drawing.Point(210, 68);
 			this.lblCropRH.Name = "lblCropRH";
 			this.lblCropRH.TabIndex = 14;
 			this.lblCropRH.Text = "H";
 			// 
 			// numCropRH
 			// 
-			this.numCropRH.Location = new System.Drawing.Point(226, 66);
+			this.numCropRH.Location = new System.Drawing.Point(250, 66);
 			this.numCropRH.Maximum = new decimal(new int[] {
 			100000,
 			0,
 			0,
 			0});
 			this.numCropRH.Name = "numCropRH";
-			this.numCropRH.Size = new System.Drawing.Size(56, 20);
+			this.numCropRH.Size = new System.Drawing.Size(50, 20);
 			this.numCropRH.TabIndex = 15;
 			this.numCropRH.ValueChanged += new System.EventHandler(this.numCropRH_ValueChanged);
 			// 
 			// chkPadRight
 			// 
 			this.chkPadRight.AutoSize = true;
-			this.chkPadRight.Location = new System.Drawing.Point(286, 67);
+			this.chkPadRight.Location = new System.Drawing.Point(304, 67);
 			this.chkPadRight.Name = "chkPadRight";
 			this.chkPadRight.TabIndex = 16;
 			this.chkPadRight.Text = "Pad";
@@ -1341,7 +1341,7 @@ namespace IxteRoEditorPro.Dialog
 			// 
 			// numResizeWidth
 			// 
-			this.numResizeWidth.Location = new System.Drawing.Point(22, 30);
+			this.numResizeWidth.Location = new System.Drawing.Point(44, 30);
 			this.numResizeWidth.Maximum = new decimal(new int[] {
 			100000,
 			0,
@@ -1358,14 +1358,14 @@ namespace IxteRoEditorPro.Dialog
 			// lblResizeHeight
 			// 
 			this.lblResizeHeight.AutoSize = true;
-			this.lblResizeHeight.Location = new System.Drawing.Point(100, 33);
+			this.lblResizeHeight.Location = new System.Drawing.Point(124, 33);
 			this.lblResizeHeight.Name = "lblResizeHeight";
 			this.lblResizeHeight.TabIndex = 4;
 			this.lblResizeHeight.Text = "H";
 			// 
 			// numResizeHeight
 			// 
-			this.numResizeHeight.Location = new System.Drawing.Point(118, 30);
+			this.numResizeHeight.Location = new System.Drawing.Point(166, 30);
 			this.numResizeHeight.Maximum = new decimal(new int[] {
 			100000,
 			0,
