@@ -2089,6 +2089,7 @@ namespace IxteRoEditorPro
                 picViewL.LoadImage(th.FileLeft);
             if (th.FileRight != null)
                 picViewR.LoadImage(th.FileRight);
+            setLeftRightMenu();
         }
 
         private void dualThumbBook_CommandSetting(object sender, EventArgs e, int index)
