@@ -723,10 +723,10 @@ namespace IxteRoEditorPro
                                     pgLblLeft.Caption = "Deskew";
                                     pgLblLeft.Value = _process;
                                     pgLblLeft.Refresh();
-                                    // Deskew mode is compared as the exact string "Auto". Any
-                                    // other value applies the fixed angle from the settings
-                                    // instead.
-                                    if (pprop[book_i].filProp.LeftDeskewMode == "Auto")
+                                    // Deskew mode is compared as the exact string "+" (automatic,
+                                    // as the Setting dialog stores it). Any other value applies
+                                    // the fixed angle from the settings instead.
+                                    if (pprop[book_i].filProp.LeftDeskewMode == "+")
                                     {
                                         Process.Imaging.Filters.AutoDeskew adski = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.Bilinear, autoSkewLeft);
                                         img = adski.Apply(img);
@@ -743,7 +743,7 @@ namespace IxteRoEditorPro
                                     pgLblRight.Caption = "Deskew";
                                     pgLblRight.Value = _process;
                                     pgLblRight.Refresh();
-                                    if (pprop[book_i].filProp.RightDeskewMode == "Auto")
+                                    if (pprop[book_i].filProp.RightDeskewMode == "+")
                                     {
                                         Process.Imaging.Filters.AutoDeskew adski = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.Bilinear, autoSkewRight);
                                         img = adski.Apply(img);
@@ -776,14 +776,14 @@ namespace IxteRoEditorPro
                             }
 
                             Process.Imaging.Filters.AutoLevel autolevel = null;
-                            // Only the modes "Exposure" and "Enhance" create a filter. Exposure
-                            // uses the stored min and max levels; Enhance uses the filter's own
-                            // defaults.
-                            if (pprop[book_i].filProp.LevelMode == "Exposure")
+                            // Only the modes "Manual" and "Auto" (as the Setting dialog stores
+                            // them) create a filter. Manual uses the stored min and max levels;
+                            // Auto uses the filter's own defaults.
+                            if (pprop[book_i].filProp.LevelMode == "Manual")
                             {
                                 autolevel = new Process.Imaging.Filters.AutoLevel(pprop[book_i].filProp.LevelMin, pprop[book_i].filProp.LevelMax);
                             }
-                            if (pprop[book_i].filProp.LevelMode == "Enhance")
+                            if (pprop[book_i].filProp.LevelMode == "Auto")
                             {
                                 autolevel = new Process.Imaging.Filters.AutoLevel();
                             }
