@@ -415,14 +415,12 @@ namespace IxteRoEditorPro
         }
 
         /// <summary>
-        /// Moves to Pause while the dialog is open. Yes aborts the worker; No calls the run
-        /// handler, which in the Pause state resumes a suspended thread.
+        /// Yes aborts the worker; No leaves the run as it was.
         /// </summary>
         private void stopProcessToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if ((runStatus == RunStatus.Running)||(runStatus == RunStatus.Pause))
             {
-                runStatus = RunStatus.Pause;
                 if (tProc != null)
                 {
                     if (MessageBox.Show("Stop Process ? ", "Run Batch", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -450,10 +448,6 @@ namespace IxteRoEditorPro
                         pgLblLeft.Caption = "";
                         pgLblRight.Value = 0;
                         pgLblRight.Caption = "";
-                    }
-                    else
-                    {
-                        runBatchToolStripMenuItem_Click(sender, e);
                     }
                 }
             }
