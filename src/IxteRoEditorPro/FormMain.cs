@@ -1355,7 +1355,10 @@ namespace IxteRoEditorPro
                     myEncoderParameters.Param[0] = myEncoderParameter;
                     myEncoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, (long)(24));
                     myEncoderParameters.Param[1] = myEncoderParameter;
-                    image.Save(path, myImageCodecInfo, myEncoderParameters);
+                    // Saved through a file stream, as the file system maps the path (GDI+ under
+                    // Mono takes a backslash path literally).
+                    using (FileStream fs = File.Create(path))
+                        image.Save(fs, myImageCodecInfo, myEncoderParameters);
                 }
             }
             if (fmt == System.Drawing.Imaging.ImageFormat.Tiff)
@@ -1374,7 +1377,8 @@ namespace IxteRoEditorPro
                 myEncoderParameter = new EncoderParameter(myEncoder, (long)pprop[book].filProp.EncoderValue);
                 myEncoderParameters = new EncoderParameters(1);
                 myEncoderParameters.Param[0] = myEncoderParameter;
-                image.Save(path, myImageCodecInfo, myEncoderParameters);
+                using (FileStream fs = File.Create(path))
+                    image.Save(fs, myImageCodecInfo, myEncoderParameters);
             }
         }
 
