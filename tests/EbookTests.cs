@@ -17,35 +17,31 @@ namespace Tests
     /// <summary>
     /// The forms read their data files from Application.StartupPath, which under the test host
     /// is the host's folder, not this assembly's: the files the build put here are copied there
-    /// for the tests and removed afterwards, with the temporary folders the runs leave.
+    /// (and left there, as other test runs may be using them); the temporary folders the runs
+    /// leave there are removed afterwards.
     /// </summary>
     public class EbookHostFolder : IDisposable
     {
-        readonly List<string> copied = new List<string>();
-
         public EbookHostFolder()
         {
             string here = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string name in new[] { "CombinePDF_EBOOK_OptimizerOPZ.xml", "OptimizerOption.xml", "frmPdfManager_en.xml" })
             {
-                string target = Path.Combine(Application.StartupPath, name);
-                if (!File.Exists(target))
-                {
-                    File.Copy(Path.Combine(here, name), target);
-                    copied.Add(target);
-                }
+                File.Copy(Path.Combine(here, name), Path.Combine(Application.StartupPath, name), true);
             }
         }
 
         public void Dispose()
         {
-            foreach (string file in copied)
-            {
-                File.Delete(file);
-            }
             foreach (string tmp in Directory.GetDirectories(Application.StartupPath, "TMP_*"))
             {
-                Directory.Delete(tmp, true);
+                try
+                {
+                    Directory.Delete(tmp, true);
+                }
+                catch (IOException)
+                {
+                }
             }
         }
     }
@@ -270,6 +266,24 @@ namespace Tests
                 Assert.True(first.GetPixel(20, 20).GetBrightness() < 0.5f);
                 Assert.True(first.GetPixel(80, 100).GetBrightness() > 0.5f);
             }
+        }
+
+        [Fact]
+        public void SmallFileSizeScalesThePagesByTheOptionsReduceSize()
+        {
+            // OptimizerOption.xml as shipped keeps 50 % of a colour page; nothing is loaded yet.
+            GlobalVar.PdfOpz = new GlobalVar.PdfOptimizer();
+            frmEbookCreator form = Open(TwoBooks("colour", "colour"));
+            Field<CheckBox>(form, "chkSmallSize").Checked = true;
+            Field<ComboBox>(form, "cboFileSizeLev").SelectedItem = "Small";
+            Create(form);
+
+            List<int> half = new List<int>();
+            foreach (int w in Concat(Widths(1, 12), Widths(1, 3)))
+            {
+                half.Add(w / 2);
+            }
+            AssertPdfPages(Path.Combine(dir, "mybook.pdf"), half.ToArray());
         }
 
         [Fact]

@@ -900,7 +900,7 @@ namespace VelvoVia
                     encoderParams.Param[0] = new EncoderParameter(enc, (long)format);
 
 
-                    ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+                    ImageCodecInfo info = GetEncoderInfo("image/tiff");
 
 
                     strIndex = Convert.ToString(startSuffixNo + i);

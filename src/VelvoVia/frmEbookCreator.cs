@@ -2924,6 +2924,7 @@ namespace VelvoVia
             if (chkSmallSize.Checked)
             {
                 pnlOptSet.Enabled = true;
+                new getXMLValues();
             }
             else
             {

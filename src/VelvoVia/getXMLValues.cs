@@ -1,10 +1,14 @@
 namespace VelvoVia
 {
     /// <summary>
-    /// Created by the unwired rdoSmallSize handler of frmEbookCreator; the optimizer values are
-    /// loaded by frmEbookCreator.getXMLOptimizer and frmPDFOption.
+    /// Loads the optimizer settings (OptimizerOption.xml, with the reduce sizes the "Small" level
+    /// uses) into GlobalVar, through the loader of frmPDFOption, without showing the dialog.
     /// </summary>
     public class getXMLValues
     {
+        public getXMLValues()
+        {
+            new frmPDFOption(frmPDFOption.typeEBOOK.PDF).Dispose();
+        }
     }
 }
