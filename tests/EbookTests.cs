@@ -220,6 +220,23 @@ namespace Tests
         }
 
         [Fact]
+        public void APageMovedDownIsWrittenInItsNewPlace()
+        {
+            frmEbookCreator form = Open(TwoBooks("colour", "colour"));
+            ListView list = Field<ListView>(form, "lsvFilesToPDF");
+            list.Items[0].Selected = true;
+            Field<Button>(form, "btnDown").PerformClick();
+            // The book's file list is rebuilt from the list view on a background thread.
+            Thread.Sleep(500);
+            Create(form);
+
+            int[] book1 = Widths(1, 12);
+            book1[0] = PageWidth(2);
+            book1[1] = PageWidth(1);
+            AssertPdfPages(Path.Combine(dir, "mybook.pdf"), Concat(book1, Widths(1, 3)));
+        }
+
+        [Fact]
         public void OnePdfPerBook()
         {
             frmEbookCreator form = Open(TwoBooks("colour", "colour"));

@@ -817,7 +817,7 @@ namespace VelvoVia
             {
                 StringBuilder fullName = new StringBuilder();
                 fullName.Append(lsvFilesToPDF.Items[i].SubItems[2].Text.ToString());
-                fullName.Append("\\");
+                fullName.Append(Path.DirectorySeparatorChar);
                 fullName.Append(lsvFilesToPDF.Items[i].SubItems[0].Text.ToString());
 
                 booksAll[currIndexBook].fileNames.Add(fullName.ToString());
@@ -947,13 +947,13 @@ namespace VelvoVia
             try
             {
                 ListView.SelectedListViewItemCollection lsvselectedCollection = this.lsvFilesToPDF.SelectedItems;
-                string pId = lsvFilesToPDF.Items[0].SubItems[2].Text.Trim() + @"\" + lsvFilesToPDF.Items[0].SubItems[0].Text.Trim();
+                string pId = lsvFilesToPDF.Items[0].SubItems[2].Text.Trim() + Path.DirectorySeparatorChar + lsvFilesToPDF.Items[0].SubItems[0].Text.Trim();
                 int index;
                 foreach (ListViewItem itemsl in lsvselectedCollection)
                 {
 
                     index = itemsl.Index;
-                    pId = lsvFilesToPDF.Items[index].SubItems[2].Text.Trim() + @"\" + lsvFilesToPDF.Items[index].SubItems[0].Text.Trim();
+                    pId = lsvFilesToPDF.Items[index].SubItems[2].Text.Trim() + Path.DirectorySeparatorChar + lsvFilesToPDF.Items[index].SubItems[0].Text.Trim();
                 }
                 if (pId != null && chkPreview.Checked == true)
                 {
@@ -2652,7 +2652,7 @@ namespace VelvoVia
                         newItemL.SubItems.Add(this.sizeCalculate(filePdf[m].Length).ToString());
                         newItemL.SubItems.Add(filePdf[m].DirectoryName.ToString());
                         lsvFilesToPDF.Items.AddRange(new ListViewItem[] { newItemL });
-                        string xx = (newItemL.SubItems[2].Text + @"\" + newItemL.SubItems[0].Text).ToString();
+                        string xx = (newItemL.SubItems[2].Text + Path.DirectorySeparatorChar + newItemL.SubItems[0].Text).ToString();
 
                         booksAll[currIndexBook].fileNames.Add(xx);
                     }
@@ -2697,7 +2697,7 @@ namespace VelvoVia
 
                     StringBuilder strFileName = new StringBuilder();
                     strFileName.Append(dirName);
-                    strFileName.Append(@"\");
+                    strFileName.Append(Path.DirectorySeparatorChar);
                     strFileName.Append(fileName);
                     szFile = fileName;
 
