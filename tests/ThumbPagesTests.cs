@@ -12,37 +12,89 @@ using Xunit;
 
 namespace Tests
 {
-	public class ThumbPagesTests : IDisposable
+	public class ThumbPagesTests
 	{
-		readonly SynchronizationContext oldContext = SynchronizationContext.Current;
-		readonly Form host = new Form();
-		readonly DualThumbnails thumbs = new DualThumbnails();
-		readonly string folder = Path.Combine(Path.GetTempPath(), "thumbpages-" + Guid.NewGuid().ToString("N"));
-		readonly List<string> events = new List<string>();
-		bool loaded;
-
-		public ThumbPagesTests()
+		/// <summary>
+		/// Keeps the load's posts until the test's thread runs them in WaitLoaded. Mono's
+		/// WindowsFormsSynchronizationContext posts to the thread that first made one, which in a
+		/// test run may be another test's thread.
+		/// </summary>
+		class QueueContext : SynchronizationContext
 		{
-			// The load's progress comes back through the context of the thread that started it.
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-			thumbs.Dock = DockStyle.Fill;
-			host.Controls.Add(thumbs);
-			host.Show();
-			thumbs.AddBooks += (s, e) => events.Add("add " + thumbs.books.Count);
-			thumbs.RemoveBooks += (s, e, i) => events.Add("remove " + i + " left " + thumbs.books.Count);
-			thumbs.LoadStart += (s, e, i) => events.Add("start " + i);
-			thumbs.LoadProgressChanged += (s, e) => events.Add("progress " + e.ProgressPercentage);
-			thumbs.LoadCompleted += (s, e) => { events.Add("completed"); loaded = true; };
-			thumbs.CommandSetting += (s, e, i) => events.Add("setting " + i);
-			thumbs.CommandBookRename += (s, e, i) => events.Add("rename " + i + " " + s);
-			Directory.CreateDirectory(folder);
+			public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				Posts.Enqueue(delegate() { d(state); });
+			}
 		}
 
-		public void Dispose()
+		readonly QueueContext context = new QueueContext();
+		readonly string folder = Path.Combine(Path.GetTempPath(), "thumbpages-" + Guid.NewGuid().ToString("N"));
+		readonly List<string> events = new List<string>();
+		DualThumbnails thumbs;
+		bool loaded;
+
+		static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
+
+		/// <summary>
+		/// One thread, kept for the whole run, does every test of the panel, as the editor's own
+		/// UI thread would.
+		/// </summary>
+		static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
 		{
-			host.Dispose();
-			SynchronizationContext.SetSynchronizationContext(oldContext);
-			Directory.Delete(folder, true);
+			System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+			Thread thread = new Thread(delegate()
+			{
+				foreach (Action a in work.GetConsumingEnumerable())
+					a();
+			});
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			return work;
+		}
+
+		/// <summary>
+		/// Runs the test on the panel's thread with the panel shown in a form; the load's progress
+		/// comes back to that thread, which pumps its messages.
+		/// </summary>
+		void Run(Action test)
+		{
+			Exception error = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			uiWork.Add(delegate()
+			{
+				try
+				{
+					Directory.CreateDirectory(folder);
+					using (Form host = new Form())
+					{
+						thumbs = new DualThumbnails();
+						thumbs.Dock = DockStyle.Fill;
+						host.Controls.Add(thumbs);
+						host.Show();
+						SynchronizationContext.SetSynchronizationContext(context);
+						thumbs.AddBooks += (s, e) => events.Add("add " + thumbs.books.Count);
+						thumbs.RemoveBooks += (s, e, i) => events.Add("remove " + i + " left " + thumbs.books.Count);
+						thumbs.LoadStart += (s, e, i) => events.Add("start " + i);
+						thumbs.LoadProgressChanged += (s, e) => events.Add("progress " + e.ProgressPercentage);
+						thumbs.LoadCompleted += (s, e) => { events.Add("completed"); loaded = true; };
+						thumbs.CommandSetting += (s, e, i) => events.Add("setting " + i);
+						thumbs.CommandBookRename += (s, e, i) => events.Add("rename " + i + " " + s);
+						test();
+					}
+					Directory.Delete(folder, true);
+				}
+				catch (Exception e)
+				{
+					error = e;
+				}
+				done.Set();
+			});
+			done.WaitOne();
+			if (error != null)
+				throw new Exception(error.Message, error);
 		}
 
 		/// <summary>Page images named page01.png.. in the test folder, returned out of name order.</summary>
@@ -65,13 +117,21 @@ namespace Tests
 		{
 			loaded = false;
 			thumbs.LoadPages(book, files);
+			WaitLoaded();
+		}
+
+		void WaitLoaded()
+		{
 			Stopwatch sw = Stopwatch.StartNew();
 			while (!loaded && sw.Elapsed < TimeSpan.FromSeconds(30))
 			{
+				Action post;
+				while (context.Posts.TryDequeue(out post))
+					post();
 				Application.DoEvents();
 				Thread.Sleep(5);
 			}
-			Assert.True(loaded);
+			Assert.True(loaded, string.Join(", ", events));
 		}
 
 		Control BarControl(int book, string name)
@@ -87,149 +147,167 @@ namespace Tests
 		[Fact]
 		public void AddBookRaisesAddBooksWithTheNewBookAlreadyInTheList()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
+			Run(delegate
+			{
+				thumbs.AddBook();
+				thumbs.AddBook();
 
-			Assert.Equal(new[] { "add 1", "add 2" }, events);
-			Assert.Equal("Book 2", thumbs.books[1].Bar.TitleName);
-			Assert.True(thumbs.books[1].Bar.Checked);
-			Assert.Empty(thumbs.books[1].Thumb);
-			Assert.NotNull(thumbs.books[1].FileOutList);
+				Assert.Equal(new[] { "add 1", "add 2" }, events);
+				Assert.Equal("Book 2", thumbs.books[1].Bar.TitleName);
+				Assert.True(thumbs.books[1].Bar.Checked);
+				Assert.Empty(thumbs.books[1].Thumb);
+				Assert.NotNull(thumbs.books[1].FileOutList);
+			});
 		}
 
 		[Fact]
 		public void LoadedPagesArePairedIntoSpreadsInFileNameOrder()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
-			events.Clear();
-
-			Load(1, MakePages(5));
-
-			Assert.Equal(new[] { "start 1", "progress 33", "progress 66", "progress 100", "completed" }, events);
-			List<cThumb> spreads = thumbs.books[1].Thumb;
-			Assert.Equal(3, spreads.Count);
-			for (int i = 0; i < 3; i++)
+			Run(delegate
 			{
-				Assert.Equal(i, spreads[i].Index);
-				Assert.NotNull(spreads[i].BothThumb);
-			}
-			Assert.Equal(Page(3), spreads[1].FileLeft);
-			Assert.Equal("page04.png", spreads[1].PageRightName);
-			Assert.Equal(Page(5), spreads[2].FileLeft);
-			Assert.Null(spreads[2].FileRight);
-			Assert.Equal(new[] { Page(1), Page(3), Page(5) }, thumbs.getLeftList(1));
-			Assert.Equal(new[] { Page(2), Page(4) }, thumbs.getRightList(1));
-			Assert.Empty(thumbs.books[0].Thumb);
+				thumbs.AddBook();
+				thumbs.AddBook();
+				events.Clear();
+
+				Load(1, MakePages(5));
+
+				Assert.Equal(new[] { "start 1", "progress 33", "progress 66", "progress 100", "completed" }, events);
+				List<cThumb> spreads = thumbs.books[1].Thumb;
+				Assert.Equal(3, spreads.Count);
+				for (int i = 0; i < 3; i++)
+				{
+					Assert.Equal(i, spreads[i].Index);
+					Assert.NotNull(spreads[i].BothThumb);
+				}
+				Assert.Equal(Page(3), spreads[1].FileLeft);
+				Assert.Equal("page04.png", spreads[1].PageRightName);
+				Assert.Equal(Page(5), spreads[2].FileLeft);
+				Assert.Null(spreads[2].FileRight);
+				Assert.Equal(new[] { Page(1), Page(3), Page(5) }, thumbs.getLeftList(1));
+				Assert.Equal(new[] { Page(2), Page(4) }, thumbs.getRightList(1));
+				Assert.Empty(thumbs.books[0].Thumb);
+			});
 		}
 
 		[Fact]
 		public void LoadingABookAgainReplacesItsSpreads()
 		{
-			thumbs.AddBook();
-			string[] pages = MakePages(4);
-			Load(0, pages);
+			Run(delegate
+			{
+				thumbs.AddBook();
+				string[] pages = MakePages(4);
+				Load(0, pages);
 
-			Load(0, new[] { pages[1], pages[0] });
+				Load(0, new[] { pages[1], pages[0] });
 
-			Assert.Single(thumbs.books[0].Thumb);
-			Assert.Equal(new[] { Page(3) }, thumbs.getLeftList(0));
-			Assert.Equal(new[] { Page(4) }, thumbs.getRightList(0));
-			Assert.Equal(0, thumbs.books[0].Thumb[0].Index);
+				Assert.Single(thumbs.books[0].Thumb);
+				Assert.Equal(new[] { Page(3) }, thumbs.getLeftList(0));
+				Assert.Equal(new[] { Page(4) }, thumbs.getRightList(0));
+				Assert.Equal(0, thumbs.books[0].Thumb[0].Index);
+			});
 		}
 
 		[Fact]
 		public void ABookRemovedWhileLoadingGetsNoSpreadsAndTheLoadStillCompletes()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
-			thumbs.LoadPages(0, MakePages(6));
-			((Button)BarControl(0, "btnRemove")).PerformClick();
-			loaded = false;
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!loaded && sw.Elapsed < TimeSpan.FromSeconds(30))
+			Run(delegate
 			{
-				Application.DoEvents();
-				Thread.Sleep(5);
-			}
+				thumbs.AddBook();
+				thumbs.AddBook();
+				loaded = false;
+				thumbs.LoadPages(0, MakePages(6));
+				((Button)BarControl(0, "btnRemove")).PerformClick();
+				WaitLoaded();
 
-			Assert.True(loaded);
-			Assert.Single(thumbs.books);
-			Assert.Empty(thumbs.books[0].Thumb);
+				Assert.Single(thumbs.books);
+				Assert.Empty(thumbs.books[0].Thumb);
+			});
 		}
 
 		[Fact]
 		public void CheckingAndRenamingABookGoThroughItsBar()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
-			events.Clear();
+			Run(delegate
+			{
+				thumbs.AddBook();
+				thumbs.AddBook();
+				events.Clear();
 
-			((CheckBox)BarControl(1, "chkBook")).Checked = false;
-			BarControl(1, "txtTitle").Text = "Volume 2";
-			((Button)BarControl(1, "btnSetting")).PerformClick();
+				((CheckBox)BarControl(1, "chkBook")).Checked = false;
+				BarControl(1, "txtTitle").Text = "Volume 2";
+				((Button)BarControl(1, "btnSetting")).PerformClick();
 
-			Assert.False(thumbs.books[1].Bar.Checked);
-			Assert.True(thumbs.books[0].Bar.Checked);
-			Assert.Equal("Volume 2", thumbs.books[1].Bar.TitleName);
-			Assert.Equal(new[] { "rename 1 Volume 2", "setting 1" }, events);
+				Assert.False(thumbs.books[1].Bar.Checked);
+				Assert.True(thumbs.books[0].Bar.Checked);
+				Assert.Equal("Volume 2", thumbs.books[1].Bar.TitleName);
+				Assert.Equal(new[] { "rename 1 Volume 2", "setting 1" }, events);
+			});
 		}
 
 		[Fact]
 		public void RemoveRaisesRemoveBooksAfterTheBookHasLeftTheList()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
-			thumbs.AddBook();
-			events.Clear();
+			Run(delegate
+			{
+				thumbs.AddBook();
+				thumbs.AddBook();
+				thumbs.AddBook();
+				events.Clear();
 
-			((Button)BarControl(1, "btnRemove")).PerformClick();
+				((Button)BarControl(1, "btnRemove")).PerformClick();
 
-			Assert.Equal(new[] { "remove 1 left 2" }, events);
-			Assert.Equal("Book 1", thumbs.books[0].Bar.TitleName);
-			Assert.Equal("Book 3", thumbs.books[1].Bar.TitleName);
+				Assert.Equal(new[] { "remove 1 left 2" }, events);
+				Assert.Equal("Book 1", thumbs.books[0].Bar.TitleName);
+				Assert.Equal("Book 3", thumbs.books[1].Bar.TitleName);
 
-			// Commands of the book that moved up report its new index.
-			((Button)BarControl(1, "btnSetting")).PerformClick();
-			Assert.Equal("setting 1", events[1]);
+				// Commands of the book that moved up report its new index.
+				((Button)BarControl(1, "btnSetting")).PerformClick();
+				Assert.Equal("setting 1", events[1]);
+			});
 		}
 
 		[Fact]
 		public void ClearRemovesEveryBookLastFirst()
 		{
-			thumbs.AddBook();
-			thumbs.AddBook();
-			thumbs.AddBook();
-			Load(1, MakePages(2));
-			events.Clear();
+			Run(delegate
+			{
+				thumbs.AddBook();
+				thumbs.AddBook();
+				thumbs.AddBook();
+				Load(1, MakePages(2));
+				events.Clear();
 
-			thumbs.Clear();
+				thumbs.Clear();
 
-			Assert.Equal(new[] { "remove 2 left 2", "remove 1 left 1", "remove 0 left 0" }, events);
-			Assert.Empty(thumbs.books);
-			Assert.Empty(thumbs.Controls);
+				Assert.Equal(new[] { "remove 2 left 2", "remove 1 left 1", "remove 0 left 0" }, events);
+				Assert.Empty(thumbs.books);
+				Assert.Empty(thumbs.Controls);
+			});
 		}
 
 		[Fact]
 		public void ClickingASpreadSelectsItAndRaisesItemSelectedWithItsPages()
 		{
-			thumbs.AddBook();
-			Load(0, MakePages(3));
-			List<cThumb> spreads = thumbs.books[0].Thumb;
-			List<cThumb> selected = new List<cThumb>();
-			thumbs.ItemSelected += (s, e) => selected.Add((cThumb)s);
-			MethodInfo click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			Run(delegate
+			{
+				thumbs.AddBook();
+				Load(0, MakePages(3));
+				List<cThumb> spreads = thumbs.books[0].Thumb;
+				List<cThumb> selected = new List<cThumb>();
+				thumbs.ItemSelected += (s, e) => selected.Add((cThumb)s);
+				MethodInfo click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
 
-			click.Invoke(spreads[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
-			click.Invoke(spreads[1], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+				click.Invoke(spreads[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+				click.Invoke(spreads[1], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
 
-			Assert.Equal(new[] { spreads[0], spreads[1] }, selected);
-			Assert.Equal(Page(1), selected[0].FileLeft);
-			Assert.Equal(Page(2), selected[0].FileRight);
-			Assert.Equal(Page(3), selected[1].FileLeft);
-			Assert.Null(selected[1].FileRight);
-			Assert.False(spreads[0].Selected);
-			Assert.True(spreads[1].Selected);
+				Assert.Equal(new[] { spreads[0], spreads[1] }, selected);
+				Assert.Equal(Page(1), selected[0].FileLeft);
+				Assert.Equal(Page(2), selected[0].FileRight);
+				Assert.Equal(Page(3), selected[1].FileLeft);
+				Assert.Null(selected[1].FileRight);
+				Assert.False(spreads[0].Selected);
+				Assert.True(spreads[1].Selected);
+			});
 		}
 
 		[Fact]
