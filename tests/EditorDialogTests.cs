@@ -295,5 +295,280 @@ namespace Tests
             Close(dlg);
             Directory.Delete(dir, true);
         }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static void Scroll(TrackBar t, int value)
+        {
+            t.Value = value;
+            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Opens the Setting dialog of book index as FormMain does and waits until it has loaded.</summary>
+        static Setting Open(List<IxteRoEditorPro.FilterProperties> books, int index, string dir, List<int> recent)
+        {
+            Setting dlg = new Setting();
+            dlg.dProp = books;
+            dlg.prop_index = index;
+            dlg.recenter = recent;
+            dlg.BookName = books[index].Text;
+            if (dir != null)
+            {
+                dlg.FileLeft = SavePage(dir, "l.png");
+                dlg.FileRight = SavePage(dir, "r.png");
+            }
+            dlg.strSetting = Strings();
+            dlg.Show();
+            Waiting wait = Get<Waiting>(dlg, "frmWait");
+            Pump(() => dlg.Enabled && !wait.Visible);
+            return dlg;
+        }
+
+        static IxteRoEditorPro.FilterProperties Book(string name)
+        {
+            IxteRoEditorPro.FilterProperties p = new IxteRoEditorPro.FilterProperties();
+            p.LoadDefault();
+            p.Text = name;
+            return p;
+        }
+
+        /// <summary>Runs act on the first shown form that match accepts, inside the modal loop that click starts.</summary>
+        static void OnModal(Func<Form, bool> match, Action<Form> act, Action click)
+        {
+            bool done = false;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 200;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (match(f) && f.Visible && !done)
+                    {
+                        done = true;
+                        act(f);
+                        return;
+                    }
+            };
+            t.Start();
+            click();
+            t.Dispose();
+            Assert.True(done);
+        }
+
+        [Fact]
+        public void SettingStoresEachParameterOnOk()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            IxteRoEditorPro.FilterProperties p = Book("Book");
+            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+            foreach (string b in new[] { "picRotate", "picDeskew", "picLevel", "picCrop", "picBrightnessContrast", "picSharpen",
+                "picSegmentation", "picDespeckle", "picBlackBorder", "picBackground", "picResize" })
+                Click(Get<Control>(dlg, b));
+            Get<ComboBox>(dlg, "cmbRotateLeft").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cmbRotateRight").SelectedIndex = 3;
+            Get<CheckBox>(dlg, "chkDeskewLeft").Checked = false;
+            Get<NumericUpDown>(dlg, "numDeskewLeft").Value = 1.5m;
+            Get<ComboBox>(dlg, "cmbLevel").SelectedIndex = 1;
+            Get<CheckBox>(dlg, "checkCropDynamic").Checked = true;
+            Get<NumericUpDown>(dlg, "numCropRX").Value = 11;
+            Get<NumericUpDown>(dlg, "numCropRY").Value = 12;
+            Get<NumericUpDown>(dlg, "numCropRW").Value = 250;
+            Get<NumericUpDown>(dlg, "numCropRH").Value = 350;
+            Get<CheckBox>(dlg, "chkPadRight").Checked = true;
+            Scroll(Get<TrackBar>(dlg, "trackBrightness"), 20);
+            Scroll(Get<TrackBar>(dlg, "trackContrast"), -15);
+            Get<NumericUpDown>(dlg, "numDespekleSize").Value = 5;
+            Get<NumericUpDown>(dlg, "numBlackBorderSize").Value = 20;
+            Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 2;
+            ComboBox dpi = Get<ComboBox>(dlg, "cmbDPI");
+            dpi.SelectedIndex = dpi.Items.IndexOf("600");
+            // Letter in inches, then a custom 8.5 x 11.5 in at 600 dpi.
+            ComboBox paper = Get<ComboBox>(dlg, "cmbPaperReSize");
+            paper.SelectedIndex = 5;
+            Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
+            NumericUpDown rw = Get<NumericUpDown>(dlg, "numResizeWidth"), rh = Get<NumericUpDown>(dlg, "numResizeHeight");
+            Click(rw);
+            rw.Value = 8.5m;
+            Click(rh);
+            rh.Value = 11.5m;
+            Get<TextBox>(dlg, "txtDesination").Text = dir;
+            Get<CheckBox>(dlg, "chkSepFolder").Checked = false;
+            Get<TextBox>(dlg, "txtPrefix").Text = "vol";
+            Get<TextBox>(dlg, "txtSuffix").Text = "p";
+            Get<NumericUpDown>(dlg, "numStart").Value = 3;
+            Get<NumericUpDown>(dlg, "numDigit").Value = 3;
+            Get<NumericUpDown>(dlg, "numStep").Value = 2;
+            Assert.Equal("vol003p~vol005p~vol007p.???", Get<Label>(dlg, "lblSample").Text);
+            Get<NumericUpDown>(dlg, "numJpegQ").Value = 70;
+            Get<ComboBox>(dlg, "cmbFormat").SelectedIndex = 1;
+            Get<ComboBox>(dlg, "cmbCompress").SelectedIndex = 3;
+            Get<ComboBox>(dlg, "cmbThreshold").SelectedIndex = 1;
+            Get<NumericUpDown>(dlg, "numThreshold").Value = 99;
+            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.ImageCare, p.filProp.BgRemoveMode);
+            Get<Button>(dlg, "btnOK").PerformClick();
+
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
+            IxteRoEditorPro.FilterProperties.imageFilter i = f.ImageFilter;
+            Assert.True(i.Rotation && i.Deskew && i.AutoLevel && i.Crop && i.BrightnessContrast && i.Sharpen
+                && i.Segmentation && i.Despeckle && i.BlackBorderRemove && i.Background && i.Resize);
+            Assert.Equal(new[] { 90f, 270f, 1.5f }, new[] { f.LeftRotation, f.RightRotation, f.LeftDeskew });
+            Assert.Equal(new[] { "-", "+", "Manual" }, new[] { f.LeftDeskewMode, f.RightDeskewMode, f.LevelMode });
+            Assert.True(f.CropDynamic && f.CropRPEnabled && !f.CropLPEnabled);
+            Assert.Equal(new[] { 11, 12, 250, 350 }, new[] { f.CropRightBorder.X, f.CropRightBorder.Y, f.CropRightBorder.Width, f.CropRightBorder.Height });
+            Assert.Equal(new[] { 20, -15, 5, 20 }, new[] { f.Brightness, f.Contrast, f.DespeckleSize, f.BlackBorderSize });
+            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.TextOnly, f.BgRemoveMode);
+            Assert.Equal(new[] { 7, 1, 5101, 6901 }, new[] { f.ResizePaper, f.Unit, f.ResizeWidth, f.ResizeHeight });
+            Assert.Equal(dir, p.nameProp.Destination);
+            Assert.False(p.nameProp.SepalateFolder);
+            Assert.Equal(new[] { "vol", "p" }, new[] { p.nameProp.Prefix, p.nameProp.Suffix });
+            Assert.Equal(new[] { 3, 3, 2 }, new[] { p.nameProp.Start, p.nameProp.Digit, p.nameProp.Step });
+            Assert.Equal(ImageFormat.Tiff, f.ImageFormat);
+            Assert.Equal(EncoderValue.CompressionCCITT4, f.EncoderValue);
+            Assert.Equal(PixelFormat.Format1bppIndexed, f.PixelFormat);
+            Assert.Equal(new[] { 70, 600, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
+            Close(dlg);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void SettingCancelStoresNothing()
+        {
+            IxteRoEditorPro.FilterProperties p = Book("Book");
+            IxteRoEditorPro.FilterProperties.filterProperty before = p.filProp;
+            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+            Click(Get<Control>(dlg, "picDespeckle"));
+            Get<NumericUpDown>(dlg, "numDespekleSize").Value = 9;
+            Get<TextBox>(dlg, "txtPrefix").Text = "x";
+            Get<Button>(dlg, "btnCancel").PerformClick();
+            Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
+            Assert.Equal(before, p.filProp);
+            Assert.Equal("", p.nameProp.Prefix);
+            Close(dlg);
+        }
+
+        [Fact]
+        public void RecentBookButtonCopiesThatBooksSettingsButNotItsCropOrName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            IxteRoEditorPro.FilterProperties old = Book("Old"), now = Book("New");
+            old.filProp.ImageFilter.Despeckle = true;
+            old.filProp.DespeckleSize = 7;
+            old.filProp.JpegQuality = 55;
+            old.filProp.CropLeftBorder.X = 1;
+            old.filProp.CropLeftBorder.Width = 99;
+            now.filProp.ImageFilter.Crop = true;
+            now.filProp.CropLeftBorder.X = 30;
+            now.filProp.CropLeftBorder.Y = 40;
+            now.filProp.CropLeftBorder.Width = 240;
+            now.filProp.CropLeftBorder.Height = 320;
+            now.nameProp.Destination = dir;
+            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { old, now }, 1, dir, new List<int> { 0 });
+            ToolStripButton recent = null;
+            foreach (ToolStripItem item in Get<ToolStrip>(dlg, "toolRecent").Items)
+                if (item is ToolStripButton && item.Text == "Old")
+                    recent = (ToolStripButton)item;
+            recent.PerformClick();
+            Assert.Equal(7m, Get<NumericUpDown>(dlg, "numDespekleSize").Value);
+            Get<Button>(dlg, "btnOK").PerformClick();
+
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.True(now.filProp.ImageFilter.Despeckle);
+            Assert.Equal(new[] { 7, 55 }, new[] { now.filProp.DespeckleSize, now.filProp.JpegQuality });
+            Assert.Equal(new[] { 30, 40, 240, 320 }, new[] { now.filProp.CropLeftBorder.X, now.filProp.CropLeftBorder.Y,
+                now.filProp.CropLeftBorder.Width, now.filProp.CropLeftBorder.Height });
+            Assert.Equal("New", now.Text);
+            Assert.Equal(dir, now.nameProp.Destination);
+            Assert.Equal(99, old.filProp.CropLeftBorder.Width);
+            Close(dlg);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ProfileIsSavedAsSavedLoadedBackAndDeletedThroughTheManager()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "thin.ini");
+            IxteRoEditorPro.FilterProperties p = Book("Book");
+            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+            ToolStripMenuItem user = Get<ToolStripMenuItem>(dlg, "userProfileToolStripMenuItem");
+            ToolStripMenuItem delete = Get<ToolStripMenuItem>(dlg, "deleteToolStripMenuItem");
+            NumericUpDown size = Get<NumericUpDown>(dlg, "numDespekleSize");
+            Assert.False(delete.Available);
+            size.Value = 6;
+
+            // The file dialog (Mono's own form): its name box and Save button.
+            SaveFileDialog save = Get<SaveFileDialog>(dlg, "saveSettingDlg");
+            Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(save);
+            OnModal(f => f == part("form"), f =>
+            {
+                ((ComboBox)part("fileNameComboBox")).Text = file;
+                ((Button)part("openSaveButton")).PerformClick();
+            }, () => Get<ToolStripMenuItem>(dlg, "saveAsToolStripMenuItem").PerformClick());
+            Assert.Equal(new[] { "thin" }, dlg.config.capConfig.UserSettingName);
+            Assert.Equal(new[] { file }, dlg.config.capConfig.UserSettingFile);
+            Assert.Single(user.DropDownItems);
+            Assert.Equal("thin", user.DropDownItems[0].Text);
+            Assert.True(delete.Available);
+
+            size.Value = 9;
+            Get<ToolStripMenuItem>(dlg, "saveToolStripMenuItem").PerformClick();
+            size.Value = 4;
+            user.DropDownItems[0].PerformClick();
+            Assert.Equal(9m, size.Value);
+            IxteRoEditorPro.FilterProperties read = new IxteRoEditorPro.FilterProperties();
+            read.filepath = file;
+            read.setting();
+            Assert.Equal(9, read.filProp.DespeckleSize);
+
+            OnModal(f => f is ProfileManage, pm =>
+            {
+                Get<CheckedListBox>(pm, "chkProfile").SetItemChecked(0, true);
+                Get<Button>(pm, "btnRemove").PerformClick();
+                Get<Button>(pm, "btnOK").PerformClick();
+            }, () => delete.PerformClick());
+            Assert.Empty(dlg.config.capConfig.UserSettingName);
+            Assert.Empty(dlg.config.capConfig.UserSettingFile);
+            Assert.False(user.DropDownItems[0].Enabled);
+            Assert.False(delete.Available);
+            Close(dlg);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void BackgroundToolValuesReachTheBooksSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            IxteRoEditorPro.FilterProperties p = Book("Book");
+            p.nameProp.Destination = dir;
+            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, dir, new List<int>());
+            Click(Get<Control>(dlg, "picBackground"));
+            Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 3;
+            int[] seen = null;
+            OnModal(w => w is Process.Imaging.Filters.BackgroundRemove, w =>
+            {
+                Process.Imaging.Filters.BackgroundRemove bd = (Process.Imaging.Filters.BackgroundRemove)w;
+                bd.BackLeftConstR = 12;
+                bd.BackRightConstT = 5;
+                seen = new[] { bd.BackLeftT, bd.BackLeftR, bd.BackLeftG, bd.BackLeftB, bd.BackRightT, bd.BackRightR, bd.BackRightG, bd.BackRightB };
+                Get<Button>(bd, "btnOK").PerformClick();
+            }, () => Get<Button>(dlg, "btnBGCleanUp").PerformClick());
+            Get<Button>(dlg, "btnOK").PerformClick();
+
+            IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
+            Assert.True(f.ImageFilter.Background);
+            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.Manual, f.BgRemoveMode);
+            Assert.InRange(seen[1], 200, 250);
+            Assert.Equal(seen, new[] { f.BackLeftT, f.BackLeftR, f.BackLeftG, f.BackLeftB, f.BackRightT, f.BackRightR, f.BackRightG, f.BackRightB });
+            Assert.Equal(new[] { 12, 0, 5 }, new[] { f.BackConstLeftR, f.BackConstLeftG, f.BackConstRightT });
+            Close(dlg);
+            Directory.Delete(dir, true);
+        }
     }
 }

@@ -565,6 +565,8 @@ namespace IxteRoEditorPro.Dialog
 		/// </summary>
 		private void AddUserMenuItem(int index)
 		{
+			if(index==0)
+				userProfileToolStripMenuItem.DropDownItems.Clear();
 			userProfile.Add(new ToolStripMenuItem(config.capConfig.UserSettingName[index].Trim()));
 			userProfile[index].Tag = config.capConfig.UserSettingFile[index].Trim();
 			userProfile[index].Click += new System.EventHandler(this.SettingUser_Click);
@@ -2312,8 +2314,8 @@ namespace IxteRoEditorPro.Dialog
 						bh=(int)(((float)h*0.1f)*CM_TO_INCH*(float)propn.filProp.ImageDPI)+1;
 						break;
 					case 1:
-						bw=(int)((float)w*(float)propn.filProp.ImageDPI)+1;
-						bh=(int)((float)h*(float)propn.filProp.ImageDPI)+1;
+						bw=(int)((float)numResizeWidth.Value*(float)propn.filProp.ImageDPI)+1;
+						bh=(int)((float)numResizeHeight.Value*(float)propn.filProp.ImageDPI)+1;
 						break;
 					case 2:
 						bw=w;
@@ -2522,7 +2524,7 @@ namespace IxteRoEditorPro.Dialog
 					
 					int size = config.capConfig.UserSettingName.Count;
 					config.capConfig.UserSettingFile.Add(propn.filepath);
-					char[] p = {'\\'};
+					char[] p = {'\\', '/'};
 					string[] n = propn.filepath.Split(p);
 					string a1=n[n.Length-1].Substring(0, n[n.Length-1].Length-4);
 					config.capConfig.UserSettingName.Add(a1);
@@ -2571,6 +2573,7 @@ namespace IxteRoEditorPro.Dialog
 					// 0 and match the edited lists.
 					userProfile.Clear();
 					AddUserMenu();
+					SettingCommand();
 				}
 			}
 			catch (Exception ex)
