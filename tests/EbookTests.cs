@@ -17,10 +17,9 @@ namespace Tests
     /// <summary>
     /// The forms read their data files from Application.StartupPath, which under the test host
     /// is the host's folder, not this assembly's: the files the build put here are copied there
-    /// (and left there, as other test runs may be using them); the temporary folders the runs
-    /// leave there are removed afterwards.
+    /// (and left there, as other test runs may be using them).
     /// </summary>
-    public class EbookHostFolder : IDisposable
+    public class EbookHostFolder
     {
         public EbookHostFolder()
         {
@@ -30,20 +29,15 @@ namespace Tests
                 File.Copy(Path.Combine(here, name), Path.Combine(Application.StartupPath, name), true);
             }
         }
+    }
 
-        public void Dispose()
-        {
-            foreach (string tmp in Directory.GetDirectories(Application.StartupPath, "TMP_*"))
-            {
-                try
-                {
-                    Directory.Delete(tmp, true);
-                }
-                catch (IOException)
-                {
-                }
-            }
-        }
+    /// <summary>
+    /// The ebook tests open forms and pump messages while runs go on: they run alone, not beside
+    /// the other test classes.
+    /// </summary>
+    [CollectionDefinition("VelvoVia", DisableParallelization = true)]
+    public class VelvoViaCollection
+    {
     }
 
     /// <summary>
