@@ -18,7 +18,7 @@ namespace BravoLio
         private ToolStripMenuItem openToolStripMenuItem;
         private StatusStrip statusBar;
         private TableLayoutPanel tableLayoutPanel1;
-        private BravoLio.PictureControl.PicViewControl picView;
+        private PictureControl.PicViewControl picView;
         private OpenFileDialog openFileDlg;
         private ToolStripMenuItem closeImageToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
@@ -206,7 +206,7 @@ namespace BravoLio
         }
         private void backgroundRemovalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ApplyFilter(new Process.Imaging.Filters.BlackgroundRemove());
+            ApplyFilter(new Process.Imaging.Filters.BackgroundRemoval());
         }
         private void resizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -339,7 +339,7 @@ namespace BravoLio
                 }
                 else 
                 {
-                    ImageCodecInfo encoder = GetEncoderInfo("imagen / jpeg");
+                    ImageCodecInfo encoder = GetEncoderInfo("image/jpeg");
                     EncoderParameters encoderParameters = new EncoderParameters(2);
                     encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                     encoderParameters.Param[1] = new EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, 24L);
@@ -348,7 +348,7 @@ namespace BravoLio
             }
             if (tipo == ImageFormat.Tiff)
             {
-                ImageCodecInfo encoder = GetEncoderInfo("imagen / tiff");
+                ImageCodecInfo encoder = GetEncoderInfo("image/tiff");
                 System.Drawing.Imaging.Encoder myEncoder = System.Drawing.Imaging.Encoder.Compression;
                 EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, (byte)255);
                 EncoderParameters myEncoderParameters = new EncoderParameters(1);
