@@ -383,9 +383,7 @@ namespace Tests
             Get<NumericUpDown>(dlg, "numDespekleSize").Value = 5;
             Get<NumericUpDown>(dlg, "numBlackBorderSize").Value = 20;
             Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 2;
-            ComboBox dpi = Get<ComboBox>(dlg, "cmbDPI");
-            dpi.SelectedIndex = dpi.Items.IndexOf("600");
-            // Letter in inches, then a custom 8.5 x 11.5 in at 600 dpi.
+            // Letter in inches, then a custom 8.5 x 11.5 in, then 500 dpi typed in.
             ComboBox paper = Get<ComboBox>(dlg, "cmbPaperReSize");
             paper.SelectedIndex = 5;
             Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
@@ -394,6 +392,9 @@ namespace Tests
             rw.Value = 8.5m;
             Click(rh);
             rh.Value = 11.5m;
+            ComboBox dpi = Get<ComboBox>(dlg, "cmbDPI");
+            dpi.Text = "500";
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dpi, new object[] { EventArgs.Empty });
             Get<TextBox>(dlg, "txtDesination").Text = dir;
             Get<CheckBox>(dlg, "chkSepFolder").Checked = false;
             Get<TextBox>(dlg, "txtPrefix").Text = "vol";
@@ -421,7 +422,7 @@ namespace Tests
             Assert.Equal(new[] { 11, 12, 250, 350 }, new[] { f.CropRightBorder.X, f.CropRightBorder.Y, f.CropRightBorder.Width, f.CropRightBorder.Height });
             Assert.Equal(new[] { 20, -15, 5, 20 }, new[] { f.Brightness, f.Contrast, f.DespeckleSize, f.BlackBorderSize });
             Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.TextOnly, f.BgRemoveMode);
-            Assert.Equal(new[] { 7, 1, 5101, 6901 }, new[] { f.ResizePaper, f.Unit, f.ResizeWidth, f.ResizeHeight });
+            Assert.Equal(new[] { 7, 1, 4251, 5751 }, new[] { f.ResizePaper, f.Unit, f.ResizeWidth, f.ResizeHeight });
             Assert.Equal(dir, p.nameProp.Destination);
             Assert.False(p.nameProp.SepalateFolder);
             Assert.Equal(new[] { "vol", "p" }, new[] { p.nameProp.Prefix, p.nameProp.Suffix });
@@ -429,7 +430,7 @@ namespace Tests
             Assert.Equal(ImageFormat.Tiff, f.ImageFormat);
             Assert.Equal(EncoderValue.CompressionCCITT4, f.EncoderValue);
             Assert.Equal(PixelFormat.Format1bppIndexed, f.PixelFormat);
-            Assert.Equal(new[] { 70, 600, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
+            Assert.Equal(new[] { 70, 500, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
             Close(dlg);
             Directory.Delete(dir, true);
         }

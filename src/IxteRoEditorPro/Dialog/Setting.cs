@@ -1962,6 +1962,7 @@ namespace IxteRoEditorPro.Dialog
 				if(dpi>=50 && dpi<=3200)
 				{
 					propn.filProp.ImageDPI=dpi;
+					ResizeChange();
 				}
 				else
 				{
