@@ -69,8 +69,8 @@ namespace Tests
             return 120 + 4 * i;
         }
 
-        /// <summary>Page images of one book, as PNG (which keeps a resolution under Mono, 96 dpi):
-        /// "colour" (24 bpp), "grey" (8 bpp) or "bw" (1 bpp).</summary>
+        /// <summary>Page images of one book, taken as 96 dpi: "colour" (24 bpp), "grey" (8 bpp) or
+        /// "bw" (1 bpp).</summary>
         List<string> MakeBook(string name, int pages, string kind, int height = 160)
         {
             string bookDir = Path.Combine(dir, name);
@@ -93,8 +93,9 @@ namespace Tests
                 {
                     page = BitonalConverter.Converter.ConvertToBitonal(page, 500);
                 }
-                string file = Path.Combine(bookDir, "p" + i.ToString("00") + ".png");
-                page.Save(file, ImageFormat.Png);
+                // Colour pages as JPEG: GDI+ under Mono writes them without a resolution.
+                string file = Path.Combine(bookDir, "p" + i.ToString("00") + (kind == "colour" ? ".jpg" : ".png"));
+                page.Save(file, kind == "colour" ? ImageFormat.Jpeg : ImageFormat.Png);
                 files.Add(file);
             }
             return files;

@@ -15,7 +15,15 @@ namespace BitonalConverter
         public static Bitmap ConvertToRGB(Bitmap original)
         {
             Bitmap rgb = new Bitmap(original.Width, original.Height, PixelFormat.Format32bppArgb);
-            rgb.SetResolution(original.HorizontalResolution, original.VerticalResolution);
+            // GDI+ under Mono reads a file without a resolution as 0 dpi, where Windows reads 96.
+            if (original.HorizontalResolution == 0)
+            {
+                rgb.SetResolution(96, 96);
+            }
+            else
+            {
+                rgb.SetResolution(original.HorizontalResolution, original.VerticalResolution);
+            }
             using (Graphics g = Graphics.FromImage(rgb))
             {
                 g.DrawImageUnscaled(original, 0, 0);

@@ -63,8 +63,10 @@ namespace VelvoVia
             tiff.SetField(TiffTag.IMAGELENGTH, height);
             tiff.SetField(TiffTag.COMPRESSION, compression);
             tiff.SetField(TiffTag.ROWSPERSTRIP, height);
-            tiff.SetField(TiffTag.XRESOLUTION, bmp.HorizontalResolution);
-            tiff.SetField(TiffTag.YRESOLUTION, bmp.VerticalResolution);
+            // GDI+ under Mono reads a file without a resolution as 0 dpi, where Windows reads 96.
+            float dpi = bmp.HorizontalResolution == 0 ? 96 : bmp.HorizontalResolution;
+            tiff.SetField(TiffTag.XRESOLUTION, dpi);
+            tiff.SetField(TiffTag.YRESOLUTION, bmp.VerticalResolution == 0 ? dpi : bmp.VerticalResolution);
             tiff.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
             tiff.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
             tiff.SetField(TiffTag.SUBFILETYPE, FileType.PAGE);

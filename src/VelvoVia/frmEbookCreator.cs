@@ -1387,6 +1387,8 @@ namespace VelvoVia
                                 string filePath = booksAll[bookPos].fileNames[page].ToString();
 
                                 Bitmap bmp = new Bitmap(filePath);
+                                // GDI+ under Mono reads a file without a resolution as 0 dpi, where Windows reads 96.
+                                if (bmp.HorizontalResolution == 0) bmp.SetResolution(96, 96);
                                 if (chkSmallSize.Checked)
                                 {
                                     bmp = ResizeImage(bmp);
@@ -1465,6 +1467,7 @@ namespace VelvoVia
                                 string filePath = booksAll[bookPos].fileNames[page].ToString();
 
                                 Bitmap bmp = new Bitmap(filePath);
+                                if (bmp.HorizontalResolution == 0) bmp.SetResolution(96, 96);
                                 if (chkSmallSize.Checked)
                                 {
                                     bmp = ResizeImage(bmp);
@@ -1618,6 +1621,7 @@ namespace VelvoVia
                             string filePath = filesMerge[page].ToString();
 
                             Bitmap bmp = new Bitmap(filePath);
+                            if (bmp.HorizontalResolution == 0) bmp.SetResolution(96, 96);
                             if (chkSmallSize.Checked)
                             {
                                 bmp = ResizeImage(bmp);
@@ -1690,6 +1694,7 @@ namespace VelvoVia
                             string filePath = filesMerge[page].ToString();
 
                             Bitmap bmp = new Bitmap(filePath);
+                            if (bmp.HorizontalResolution == 0) bmp.SetResolution(96, 96);
                             if (chkSmallSize.Checked)
                             {
                                 bmp = ResizeImage(bmp);
