@@ -40,7 +40,6 @@ namespace PictureControl
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.DoubleBuffered = true;
             this.Name = "PicViewControl";
             this.Size = new System.Drawing.Size(320, 240);
             this.ResumeLayout(false);

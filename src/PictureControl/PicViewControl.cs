@@ -318,7 +318,12 @@ namespace PictureControl
             base.OnPaint(e);
             if (bmp == null) return;
             Rectangle v = ViewRect();
-            e.Graphics.DrawImage(bmp, v);
+            // Only the visible part is drawn: Mono's double buffer draws nothing when the whole
+            // image reaches far past it.
+            Rectangle vis = Rectangle.Intersect(v, ClientRectangle);
+            if (vis.IsEmpty) return;
+            RectangleF src = new RectangleF((vis.X - v.X) / zoom, (vis.Y - v.Y) / zoom, vis.Width / zoom, vis.Height / zoom);
+            e.Graphics.DrawImage(bmp, vis, src, GraphicsUnit.Pixel);
             if (showGrid)
             {
                 using (Pen pen = new Pen(Color.FromArgb(128, Color.Blue)))
