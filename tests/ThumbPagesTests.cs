@@ -35,66 +35,38 @@ namespace Tests
 		DualThumbnails thumbs;
 		bool loaded;
 
-		static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
-
 		/// <summary>
-		/// One thread, kept for the whole run, does every test of the panel, as the editor's own
-		/// UI thread would.
-		/// </summary>
-		static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
-		{
-			System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
-			Thread thread = new Thread(delegate()
-			{
-				foreach (Action a in work.GetConsumingEnumerable())
-					a();
-			});
-			thread.IsBackground = true;
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			return work;
-		}
-
-		/// <summary>
-		/// Runs the test on the panel's thread with the panel shown in a form; the load's progress
-		/// comes back to that thread, which pumps its messages.
+		/// Runs the test with the panel shown in a form; the load's progress comes back to the
+		/// test's thread, which pumps its messages.
 		/// </summary>
 		void Run(Action test)
 		{
-			Exception error = null;
-			ManualResetEvent done = new ManualResetEvent(false);
-			uiWork.Add(delegate()
+			SynchronizationContext old = SynchronizationContext.Current;
+			Directory.CreateDirectory(folder);
+			try
 			{
-				try
+				using (Form host = new Form())
 				{
-					Directory.CreateDirectory(folder);
-					using (Form host = new Form())
-					{
-						thumbs = new DualThumbnails();
-						thumbs.Dock = DockStyle.Fill;
-						host.Controls.Add(thumbs);
-						host.Show();
-						SynchronizationContext.SetSynchronizationContext(context);
-						thumbs.AddBooks += (s, e) => events.Add("add " + thumbs.books.Count);
-						thumbs.RemoveBooks += (s, e, i) => events.Add("remove " + i + " left " + thumbs.books.Count);
-						thumbs.LoadStart += (s, e, i) => events.Add("start " + i);
-						thumbs.LoadProgressChanged += (s, e) => events.Add("progress " + e.ProgressPercentage);
-						thumbs.LoadCompleted += (s, e) => { events.Add("completed"); loaded = true; };
-						thumbs.CommandSetting += (s, e, i) => events.Add("setting " + i);
-						thumbs.CommandBookRename += (s, e, i) => events.Add("rename " + i + " " + s);
-						test();
-					}
-					Directory.Delete(folder, true);
+					thumbs = new DualThumbnails();
+					thumbs.Dock = DockStyle.Fill;
+					host.Controls.Add(thumbs);
+					host.Show();
+					SynchronizationContext.SetSynchronizationContext(context);
+					thumbs.AddBooks += (s, e) => events.Add("add " + thumbs.books.Count);
+					thumbs.RemoveBooks += (s, e, i) => events.Add("remove " + i + " left " + thumbs.books.Count);
+					thumbs.LoadStart += (s, e, i) => events.Add("start " + i);
+					thumbs.LoadProgressChanged += (s, e) => events.Add("progress " + e.ProgressPercentage);
+					thumbs.LoadCompleted += (s, e) => { events.Add("completed"); loaded = true; };
+					thumbs.CommandSetting += (s, e, i) => events.Add("setting " + i);
+					thumbs.CommandBookRename += (s, e, i) => events.Add("rename " + i + " " + s);
+					test();
 				}
-				catch (Exception e)
-				{
-					error = e;
-				}
-				done.Set();
-			});
-			done.WaitOne();
-			if (error != null)
-				throw new Exception(error.Message, error);
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(old);
+				Directory.Delete(folder, true);
+			}
 		}
 
 		/// <summary>Page images named page01.png.. in the test folder, returned out of name order.</summary>
