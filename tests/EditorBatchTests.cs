@@ -348,6 +348,7 @@ namespace Tests
             Pump(() => DateTime.Now > wait);
             Assert.Equal(done, Written("Book 1").Length);
             Assert.False(Field<Button>(form, "btnStop").Visible);
+            Assert.True(Field<ToolStripProgressBar>(form, "toolProgressMain").Visible);
 
             Click("runBatchToolStripMenuItem");
             Assert.Equal("Running", Status());

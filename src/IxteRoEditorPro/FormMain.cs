@@ -362,6 +362,7 @@ namespace IxteRoEditorPro
                     tProc.Priority = ThreadPriority.Highest;
                     tProc.SetApartmentState(ApartmentState.STA);
                     toolStatusLabelProgress.Text = msgStatus.BatchProc;
+                    toolProgressMain.Visible = true;
                     pDFManagerToolStripMenuItem.Enabled = false;
 
                     tProc.Start();
