@@ -137,7 +137,7 @@ namespace Tests
             return Path.GetDirectoryName(new Uri(typeof(ActivationRun).Assembly.CodeBase).LocalPath);
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
             l.Start();
@@ -146,11 +146,11 @@ namespace Tests
             return port;
         }
 
-        static System.Diagnostics.Process StartLicenceServer(int port, string log)
+        internal static System.Diagnostics.Process StartLicenceServer(int port, string log, string versionFile = "")
         {
             string exe = Path.Combine(BinFolder(), "LicenceServer.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
-            ProcessStartInfo info = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + log + "\"")
+            ProcessStartInfo info = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + log + "\" \"" + versionFile + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true };
             System.Diagnostics.Process p = System.Diagnostics.Process.Start(info);
             p.StandardOutput.ReadLine();

@@ -191,5 +191,66 @@ namespace Tests
                 Assert.Equal("Ready", status.Text);
             }
         }
+
+        [Fact]
+        public void CheckUpdateShowsThisVersionAndTheOneTheUpdateAddressGives()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string versionFile = Path.Combine(folder, "version.txt");
+            File.WriteAllText(versionFile, "2.1.0.0\n");
+            int port = ActivationTests.FreePort();
+            string config = Path.Combine(folder, "editor.config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"UpdateUrl\" value=\"http://127.0.0.1:" + port + "/version\" /></appSettings></configuration>");
+            System.Diagnostics.Process server = ActivationTests.StartLicenceServer(port, Path.Combine(folder, "server.log"), versionFile);
+            AppDomain domain = AppDomain.CreateDomain("update", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                UpdateRun run = (UpdateRun)domain.CreateInstanceAndUnwrap(typeof(UpdateRun).Assembly.FullName, typeof(UpdateRun).FullName);
+                string[] versions = run.CheckUpdate();
+                Assert.Equal(typeof(FormMain).Assembly.GetName().Version.ToString(), versions[0]);
+                Assert.Equal("2.1.0.0", versions[1]);
+                Assert.Equal("True", versions[2]);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+    }
+
+    // Help > Check update in a program whose .config names the update address.
+    public class UpdateRun : MarshalByRefObject
+    {
+        public string[] CheckUpdate()
+        {
+            string[] seen = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            DateTime end = DateTime.Now.AddSeconds(20);
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is UpdateVersion)
+                    {
+                        string latest = f.Controls["lblLatestversion"].Text;
+                        if (latest == "Get latest version..." && DateTime.Now < end)
+                            return;
+                        timer.Stop();
+                        seen = new[] { f.Controls["lblCurrentVersion"].Text, latest, f.Controls["btnDownload"].Enabled.ToString() };
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            IxteRoEditorPro.Dialog.AboutBox about = new IxteRoEditorPro.Dialog.AboutBox();
+            about.llblUpdate_LinkClicked(null, null);
+            about.Dispose();
+            return seen;
+        }
     }
 }
