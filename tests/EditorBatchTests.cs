@@ -17,8 +17,16 @@ using Xunit;
 
 namespace Tests
 {
+    // The batch's worker thread touches the form's controls directly; under Mono that is safe only
+    // while no other test drives windows on another thread, so these tests run on their own.
+    [CollectionDefinition("EditorBatch", DisableParallelization = true)]
+    public class EditorBatchCollection
+    {
+    }
+
     // The editor's batch as the program joins it: FormMain shown after the trial dialog, pages loaded
     // into the book panel, the run started from Process > Run batch on its worker thread.
+    [Collection("EditorBatch")]
     public class EditorBatchTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
