@@ -268,9 +268,13 @@ namespace Tests
                 FilterProperties p = Prop(i);
                 p.filProp.ImageFormat = (ImageFormat)modes[i][0];
                 p.filProp.PixelFormat = (PixelFormat)modes[i][1];
+                p.filProp.ImageDPI = 150;
             }
             Thread worker = Run();
             Pump(() => !worker.IsAlive);
+            // The page is given the set resolution before it is saved (GDI+ under Mono writes none
+            // into the file), and the viewer shows it with it.
+            Assert.Equal(150f, Field<PictureControl.PicViewControl>(form, "picViewL").Image.HorizontalResolution);
 
             string[] files = { "Book 1/0001.jpg", "Book 2/0001.jpg", "Book 3/0001.jpg", "Book 4/0001.tif" };
             byte[][] magic = { new byte[] { 0xFF, 0xD8 }, new byte[] { 0xFF, 0xD8 }, new byte[] { 0xFF, 0xD8 }, new byte[] { 0x49, 0x49 } };
