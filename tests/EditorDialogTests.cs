@@ -19,6 +19,43 @@ namespace Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> ui = UiThread();
+
+        /// <summary>
+        /// One STA thread, kept for the whole run, makes and pumps every dialog, as the editor's own
+        /// UI thread would: Mono's WinForms keeps its windows and posts per thread.
+        /// </summary>
+        static System.Collections.Concurrent.BlockingCollection<Action> UiThread()
+        {
+            System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            Thread thread = new Thread(delegate()
+            {
+                foreach (Action a in work.GetConsumingEnumerable())
+                    a();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        static void OnUi(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                ui.Add(delegate()
+                {
+                    try { body(); }
+                    catch (Exception e) { error = e; }
+                    done.Set();
+                });
+                done.WaitOne();
+            }
+            if (error != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         static void Pump(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
@@ -80,104 +117,110 @@ namespace Tests
         [Fact]
         public void EachToolDialogOpensOnThePage()
         {
-            using (Bitmap page = Page())
+            OnUi(delegate
             {
-                CropSetting crop = new CropSetting();
-                crop.Image = (Bitmap)page.Clone();
-                crop.p_start = new Point(30, 40);
-                crop.p_end = new Point(270, 360);
-                Show(crop);
-                Assert.Equal(240m, Get<NumericUpDown>(crop, "numCropW").Value);
-                Assert.Equal(new Rectangle(30, 40, 240, 320), Get<PictureControl.PicViewControl>(crop, "picView").CropRect);
-                Close(crop);
+                using (Bitmap page = Page())
+                {
+                    CropSetting crop = new CropSetting();
+                    crop.Image = (Bitmap)page.Clone();
+                    crop.p_start = new Point(30, 40);
+                    crop.p_end = new Point(270, 360);
+                    Show(crop);
+                    Assert.Equal(240m, Get<NumericUpDown>(crop, "numCropW").Value);
+                    Assert.Equal(new Rectangle(30, 40, 240, 320), Get<PictureControl.PicViewControl>(crop, "picView").CropRect);
+                    Close(crop);
 
-                BrightContrast bc = new BrightContrast(20, -10, (Bitmap)page.Clone());
-                Show(bc);
-                Assert.NotNull(Get<PictureControl.PicViewControl>(bc, "picView").ImageBitmap);
-                Assert.Equal(20, Get<TrackBar>(bc, "trackBrightness").Value);
-                Close(bc);
+                    BrightContrast bc = new BrightContrast(20, -10, (Bitmap)page.Clone());
+                    Show(bc);
+                    Assert.NotNull(Get<PictureControl.PicViewControl>(bc, "picView").ImageBitmap);
+                    Assert.Equal(20, Get<TrackBar>(bc, "trackBrightness").Value);
+                    Close(bc);
 
-                ProfileManage pm = new ProfileManage();
-                pm.UserProfile.Add("book");
-                pm.UserFile.Add("book.ini");
-                Show(pm);
-                Assert.Single(Get<CheckedListBox>(pm, "chkProfile").Items);
-                Close(pm);
+                    ProfileManage pm = new ProfileManage();
+                    pm.UserProfile.Add("book");
+                    pm.UserFile.Add("book.ini");
+                    Show(pm);
+                    Assert.Single(Get<CheckedListBox>(pm, "chkProfile").Items);
+                    Close(pm);
 
-                SelectThumb st = new SelectThumb();
-                DualThumbnails.BookStruct book = new DualThumbnails.BookStruct();
-                book.Thumb = new List<cThumb>();
-                st.Book = book;
-                Close(Show(st));
+                    SelectThumb st = new SelectThumb();
+                    DualThumbnails.BookStruct book = new DualThumbnails.BookStruct();
+                    book.Thumb = new List<cThumb>();
+                    st.Book = book;
+                    Close(Show(st));
 
-                CropPreview cp = new CropPreview();
-                cp.BmpLeft = (Bitmap)page.Clone();
-                cp.CropRectLeft = new Rectangle(30, 40, 240, 320);
-                Show(cp);
-                Assert.NotNull(Get<PictureControl.PicViewControl>(cp, "picLeft").ImageBitmap);
-                Assert.False(Get<Panel>(cp, "pnCropRight").Enabled);
-                Close(cp);
+                    CropPreview cp = new CropPreview();
+                    cp.BmpLeft = (Bitmap)page.Clone();
+                    cp.CropRectLeft = new Rectangle(30, 40, 240, 320);
+                    Show(cp);
+                    Assert.NotNull(Get<PictureControl.PicViewControl>(cp, "picLeft").ImageBitmap);
+                    Assert.False(Get<Panel>(cp, "pnCropRight").Enabled);
+                    Close(cp);
 
-                Close(Show(new Waiting()));
+                    Close(Show(new Waiting()));
 
-                Deskew dk = new Deskew();
-                dk.bmpLeft = page;
-                dk.LeftDeskewMode = "-";
-                dk.LeftDeskew = 2.5f;
-                Show(dk);
-                Assert.NotNull(Get<PictureControl.PicViewControl>(dk, "picLeft").ImageBitmap);
-                Assert.False(Get<GroupBox>(dk, "groupRight").Enabled);
-                Get<Button>(dk, "btnOK").PerformClick();
-                Assert.Equal("-", dk.LeftDeskewMode);
-                Assert.Equal(2.5f, dk.LeftDeskew);
-                Close(dk);
+                    Deskew dk = new Deskew();
+                    dk.bmpLeft = page;
+                    dk.LeftDeskewMode = "-";
+                    dk.LeftDeskew = 2.5f;
+                    Show(dk);
+                    Assert.NotNull(Get<PictureControl.PicViewControl>(dk, "picLeft").ImageBitmap);
+                    Assert.False(Get<GroupBox>(dk, "groupRight").Enabled);
+                    Get<Button>(dk, "btnOK").PerformClick();
+                    Assert.Equal("-", dk.LeftDeskewMode);
+                    Assert.Equal(2.5f, dk.LeftDeskew);
+                    Close(dk);
 
-                Level lv = new Level();
-                lv.imgBefore = (Bitmap)page.Clone();
-                lv.Min = 20;
-                lv.Max = 230;
-                Show(lv);
-                Get<NumericUpDown>(lv, "numMin").Value = 40;
-                Get<Button>(lv, "btnOK").PerformClick();
-                Assert.Equal(40, lv.Min);
-                Assert.Equal(230, lv.Max);
-                Close(lv);
+                    Level lv = new Level();
+                    lv.imgBefore = (Bitmap)page.Clone();
+                    lv.Min = 20;
+                    lv.Max = 230;
+                    Show(lv);
+                    Get<NumericUpDown>(lv, "numMin").Value = 40;
+                    Get<Button>(lv, "btnOK").PerformClick();
+                    Assert.Equal(40, lv.Min);
+                    Assert.Equal(230, lv.Max);
+                    Close(lv);
 
-                IxteRoEditorPro.FilterProperties prop = new IxteRoEditorPro.FilterProperties();
-                prop.LoadDefault();
-                prop.filProp.ImageFilter.Crop = true;
-                prop.filProp.CropLeftBorder.X = 30;
-                prop.filProp.CropLeftBorder.Y = 40;
-                prop.filProp.CropLeftBorder.Width = 240;
-                prop.filProp.CropLeftBorder.Height = 320;
-                ProcessPreview pp = new ProcessPreview();
-                pp.preprop = prop;
-                pp.ImageLeft = (Bitmap)page.Clone();
-                Show(pp);
-                Bitmap shown = Get<PictureControl.PicViewControl>(pp, "picLeft").ImageBitmap;
-                Assert.Equal(new Size(240, 320), shown.Size);
-                Close(pp);
-            }
+                    IxteRoEditorPro.FilterProperties prop = new IxteRoEditorPro.FilterProperties();
+                    prop.LoadDefault();
+                    prop.filProp.ImageFilter.Crop = true;
+                    prop.filProp.CropLeftBorder.X = 30;
+                    prop.filProp.CropLeftBorder.Y = 40;
+                    prop.filProp.CropLeftBorder.Width = 240;
+                    prop.filProp.CropLeftBorder.Height = 320;
+                    ProcessPreview pp = new ProcessPreview();
+                    pp.preprop = prop;
+                    pp.ImageLeft = (Bitmap)page.Clone();
+                    Show(pp);
+                    Bitmap shown = Get<PictureControl.PicViewControl>(pp, "picLeft").ImageBitmap;
+                    Assert.Equal(new Size(240, 320), shown.Size);
+                    Close(pp);
+                }
+            });
         }
 
         [Fact]
         public void ThresholdNumberBoxSetsTheThresholdAndThePreview()
         {
-            using (Bitmap page = Page())
+            OnUi(delegate
             {
-                ThresholdSetting ts = new ThresholdSetting();
-                ts.imgSrc = page;
-                ts.Threshold = 100;
-                Show(ts);
-                PictureControl.PicViewControl view = Get<PictureControl.PicViewControl>(ts, "picView");
-                // DimGray (105) is black at 128 and white at 100.
-                Assert.Equal(255, view.ImageBitmap.GetPixel(100, 82).R);
-                Get<NumericUpDown>(ts, "numThreshold").Value = 128;
-                Assert.Equal(128, ts.Threshold);
-                Assert.Equal(128, Get<TrackBar>(ts, "trackThreshold").Value);
-                Assert.Equal(0, view.ImageBitmap.GetPixel(100, 82).R);
-                Close(ts);
-            }
+                using (Bitmap page = Page())
+                {
+                    ThresholdSetting ts = new ThresholdSetting();
+                    ts.imgSrc = page;
+                    ts.Threshold = 100;
+                    Show(ts);
+                    PictureControl.PicViewControl view = Get<PictureControl.PicViewControl>(ts, "picView");
+                    // DimGray (105) is black at 128 and white at 100.
+                    Assert.Equal(255, view.ImageBitmap.GetPixel(100, 82).R);
+                    Get<NumericUpDown>(ts, "numThreshold").Value = 128;
+                    Assert.Equal(128, ts.Threshold);
+                    Assert.Equal(128, Get<TrackBar>(ts, "trackThreshold").Value);
+                    Assert.Equal(0, view.ImageBitmap.GetPixel(100, 82).R);
+                    Close(ts);
+                }
+            });
         }
 
         [Fact]
@@ -250,50 +293,54 @@ namespace Tests
         [Fact]
         public void SettingKeepsTheCropThroughTheCropTool()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            IxteRoEditorPro.FilterProperties p = new IxteRoEditorPro.FilterProperties();
-            p.LoadDefault();
-            p.filProp.ImageFilter.Crop = true;
-            Setting dlg = new Setting();
-            dlg.dProp.Add(p);
-            dlg.prop_index = 0;
-            dlg.BookName = "Book";
-            dlg.FileLeft = SavePage(dir, "l.png");
-            dlg.FileRight = SavePage(dir, "r.png");
-            dlg.strSetting = Strings();
-            dlg.Show();
-            Waiting wait = Get<Waiting>(dlg, "frmWait");
-            Pump(() => dlg.Enabled && !wait.Visible);
-
-            NumericUpDown x = Get<NumericUpDown>(dlg, "numCropLX"), y = Get<NumericUpDown>(dlg, "numCropLY");
-            NumericUpDown w = Get<NumericUpDown>(dlg, "numCropLW"), h = Get<NumericUpDown>(dlg, "numCropLH");
-            x.Value = 20; y.Value = 30; w.Value = 200; h.Value = 300;
-            System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer();
-            ok.Interval = 200;
-            ok.Tick += delegate
+            OnUi(delegate
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f is CropSetting)
-                    {
-                        ok.Stop();
-                        Assert.Equal(200m, Get<NumericUpDown>(f, "numCropW").Value);
-                        Get<Button>(f, "btnOK").PerformClick();
-                        return;
-                    }
-            };
-            ok.Start();
-            Get<Button>(dlg, "btnCropLeft").PerformClick();
-            ok.Dispose();
-            Assert.Equal(new decimal[] { 20, 30, 200, 300 }, new[] { x.Value, y.Value, w.Value, h.Value });
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                IxteRoEditorPro.FilterProperties p = new IxteRoEditorPro.FilterProperties();
+                p.LoadDefault();
+                p.filProp.ImageFilter.Crop = true;
+                Setting dlg = new Setting();
+                dlg.dProp.Add(p);
+                dlg.prop_index = 0;
+                dlg.BookName = "Book";
+                dlg.FileLeft = SavePage(dir, "l.png");
+                dlg.FileRight = SavePage(dir, "r.png");
+                dlg.strSetting = Strings();
+                dlg.Show();
+                Waiting wait = Get<Waiting>(dlg, "frmWait");
+                ToolStripMenuItem load = Get<ToolStripMenuItem>(dlg, "existingProfileToolStripMenuItem");
+                Pump(() => dlg.Enabled && !wait.Visible && load.Text == "Existing");
 
-            Get<TextBox>(dlg, "txtDesination").Text = dir;
-            Get<Button>(dlg, "btnOK").PerformClick();
-            Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            Assert.Equal(200, p.filProp.CropLeftBorder.Width);
-            Assert.Equal(dir, p.nameProp.Destination);
-            Close(dlg);
-            Directory.Delete(dir, true);
+                NumericUpDown x = Get<NumericUpDown>(dlg, "numCropLX"), y = Get<NumericUpDown>(dlg, "numCropLY");
+                NumericUpDown w = Get<NumericUpDown>(dlg, "numCropLW"), h = Get<NumericUpDown>(dlg, "numCropLH");
+                x.Value = 20; y.Value = 30; w.Value = 200; h.Value = 300;
+                System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer();
+                ok.Interval = 200;
+                ok.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is CropSetting)
+                        {
+                            ok.Stop();
+                            Assert.Equal(200m, Get<NumericUpDown>(f, "numCropW").Value);
+                            Get<Button>(f, "btnOK").PerformClick();
+                            return;
+                        }
+                };
+                ok.Start();
+                Get<Button>(dlg, "btnCropLeft").PerformClick();
+                ok.Dispose();
+                Assert.Equal(new decimal[] { 20, 30, 200, 300 }, new[] { x.Value, y.Value, w.Value, h.Value });
+
+                Get<TextBox>(dlg, "txtDesination").Text = dir;
+                Get<Button>(dlg, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Assert.Equal(200, p.filProp.CropLeftBorder.Width);
+                Assert.Equal(dir, p.nameProp.Destination);
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
         }
 
         static void Click(Control c)
@@ -323,7 +370,9 @@ namespace Tests
             dlg.strSetting = Strings();
             dlg.Show();
             Waiting wait = Get<Waiting>(dlg, "frmWait");
-            Pump(() => dlg.Enabled && !wait.Visible);
+            // SetLang, the last step of the load, has named the profile commands.
+            ToolStripMenuItem load = Get<ToolStripMenuItem>(dlg, "existingProfileToolStripMenuItem");
+            Pump(() => dlg.Enabled && !wait.Visible && load.Text == "Existing");
             return dlg;
         }
 
@@ -360,216 +409,231 @@ namespace Tests
         [Fact]
         public void SettingStoresEachParameterOnOk()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            IxteRoEditorPro.FilterProperties p = Book("Book");
-            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
-            foreach (string b in new[] { "picRotate", "picDeskew", "picLevel", "picCrop", "picBrightnessContrast", "picSharpen",
-                "picSegmentation", "picDespeckle", "picBlackBorder", "picBackground", "picResize" })
-                Click(Get<Control>(dlg, b));
-            Get<ComboBox>(dlg, "cmbRotateLeft").SelectedIndex = 1;
-            Get<ComboBox>(dlg, "cmbRotateRight").SelectedIndex = 3;
-            Get<CheckBox>(dlg, "chkDeskewLeft").Checked = false;
-            Get<NumericUpDown>(dlg, "numDeskewLeft").Value = 1.5m;
-            Get<ComboBox>(dlg, "cmbLevel").SelectedIndex = 1;
-            Get<CheckBox>(dlg, "checkCropDynamic").Checked = true;
-            Get<NumericUpDown>(dlg, "numCropRX").Value = 11;
-            Get<NumericUpDown>(dlg, "numCropRY").Value = 12;
-            Get<NumericUpDown>(dlg, "numCropRW").Value = 250;
-            Get<NumericUpDown>(dlg, "numCropRH").Value = 350;
-            Get<CheckBox>(dlg, "chkPadRight").Checked = true;
-            Scroll(Get<TrackBar>(dlg, "trackBrightness"), 20);
-            Scroll(Get<TrackBar>(dlg, "trackContrast"), -15);
-            Get<NumericUpDown>(dlg, "numDespekleSize").Value = 5;
-            Get<NumericUpDown>(dlg, "numBlackBorderSize").Value = 20;
-            Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 2;
-            // Letter in inches, then a custom 8.5 x 11.5 in, then 500 dpi typed in.
-            ComboBox paper = Get<ComboBox>(dlg, "cmbPaperReSize");
-            paper.SelectedIndex = 5;
-            Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
-            NumericUpDown rw = Get<NumericUpDown>(dlg, "numResizeWidth"), rh = Get<NumericUpDown>(dlg, "numResizeHeight");
-            Click(rw);
-            rw.Value = 8.5m;
-            Click(rh);
-            rh.Value = 11.5m;
-            ComboBox dpi = Get<ComboBox>(dlg, "cmbDPI");
-            dpi.Text = "500";
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dpi, new object[] { EventArgs.Empty });
-            Get<TextBox>(dlg, "txtDesination").Text = dir;
-            Get<CheckBox>(dlg, "chkSepFolder").Checked = false;
-            Get<TextBox>(dlg, "txtPrefix").Text = "vol";
-            Get<TextBox>(dlg, "txtSuffix").Text = "p";
-            Get<NumericUpDown>(dlg, "numStart").Value = 3;
-            Get<NumericUpDown>(dlg, "numDigit").Value = 3;
-            Get<NumericUpDown>(dlg, "numStep").Value = 2;
-            Assert.Equal("vol003p~vol005p~vol007p.???", Get<Label>(dlg, "lblSample").Text);
-            Get<NumericUpDown>(dlg, "numJpegQ").Value = 70;
-            Get<ComboBox>(dlg, "cmbFormat").SelectedIndex = 1;
-            Get<ComboBox>(dlg, "cmbCompress").SelectedIndex = 3;
-            Get<ComboBox>(dlg, "cmbThreshold").SelectedIndex = 1;
-            Get<NumericUpDown>(dlg, "numThreshold").Value = 99;
-            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.ImageCare, p.filProp.BgRemoveMode);
-            Get<Button>(dlg, "btnOK").PerformClick();
+            OnUi(delegate
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                IxteRoEditorPro.FilterProperties p = Book("Book");
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+                foreach (string b in new[] { "picRotate", "picDeskew", "picLevel", "picCrop", "picBrightnessContrast", "picSharpen",
+                    "picSegmentation", "picDespeckle", "picBlackBorder", "picBackground", "picResize" })
+                    Click(Get<Control>(dlg, b));
+                Get<ComboBox>(dlg, "cmbRotateLeft").SelectedIndex = 1;
+                Get<ComboBox>(dlg, "cmbRotateRight").SelectedIndex = 3;
+                Get<CheckBox>(dlg, "chkDeskewLeft").Checked = false;
+                Get<NumericUpDown>(dlg, "numDeskewLeft").Value = 1.5m;
+                Get<ComboBox>(dlg, "cmbLevel").SelectedIndex = 1;
+                Get<CheckBox>(dlg, "checkCropDynamic").Checked = true;
+                Get<NumericUpDown>(dlg, "numCropRX").Value = 11;
+                Get<NumericUpDown>(dlg, "numCropRY").Value = 12;
+                Get<NumericUpDown>(dlg, "numCropRW").Value = 250;
+                Get<NumericUpDown>(dlg, "numCropRH").Value = 350;
+                Get<CheckBox>(dlg, "chkPadRight").Checked = true;
+                Scroll(Get<TrackBar>(dlg, "trackBrightness"), 20);
+                Scroll(Get<TrackBar>(dlg, "trackContrast"), -15);
+                Get<NumericUpDown>(dlg, "numDespekleSize").Value = 5;
+                Get<NumericUpDown>(dlg, "numBlackBorderSize").Value = 20;
+                Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 2;
+                // Letter in inches, then a custom 8.5 x 11.5 in, then 500 dpi typed in.
+                ComboBox paper = Get<ComboBox>(dlg, "cmbPaperReSize");
+                paper.SelectedIndex = 5;
+                Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
+                NumericUpDown rw = Get<NumericUpDown>(dlg, "numResizeWidth"), rh = Get<NumericUpDown>(dlg, "numResizeHeight");
+                Click(rw);
+                rw.Value = 8.5m;
+                Click(rh);
+                rh.Value = 11.5m;
+                ComboBox dpi = Get<ComboBox>(dlg, "cmbDPI");
+                dpi.Text = "500";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dpi, new object[] { EventArgs.Empty });
+                Get<TextBox>(dlg, "txtDesination").Text = dir;
+                Get<CheckBox>(dlg, "chkSepFolder").Checked = false;
+                Get<TextBox>(dlg, "txtPrefix").Text = "vol";
+                Get<TextBox>(dlg, "txtSuffix").Text = "p";
+                Get<NumericUpDown>(dlg, "numStart").Value = 3;
+                Get<NumericUpDown>(dlg, "numDigit").Value = 3;
+                Get<NumericUpDown>(dlg, "numStep").Value = 2;
+                Assert.Equal("vol003p~vol005p~vol007p.???", Get<Label>(dlg, "lblSample").Text);
+                Get<NumericUpDown>(dlg, "numJpegQ").Value = 70;
+                Get<ComboBox>(dlg, "cmbFormat").SelectedIndex = 1;
+                Get<ComboBox>(dlg, "cmbCompress").SelectedIndex = 3;
+                Get<ComboBox>(dlg, "cmbThreshold").SelectedIndex = 1;
+                Get<NumericUpDown>(dlg, "numThreshold").Value = 99;
+                Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.ImageCare, p.filProp.BgRemoveMode);
+                Get<Button>(dlg, "btnOK").PerformClick();
 
-            Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
-            IxteRoEditorPro.FilterProperties.imageFilter i = f.ImageFilter;
-            Assert.True(i.Rotation && i.Deskew && i.AutoLevel && i.Crop && i.BrightnessContrast && i.Sharpen
-                && i.Segmentation && i.Despeckle && i.BlackBorderRemove && i.Background && i.Resize);
-            Assert.Equal(new[] { 90f, 270f, 1.5f }, new[] { f.LeftRotation, f.RightRotation, f.LeftDeskew });
-            Assert.Equal(new[] { "-", "+", "Manual" }, new[] { f.LeftDeskewMode, f.RightDeskewMode, f.LevelMode });
-            Assert.True(f.CropDynamic && f.CropRPEnabled && !f.CropLPEnabled);
-            Assert.Equal(new[] { 11, 12, 250, 350 }, new[] { f.CropRightBorder.X, f.CropRightBorder.Y, f.CropRightBorder.Width, f.CropRightBorder.Height });
-            Assert.Equal(new[] { 20, -15, 5, 20 }, new[] { f.Brightness, f.Contrast, f.DespeckleSize, f.BlackBorderSize });
-            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.TextOnly, f.BgRemoveMode);
-            Assert.Equal(new[] { 7, 1, 4251, 5751 }, new[] { f.ResizePaper, f.Unit, f.ResizeWidth, f.ResizeHeight });
-            Assert.Equal(dir, p.nameProp.Destination);
-            Assert.False(p.nameProp.SepalateFolder);
-            Assert.Equal(new[] { "vol", "p" }, new[] { p.nameProp.Prefix, p.nameProp.Suffix });
-            Assert.Equal(new[] { 3, 3, 2 }, new[] { p.nameProp.Start, p.nameProp.Digit, p.nameProp.Step });
-            Assert.Equal(ImageFormat.Tiff, f.ImageFormat);
-            Assert.Equal(EncoderValue.CompressionCCITT4, f.EncoderValue);
-            Assert.Equal(PixelFormat.Format1bppIndexed, f.PixelFormat);
-            Assert.Equal(new[] { 70, 500, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
-            Close(dlg);
-            Directory.Delete(dir, true);
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
+                IxteRoEditorPro.FilterProperties.imageFilter i = f.ImageFilter;
+                Assert.True(i.Rotation && i.Deskew && i.AutoLevel && i.Crop && i.BrightnessContrast && i.Sharpen
+                    && i.Segmentation && i.Despeckle && i.BlackBorderRemove && i.Background && i.Resize);
+                Assert.Equal(new[] { 90f, 270f, 1.5f }, new[] { f.LeftRotation, f.RightRotation, f.LeftDeskew });
+                Assert.Equal(new[] { "-", "+", "Manual" }, new[] { f.LeftDeskewMode, f.RightDeskewMode, f.LevelMode });
+                Assert.True(f.CropDynamic && f.CropRPEnabled && !f.CropLPEnabled);
+                Assert.Equal(new[] { 11, 12, 250, 350 }, new[] { f.CropRightBorder.X, f.CropRightBorder.Y, f.CropRightBorder.Width, f.CropRightBorder.Height });
+                Assert.Equal(new[] { 20, -15, 5, 20 }, new[] { f.Brightness, f.Contrast, f.DespeckleSize, f.BlackBorderSize });
+                Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.TextOnly, f.BgRemoveMode);
+                Assert.Equal(new[] { 7, 1, 4251, 5751 }, new[] { f.ResizePaper, f.Unit, f.ResizeWidth, f.ResizeHeight });
+                Assert.Equal(dir, p.nameProp.Destination);
+                Assert.False(p.nameProp.SepalateFolder);
+                Assert.Equal(new[] { "vol", "p" }, new[] { p.nameProp.Prefix, p.nameProp.Suffix });
+                Assert.Equal(new[] { 3, 3, 2 }, new[] { p.nameProp.Start, p.nameProp.Digit, p.nameProp.Step });
+                Assert.Equal(ImageFormat.Tiff, f.ImageFormat);
+                Assert.Equal(EncoderValue.CompressionCCITT4, f.EncoderValue);
+                Assert.Equal(PixelFormat.Format1bppIndexed, f.PixelFormat);
+                Assert.Equal(new[] { 70, 500, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
         }
 
         [Fact]
         public void SettingCancelStoresNothing()
         {
-            IxteRoEditorPro.FilterProperties p = Book("Book");
-            IxteRoEditorPro.FilterProperties.filterProperty before = p.filProp;
-            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
-            Click(Get<Control>(dlg, "picDespeckle"));
-            Get<NumericUpDown>(dlg, "numDespekleSize").Value = 9;
-            Get<TextBox>(dlg, "txtPrefix").Text = "x";
-            Get<Button>(dlg, "btnCancel").PerformClick();
-            Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
-            Assert.Equal(before, p.filProp);
-            Assert.Equal("", p.nameProp.Prefix);
-            Close(dlg);
+            OnUi(delegate
+            {
+                IxteRoEditorPro.FilterProperties p = Book("Book");
+                IxteRoEditorPro.FilterProperties.filterProperty before = p.filProp;
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+                Click(Get<Control>(dlg, "picDespeckle"));
+                Get<NumericUpDown>(dlg, "numDespekleSize").Value = 9;
+                Get<TextBox>(dlg, "txtPrefix").Text = "x";
+                Get<Button>(dlg, "btnCancel").PerformClick();
+                Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
+                Assert.Equal(before, p.filProp);
+                Assert.Equal("", p.nameProp.Prefix);
+                Close(dlg);
+            });
         }
 
         [Fact]
         public void RecentBookButtonCopiesThatBooksSettingsButNotItsCropOrName()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            IxteRoEditorPro.FilterProperties old = Book("Old"), now = Book("New");
-            old.filProp.ImageFilter.Despeckle = true;
-            old.filProp.DespeckleSize = 7;
-            old.filProp.JpegQuality = 55;
-            old.filProp.CropLeftBorder.X = 1;
-            old.filProp.CropLeftBorder.Width = 99;
-            now.filProp.ImageFilter.Crop = true;
-            now.filProp.CropLeftBorder.X = 30;
-            now.filProp.CropLeftBorder.Y = 40;
-            now.filProp.CropLeftBorder.Width = 240;
-            now.filProp.CropLeftBorder.Height = 320;
-            now.nameProp.Destination = dir;
-            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { old, now }, 1, dir, new List<int> { 0 });
-            ToolStripButton recent = null;
-            foreach (ToolStripItem item in Get<ToolStrip>(dlg, "toolRecent").Items)
-                if (item is ToolStripButton && item.Text == "Old")
-                    recent = (ToolStripButton)item;
-            recent.PerformClick();
-            Assert.Equal(7m, Get<NumericUpDown>(dlg, "numDespekleSize").Value);
-            Get<Button>(dlg, "btnOK").PerformClick();
+            OnUi(delegate
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                IxteRoEditorPro.FilterProperties old = Book("Old"), now = Book("New");
+                old.filProp.ImageFilter.Despeckle = true;
+                old.filProp.DespeckleSize = 7;
+                old.filProp.JpegQuality = 55;
+                old.filProp.CropLeftBorder.X = 1;
+                old.filProp.CropLeftBorder.Width = 99;
+                now.filProp.ImageFilter.Crop = true;
+                now.filProp.CropLeftBorder.X = 30;
+                now.filProp.CropLeftBorder.Y = 40;
+                now.filProp.CropLeftBorder.Width = 240;
+                now.filProp.CropLeftBorder.Height = 320;
+                now.nameProp.Destination = dir;
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { old, now }, 1, dir, new List<int> { 0 });
+                ToolStripButton recent = null;
+                foreach (ToolStripItem item in Get<ToolStrip>(dlg, "toolRecent").Items)
+                    if (item is ToolStripButton && item.Text == "Old")
+                        recent = (ToolStripButton)item;
+                recent.PerformClick();
+                Assert.Equal(7m, Get<NumericUpDown>(dlg, "numDespekleSize").Value);
+                Get<Button>(dlg, "btnOK").PerformClick();
 
-            Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            Assert.True(now.filProp.ImageFilter.Despeckle);
-            Assert.Equal(new[] { 7, 55 }, new[] { now.filProp.DespeckleSize, now.filProp.JpegQuality });
-            Assert.Equal(new[] { 30, 40, 240, 320 }, new[] { now.filProp.CropLeftBorder.X, now.filProp.CropLeftBorder.Y,
-                now.filProp.CropLeftBorder.Width, now.filProp.CropLeftBorder.Height });
-            Assert.Equal("New", now.Text);
-            Assert.Equal(dir, now.nameProp.Destination);
-            Assert.Equal(99, old.filProp.CropLeftBorder.Width);
-            Close(dlg);
-            Directory.Delete(dir, true);
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Assert.True(now.filProp.ImageFilter.Despeckle);
+                Assert.Equal(new[] { 7, 55 }, new[] { now.filProp.DespeckleSize, now.filProp.JpegQuality });
+                Assert.Equal(new[] { 30, 40, 240, 320 }, new[] { now.filProp.CropLeftBorder.X, now.filProp.CropLeftBorder.Y,
+                    now.filProp.CropLeftBorder.Width, now.filProp.CropLeftBorder.Height });
+                Assert.Equal("New", now.Text);
+                Assert.Equal(dir, now.nameProp.Destination);
+                Assert.Equal(99, old.filProp.CropLeftBorder.Width);
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
         }
 
         [Fact]
         public void ProfileIsSavedAsSavedLoadedBackAndDeletedThroughTheManager()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            string file = Path.Combine(dir, "thin.ini");
-            IxteRoEditorPro.FilterProperties p = Book("Book");
-            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
-            ToolStripMenuItem user = Get<ToolStripMenuItem>(dlg, "userProfileToolStripMenuItem");
-            ToolStripMenuItem delete = Get<ToolStripMenuItem>(dlg, "deleteToolStripMenuItem");
-            NumericUpDown size = Get<NumericUpDown>(dlg, "numDespekleSize");
-            Assert.False(delete.Available);
-            size.Value = 6;
-
-            // The file dialog (Mono's own form): its name box and Save button.
-            SaveFileDialog save = Get<SaveFileDialog>(dlg, "saveSettingDlg");
-            Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(save);
-            OnModal(f => f == part("form"), f =>
+            OnUi(delegate
             {
-                ((ComboBox)part("fileNameComboBox")).Text = file;
-                ((Button)part("openSaveButton")).PerformClick();
-            }, () => Get<ToolStripMenuItem>(dlg, "saveAsToolStripMenuItem").PerformClick());
-            Assert.Equal(new[] { "thin" }, dlg.config.capConfig.UserSettingName);
-            Assert.Equal(new[] { file }, dlg.config.capConfig.UserSettingFile);
-            Assert.Single(user.DropDownItems);
-            Assert.Equal("thin", user.DropDownItems[0].Text);
-            Assert.True(delete.Available);
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                string file = Path.Combine(dir, "thin.ini");
+                IxteRoEditorPro.FilterProperties p = Book("Book");
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, null, new List<int>());
+                ToolStripMenuItem user = Get<ToolStripMenuItem>(dlg, "userProfileToolStripMenuItem");
+                ToolStripMenuItem delete = Get<ToolStripMenuItem>(dlg, "deleteToolStripMenuItem");
+                NumericUpDown size = Get<NumericUpDown>(dlg, "numDespekleSize");
+                Assert.False(delete.Available);
+                size.Value = 6;
 
-            size.Value = 9;
-            Get<ToolStripMenuItem>(dlg, "saveToolStripMenuItem").PerformClick();
-            size.Value = 4;
-            user.DropDownItems[0].PerformClick();
-            Assert.Equal(9m, size.Value);
-            IxteRoEditorPro.FilterProperties read = new IxteRoEditorPro.FilterProperties();
-            read.filepath = file;
-            read.setting();
-            Assert.Equal(9, read.filProp.DespeckleSize);
+                // The file dialog (Mono's own form): its name box and Save button.
+                SaveFileDialog save = Get<SaveFileDialog>(dlg, "saveSettingDlg");
+                Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(save);
+                OnModal(f => f == part("form"), f =>
+                {
+                    ((ComboBox)part("fileNameComboBox")).Text = file;
+                    ((Button)part("openSaveButton")).PerformClick();
+                }, () => Get<ToolStripMenuItem>(dlg, "saveAsToolStripMenuItem").PerformClick());
+                Assert.Equal(new[] { "thin" }, dlg.config.capConfig.UserSettingName);
+                Assert.Equal(new[] { file }, dlg.config.capConfig.UserSettingFile);
+                Assert.Single(user.DropDownItems);
+                Assert.Equal("thin", user.DropDownItems[0].Text);
+                Assert.True(delete.Available);
 
-            OnModal(f => f is ProfileManage, pm =>
-            {
-                Get<CheckedListBox>(pm, "chkProfile").SetItemChecked(0, true);
-                Get<Button>(pm, "btnRemove").PerformClick();
-                Get<Button>(pm, "btnOK").PerformClick();
-            }, () => delete.PerformClick());
-            Assert.Empty(dlg.config.capConfig.UserSettingName);
-            Assert.Empty(dlg.config.capConfig.UserSettingFile);
-            Assert.False(user.DropDownItems[0].Enabled);
-            Assert.False(delete.Available);
-            Close(dlg);
-            Directory.Delete(dir, true);
+                size.Value = 9;
+                Get<ToolStripMenuItem>(dlg, "saveToolStripMenuItem").PerformClick();
+                size.Value = 4;
+                user.DropDownItems[0].PerformClick();
+                Assert.Equal(9m, size.Value);
+                IxteRoEditorPro.FilterProperties read = new IxteRoEditorPro.FilterProperties();
+                read.filepath = file;
+                read.setting();
+                Assert.Equal(9, read.filProp.DespeckleSize);
+
+                OnModal(f => f is ProfileManage, pm =>
+                {
+                    Get<CheckedListBox>(pm, "chkProfile").SetItemChecked(0, true);
+                    Get<Button>(pm, "btnRemove").PerformClick();
+                    Get<Button>(pm, "btnOK").PerformClick();
+                }, () => delete.PerformClick());
+                Assert.Empty(dlg.config.capConfig.UserSettingName);
+                Assert.Empty(dlg.config.capConfig.UserSettingFile);
+                Assert.False(user.DropDownItems[0].Enabled);
+                Assert.False(delete.Available);
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
         }
 
         [Fact]
         public void BackgroundToolValuesReachTheBooksSettings()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            IxteRoEditorPro.FilterProperties p = Book("Book");
-            p.nameProp.Destination = dir;
-            Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, dir, new List<int>());
-            Click(Get<Control>(dlg, "picBackground"));
-            Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 3;
-            int[] seen = null;
-            OnModal(w => w is Process.Imaging.Filters.BackgroundRemove, w =>
+            OnUi(delegate
             {
-                Process.Imaging.Filters.BackgroundRemove bd = (Process.Imaging.Filters.BackgroundRemove)w;
-                bd.BackLeftConstR = 12;
-                bd.BackRightConstT = 5;
-                seen = new[] { bd.BackLeftT, bd.BackLeftR, bd.BackLeftG, bd.BackLeftB, bd.BackRightT, bd.BackRightR, bd.BackRightG, bd.BackRightB };
-                Get<Button>(bd, "btnOK").PerformClick();
-            }, () => Get<Button>(dlg, "btnBGCleanUp").PerformClick());
-            Get<Button>(dlg, "btnOK").PerformClick();
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                IxteRoEditorPro.FilterProperties p = Book("Book");
+                p.nameProp.Destination = dir;
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { p }, 0, dir, new List<int>());
+                Click(Get<Control>(dlg, "picBackground"));
+                Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 3;
+                int[] seen = null;
+                OnModal(w => w is Process.Imaging.Filters.BackgroundRemove, w =>
+                {
+                    Process.Imaging.Filters.BackgroundRemove bd = (Process.Imaging.Filters.BackgroundRemove)w;
+                    bd.BackLeftConstR = 12;
+                    bd.BackRightConstT = 5;
+                    seen = new[] { bd.BackLeftT, bd.BackLeftR, bd.BackLeftG, bd.BackLeftB, bd.BackRightT, bd.BackRightR, bd.BackRightG, bd.BackRightB };
+                    Get<Button>(bd, "btnOK").PerformClick();
+                }, () => Get<Button>(dlg, "btnBGCleanUp").PerformClick());
+                Get<Button>(dlg, "btnOK").PerformClick();
 
-            IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
-            Assert.True(f.ImageFilter.Background);
-            Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.Manual, f.BgRemoveMode);
-            Assert.InRange(seen[1], 200, 250);
-            Assert.Equal(seen, new[] { f.BackLeftT, f.BackLeftR, f.BackLeftG, f.BackLeftB, f.BackRightT, f.BackRightR, f.BackRightG, f.BackRightB });
-            Assert.Equal(new[] { 12, 0, 5 }, new[] { f.BackConstLeftR, f.BackConstLeftG, f.BackConstRightT });
-            Close(dlg);
-            Directory.Delete(dir, true);
+                IxteRoEditorPro.FilterProperties.filterProperty f = p.filProp;
+                Assert.True(f.ImageFilter.Background);
+                Assert.Equal(IxteRoEditorPro.FilterProperties.BackgroundRemoveMode.Manual, f.BgRemoveMode);
+                Assert.InRange(seen[1], 200, 250);
+                Assert.Equal(seen, new[] { f.BackLeftT, f.BackLeftR, f.BackLeftG, f.BackLeftB, f.BackRightT, f.BackRightR, f.BackRightG, f.BackRightB });
+                Assert.Equal(new[] { 12, 0, 5 }, new[] { f.BackConstLeftR, f.BackConstLeftG, f.BackConstRightT });
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
         }
     }
 }
