@@ -50,7 +50,8 @@ namespace Tests
                     catch (Exception e) { error = e; }
                     done.Set();
                 });
-                done.WaitOne();
+                // A dialog left open would hold the thread: fail the test, not the whole run.
+                Assert.True(done.WaitOne(60000), "the dialog thread did not come back within a minute");
             }
             if (error != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
