@@ -131,8 +131,12 @@ namespace Tests
             bool completed = false;
             EventHandler done = delegate { completed = true; };
             books.LoadCompleted += done;
+            PostQueue posts = new PostQueue();
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(posts);
             books.LoadPages(book, files);
-            Pump(() => completed);
+            SynchronizationContext.SetSynchronizationContext(old);
+            Pump(() => { posts.RunPosts(); return completed; });
             books.LoadCompleted -= done;
         }
 
@@ -229,7 +233,7 @@ namespace Tests
             Assert.Equal(new[] { "A005_x.jpg", "A007_x.jpg", "A009_x.jpg" }, Written("Book 1"));
             Assert.Equal(new[] { "B0001.tif", "B0002.tif" }, Written("Book 2"));
             DualThumbnails books = Field<DualThumbnails>(form, "dualThumbBook");
-            Assert.Equal(new[] { "A005_x.jpg", "A007_x.jpg", "A009_x.jpg" }, books.books[0].FileOutList.Select(f => f.Substring(f.LastIndexOf('\\') + 1)));
+            Assert.Equal(new[] { "A005_x.jpg", "A007_x.jpg", "A009_x.jpg" }, books.books[0].FileOutList.Select(f => Path.GetFileName(f)));
             Assert.Equal(2, books.books[1].FileOutList.Count);
             string outA = Path.Combine(dir, "out", "Book 1"), outB = Path.Combine(dir, "out", "Book 2");
             using (Bitmap turned = Read(Path.Combine(outA, "A007_x.jpg")))
@@ -255,12 +259,14 @@ namespace Tests
         [Fact]
         public void EachBookIsWrittenInItsFormatAndColourMode()
         {
-            // Book: format, colour depth. GDI+ under Mono writes no 1- or 8-bit TIFF (NotImplemented).
+            // Book: format, colour depth.
             object[][] modes = {
                 new object[] { ImageFormat.Jpeg, PixelFormat.Format24bppRgb },
                 new object[] { ImageFormat.Jpeg, PixelFormat.Format8bppIndexed },
                 new object[] { ImageFormat.Jpeg, PixelFormat.Format1bppIndexed },
                 new object[] { ImageFormat.Tiff, PixelFormat.Format24bppRgb },
+                new object[] { ImageFormat.Tiff, PixelFormat.Format8bppIndexed },
+                new object[] { ImageFormat.Tiff, PixelFormat.Format1bppIndexed },
             };
             for (int i = 0; i < modes.Length; i++)
             {
@@ -276,12 +282,24 @@ namespace Tests
             // into the file), and the viewer shows it with it.
             Assert.Equal(150f, Field<PictureControl.PicViewControl>(form, "picViewL").Image.HorizontalResolution);
 
-            string[] files = { "Book 1/0001.jpg", "Book 2/0001.jpg", "Book 3/0001.jpg", "Book 4/0001.tif" };
-            byte[][] magic = { new byte[] { 0xFF, 0xD8 }, new byte[] { 0xFF, 0xD8 }, new byte[] { 0xFF, 0xD8 }, new byte[] { 0x49, 0x49 } };
+            string[] files = { "Book 1/0001.jpg", "Book 2/0001.jpg", "Book 3/0001.jpg", "Book 4/0001.tif", "Book 5/0001.tif", "Book 6/0001.tif" };
+            byte[] jpeg = { 0xFF, 0xD8 }, tiff = { 0x49, 0x49 };
+            byte[][] magic = { jpeg, jpeg, jpeg, tiff, tiff, tiff };
             for (int i = 0; i < files.Length; i++)
             {
                 string file = Path.Combine(dir, "out", files[i]);
                 Assert.Equal(magic[i], File.ReadAllBytes(file).Take(2).ToArray());
+                if (magic[i] == tiff)
+                {
+                    // The TIFF's own tags: bits per sample, samples per pixel and the set resolution.
+                    using (BitMiracle.LibTiff.Classic.Tiff t = BitMiracle.LibTiff.Classic.Tiff.Open(file, "r"))
+                    {
+                        int bits = t.GetField(BitMiracle.LibTiff.Classic.TiffTag.BITSPERSAMPLE)[0].ToInt();
+                        int samples = t.GetField(BitMiracle.LibTiff.Classic.TiffTag.SAMPLESPERPIXEL)[0].ToInt();
+                        Assert.Equal(System.Drawing.Image.GetPixelFormatSize((PixelFormat)modes[i][1]), bits * samples);
+                        Assert.Equal(150f, t.GetField(BitMiracle.LibTiff.Classic.TiffTag.XRESOLUTION)[0].ToFloat());
+                    }
+                }
                 using (Bitmap b = Read(file))
                 {
                     Color mark = b.GetPixel(b.Width / 2, 20), paper = b.GetPixel(10, b.Height - 10);
@@ -291,7 +309,8 @@ namespace Tests
                             Assert.True(mark.R > 200 && mark.G < 60, files[i]);
                             break;
                         case PixelFormat.Format8bppIndexed:
-                            Assert.Equal(PixelFormat.Format8bppIndexed, b.PixelFormat);
+                            if (magic[i] == jpeg)
+                                Assert.Equal(PixelFormat.Format8bppIndexed, b.PixelFormat);
                             Assert.InRange(paper.R, 210, 230);
                             Assert.Equal(mark.R, mark.G);
                             break;

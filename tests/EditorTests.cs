@@ -116,8 +116,12 @@ namespace Tests
                 string[] pages = MakePages(3);
                 bool completed = false;
                 books.LoadCompleted += delegate { completed = true; };
+                PostQueue posts = new PostQueue();
+                System.Threading.SynchronizationContext old = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posts);
                 books.LoadPages(1, pages);
-                WaitFor(() => completed);
+                System.Threading.SynchronizationContext.SetSynchronizationContext(old);
+                WaitFor(() => { posts.RunPosts(); return completed; });
                 Assert.Equal(2, books.books[1].Thumb.Count);
 
                 // A click on the first spread, as the control takes it.

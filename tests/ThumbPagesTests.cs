@@ -14,22 +14,7 @@ namespace Tests
 {
 	public class ThumbPagesTests
 	{
-		/// <summary>
-		/// Keeps the load's posts until the test's thread runs them in WaitLoaded. Mono's
-		/// WindowsFormsSynchronizationContext posts to the thread that first made one, which in a
-		/// test run may be another test's thread.
-		/// </summary>
-		class QueueContext : SynchronizationContext
-		{
-			public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-
-			public override void Post(SendOrPostCallback d, object state)
-			{
-				Posts.Enqueue(delegate() { d(state); });
-			}
-		}
-
-		readonly QueueContext context = new QueueContext();
+		readonly PostQueue context = new PostQueue();
 		readonly string folder = Path.Combine(Path.GetTempPath(), "thumbpages-" + Guid.NewGuid().ToString("N"));
 		readonly List<string> events = new List<string>();
 		DualThumbnails thumbs;
@@ -97,9 +82,7 @@ namespace Tests
 			Stopwatch sw = Stopwatch.StartNew();
 			while (!loaded && sw.Elapsed < TimeSpan.FromSeconds(30))
 			{
-				Action post;
-				while (context.Posts.TryDequeue(out post))
-					post();
+				context.RunPosts();
 				Application.DoEvents();
 				Thread.Sleep(5);
 			}

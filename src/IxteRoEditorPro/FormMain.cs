@@ -516,13 +516,13 @@ namespace IxteRoEditorPro
                     //Create sepalate folder
                     if (pprop[book_i].nameProp.SepalateFolder)
                     {
-                        if (OutputFolderPath.Substring(OutputFolderPath.Length - 1, 1) == @"\")
+                        if (OutputFolderPath.Substring(OutputFolderPath.Length - 1, 1) == Path.DirectorySeparatorChar.ToString())
                         {
                             OutputFolderPath += pprop[book_i].Text;//set path as Book name
                         }
                         else
                         {
-                            OutputFolderPath = OutputFolderPath + @"\" + pprop[book_i].Text;//set path as Book name
+                            OutputFolderPath = OutputFolderPath + Path.DirectorySeparatorChar + pprop[book_i].Text;//set path as Book name
                         }
 
                         if (!Directory.Exists(OutputFolderPath))
@@ -1296,11 +1296,11 @@ namespace IxteRoEditorPro
                     indexText = "0" + indexText;
                 }
             }
-            // Adds a trailing backslash when the path lacks one. An empty path throws here,
+            // Adds a trailing separator when the path lacks one. An empty path throws here,
             // because Substring gets a negative index.
-            if (path.Substring(path.Length - 1, 1) != @"\")
+            if (path.Substring(path.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
             {
-                path = path + @"\";//set ending with '\'
+                path = path + Path.DirectorySeparatorChar;//set ending with '\'
             }
             switch (format.ToString())
             {
@@ -1356,30 +1356,15 @@ namespace IxteRoEditorPro
                     myEncoderParameters.Param[0] = myEncoderParameter;
                     myEncoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, (long)(24));
                     myEncoderParameters.Param[1] = myEncoderParameter;
-                    // Saved through a file stream, as the file system maps the path (GDI+ under
-                    // Mono takes a backslash path literally).
-                    using (FileStream fs = File.Create(path))
-                        image.Save(fs, myImageCodecInfo, myEncoderParameters);
+                    image.Save(path, myImageCodecInfo, myEncoderParameters);
                 }
             }
             if (fmt == System.Drawing.Imaging.ImageFormat.Tiff)
             {
-                ImageCodecInfo myImageCodecInfo;
-                System.Drawing.Imaging.Encoder myEncoder;
-                EncoderParameter myEncoderParameter;
-                EncoderParameters myEncoderParameters;
-
-                myImageCodecInfo = GetEncoderInfo("image/tiff");
-
-                myEncoder = System.Drawing.Imaging.Encoder.Compression;
-
                 // The stored encoder value is passed on as the TIFF compression setting without
-                // change.
-                myEncoderParameter = new EncoderParameter(myEncoder, (long)pprop[book].filProp.EncoderValue);
-                myEncoderParameters = new EncoderParameters(1);
-                myEncoderParameters.Param[0] = myEncoderParameter;
-                using (FileStream fs = File.Create(path))
-                    image.Save(fs, myImageCodecInfo, myEncoderParameters);
+                // change. The ebook maker's TIFF writer takes every page format and compression
+                // (GDI+ under Mono writes neither 1-bit nor 8-bit TIFF files).
+                VelvoVia.TiffPageWriter.Save(image, path, pprop[book].filProp.EncoderValue);
             }
         }
 

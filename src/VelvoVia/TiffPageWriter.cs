@@ -12,7 +12,7 @@ namespace VelvoVia
     /// names as a GDI+ EncoderValue. GDI+ under Mono writes neither multi-frame (SaveAdd) nor
     /// 1-bit TIFF files, so TiffManager's TIFF output goes through this class.
     /// </summary>
-    internal sealed class TiffPageWriter : IDisposable
+    public sealed class TiffPageWriter : IDisposable
     {
         private readonly Tiff tiff;
 
