@@ -171,9 +171,10 @@ namespace PictureControl
         {
             if (OnUiThread(delegate { RotateImage(type); })) return;
             if (bmp == null) return;
-            bmp.RotateFlip(type);
-            UpdateZoom();
-            OnImageChanged();
+            // A fresh copy is turned: libgdiplus aborts when a bitmap it has drawn is rotated in place.
+            Bitmap rotated = CopyBitmap(bmp);
+            rotated.RotateFlip(type);
+            SetBitmap(rotated, true);
         }
 
         /// <summary>
