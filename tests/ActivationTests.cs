@@ -13,8 +13,8 @@ using Act = Activation.Activation;
 namespace Tests
 {
     // Activation driven with the calls the editor's FormMain makes (Form, AnswerReturn, Product,
-    // ProductVersion, CheckActivation, Deactivate). Each program start runs in its own AppDomain
-    // (fresh static state, as a new process has) in a fresh working folder. No key is made: only
+    // ProductVersion, CheckActivation, Deactivate). Each program start gets a fresh working folder
+    // and the file paths and install date a new process starts with. No key is made: only
     // refusals are driven. The licence server setting points at 127.0.0.1.
     // The starts change the process's working folder, so they run apart from the other tests.
     [CollectionDefinition("Activation", DisableParallelization = true)]
@@ -117,9 +117,7 @@ namespace Tests
 
         static string[] Start(string folder, string serverUrl, string scenario, int backDateDays = 0)
         {
-            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = BinFolder() };
-            AppDomain domain = AppDomain.CreateDomain("start", null, setup);
-            ActivationRun run = (ActivationRun)domain.CreateInstanceAndUnwrap(typeof(ActivationRun).Assembly.FullName, typeof(ActivationRun).FullName);
+            ActivationRun run = new ActivationRun();
             string oldDir = Environment.CurrentDirectory;
             try
             {
@@ -128,7 +126,6 @@ namespace Tests
             finally
             {
                 Environment.CurrentDirectory = oldDir;
-                AppDomain.Unload(domain);
             }
         }
 
@@ -158,9 +155,9 @@ namespace Tests
         }
     }
 
-    // One program start inside its own AppDomain: FormMain's calls, with scripted steps that act
-    // on the dialogs while they are open.
-    public class ActivationRun : MarshalByRefObject
+    // One program start: FormMain's calls, with scripted steps that act on the dialogs while they
+    // are open.
+    public class ActivationRun
     {
         readonly List<string> log = new List<string>();
         readonly Queue<Func<bool>> steps = new Queue<Func<bool>>();
@@ -168,7 +165,12 @@ namespace Tests
 
         public string[] Start(string folder, string serverUrl, string scenario, int backDateDays)
         {
+            // What a new process starts with: the files in its working folder, no install date in memory.
             Environment.CurrentDirectory = folder;
+            Act.filePathSys = Path.Combine(folder, "DataInfo");
+            typeof(Act).GetField("filePathStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Environment.SystemDirectory);
+            typeof(Act).GetNestedType("DataStartFile", BindingFlags.NonPublic).GetField("DateInstalled").SetValue(null, new DateTime());
+            Act.DataSysFile.DateInstalled = new DateTime();
             object settings = typeof(Act).Assembly.GetType("Activation.Properties.Settings").GetProperty("Default").GetValue(null, null);
             settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, serverUrl, new object[] { "LicenceServerUrl" });
             if (!((string)settings.GetType().GetProperty("LicenceServerUrl").GetValue(settings, null)).StartsWith("http://127.0.0.1:"))
