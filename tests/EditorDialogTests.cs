@@ -19,49 +19,32 @@ namespace Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        static readonly System.Collections.Concurrent.BlockingCollection<Action> ui = UiThread();
-
         /// <summary>
-        /// One STA thread, kept for the whole run, makes and pumps every dialog, as the editor's own
-        /// UI thread would: Mono's WinForms keeps its windows and posts per thread.
+        /// Runs a dialog test on the test's thread, with the posts of background workers kept in a
+        /// queue that Pump runs (Mono posts to the first UI thread of the process).
         /// </summary>
-        static System.Collections.Concurrent.BlockingCollection<Action> UiThread()
-        {
-            System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
-            Thread thread = new Thread(delegate()
-            {
-                foreach (Action a in work.GetConsumingEnumerable())
-                    a();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return work;
-        }
-
         static void OnUi(Action body)
         {
-            Exception error = null;
-            using (ManualResetEvent done = new ManualResetEvent(false))
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(posts);
+            try
             {
-                ui.Add(delegate()
-                {
-                    try { body(); }
-                    catch (Exception e) { error = e; }
-                    done.Set();
-                });
-                // A dialog left open would hold the thread: fail the test, not the whole run.
-                Assert.True(done.WaitOne(60000), "the dialog thread did not come back within a minute");
+                body();
             }
-            if (error != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
         }
+
+        static readonly PostQueue posts = new PostQueue();
 
         static void Pump(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!done() && DateTime.Now < end)
             {
+                posts.RunPosts();
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
