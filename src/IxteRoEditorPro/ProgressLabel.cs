@@ -93,6 +93,13 @@ namespace IxteRoEditorPro
         }
         private void SetValue()
         {
+            // The batch sets the bar from its worker thread: the drawing is done on the control's
+            // own thread (GDI+ under Mono corrupts its heap when two threads draw text at once).
+            if (IsHandleCreated && InvokeRequired)
+            {
+                Invoke(new MethodInvoker(SetValue));
+                return;
+            }
             // The whole bar is rendered into a new bitmap and set as BackgroundImage on every
             // property change or resize.
             Bitmap bm = new Bitmap(this.Width, this.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
