@@ -220,9 +220,17 @@ namespace Tests
             frmEbookCreator form = Open(TwoBooks("colour", "colour"));
             ListView list = Field<ListView>(form, "lsvFilesToPDF");
             list.Items[0].Selected = true;
+            List<string> pages = Field<List<frmEbookCreator.Book>>(form, "booksAll")[0].fileNames;
+            string first = pages[0];
             Field<Button>(form, "btnDown").PerformClick();
-            // The book's file list is rebuilt from the list view on a background thread.
-            Thread.Sleep(500);
+            // The book's file list is rebuilt from the list view on a background thread: wait until
+            // it holds every page again, in the new order.
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!(pages.Count == 12 && pages[1] == first) && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
             Create(form);
 
             int[] book1 = Widths(1, 12);
