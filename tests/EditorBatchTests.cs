@@ -27,7 +27,7 @@ namespace Tests
     // The editor's batch as the program joins it: FormMain shown after the trial dialog, pages loaded
     // into the book panel, the run started from Process > Run batch on its worker thread.
     [Collection("EditorBatch")]
-    public class EditorBatchTests : IDisposable
+    public class EditorBatchTests : IClassFixture<EbookHostFolder>, IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly FormMain form;
