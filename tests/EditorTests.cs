@@ -139,8 +139,12 @@ namespace Tests
                 Assert.Equal(new Size(80, 60), left.Image.Size);
                 Click(form, "rotateLeftToolStripMenuItem3");
                 Assert.Equal(new Size(80, 60), right.Image.Size);
+                // Fit width from the left viewer's context menu fills its width with the wide page;
+                // actual size from the main menu's right page shows that page pixel for pixel.
                 Click(form, "fitWidthToolStripMenuItem2");
+                Assert.Equal(left.Width, left.AutoScrollMinSize.Width);
                 Click(form, "actualSizeToolStripMenuItem1");
+                Assert.Equal(right.Image.Size, right.AutoScrollMinSize);
             }
         }
 

@@ -83,6 +83,34 @@ namespace Tests
         }
 
         [Fact]
+        public void EachFitModeAfterActualSizeShowsThePageWithinTheVisibleArea()
+        {
+            using (Form f = new Form())
+            {
+                PicViewControl view = new PicViewControl();
+                view.Size = new Size(200, 200);
+                f.Controls.Add(view);
+                f.Show();
+                // A tall page, larger than the viewer: at actual size both bars are shown.
+                view.LoadImage(new Bitmap(400, 600, PixelFormat.Format24bppRgb));
+                view.ViewDisplay(PicViewControl.ViewType.Actual);
+                Assert.True(view.VerticalScroll.Visible && view.HorizontalScroll.Visible);
+
+                view.ViewDisplay(PicViewControl.ViewType.FitPage);
+                Assert.False(view.VerticalScroll.Visible || view.HorizontalScroll.Visible);
+                Assert.Equal(200, view.AutoScrollMinSize.Height);
+                // Fit width: the vertical bar takes its width, the page the rest.
+                view.ViewDisplay(PicViewControl.ViewType.FitWidth);
+                Assert.True(view.VerticalScroll.Visible);
+                Assert.False(view.HorizontalScroll.Visible);
+                Assert.Equal(200 - SystemInformation.VerticalScrollBarWidth, view.AutoScrollMinSize.Width);
+                view.ViewDisplay(PicViewControl.ViewType.FitHeight);
+                Assert.False(view.VerticalScroll.Visible || view.HorizontalScroll.Visible);
+                Assert.Equal(200, view.AutoScrollMinSize.Height);
+            }
+        }
+
+        [Fact]
         public void DraggingTheCropFrameReportsItInImageCoordinates()
         {
             Mouse view = new Mouse();

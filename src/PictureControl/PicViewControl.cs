@@ -241,9 +241,9 @@ namespace PictureControl
                 Invalidate();
                 return;
             }
-            Size area = ClientSize;
-            if (VerticalScroll.Visible) area.Width += SystemInformation.VerticalScrollBarWidth;
-            if (HorizontalScroll.Visible) area.Height += SystemInformation.HorizontalScrollBarHeight;
+            // The control has no border, so Size is the room for the page without scroll bars,
+            // whether ClientSize leaves the visible bars out (.NET) or counts them in (Mono).
+            Size area = Size;
             float zw = (float)area.Width / bmp.Width;
             float zh = (float)area.Height / bmp.Height;
             switch (viewType)
@@ -274,8 +274,11 @@ namespace PictureControl
         {
             int w = (int)(bmp.Width * zoom);
             int h = (int)(bmp.Height * zoom);
-            int x = w < ClientSize.Width ? (ClientSize.Width - w) / 2 : AutoScrollPosition.X;
-            int y = h < ClientSize.Height ? (ClientSize.Height - h) / 2 : AutoScrollPosition.Y;
+            Size area = Size;
+            if (VerticalScroll.Visible) area.Width -= SystemInformation.VerticalScrollBarWidth;
+            if (HorizontalScroll.Visible) area.Height -= SystemInformation.HorizontalScrollBarHeight;
+            int x = w < area.Width ? (area.Width - w) / 2 : AutoScrollPosition.X;
+            int y = h < area.Height ? (area.Height - h) / 2 : AutoScrollPosition.Y;
             return new Rectangle(x, y, w, h);
         }
 
