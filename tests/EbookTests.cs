@@ -298,12 +298,44 @@ namespace Tests
             Field<ComboBox>(form, "cboFileSizeLev").SelectedItem = "Small";
             Create(form);
 
-            List<int> half = new List<int>();
-            foreach (int w in Concat(Widths(1, 12), Widths(1, 3)))
+            AssertPdfPages(Path.Combine(dir, "mybook.pdf"), Halves(Concat(Widths(1, 12), Widths(1, 3))));
+        }
+
+        static int[] Halves(int[] widths)
+        {
+            return Array.ConvertAll(widths, w => w / 2);
+        }
+
+        [Theory]
+        [InlineData("grey")]
+        [InlineData("bw")]
+        public void SmallFileSizeBelowNormalQualityWritesEveryPageAtTheSameSize(string secondBook)
+        {
+            string xml = Path.Combine(Application.StartupPath, "OptimizerOption.xml");
+            string kept = File.ReadAllText(xml);
+            try
             {
-                half.Add(w / 2);
+                frmEbookCreator form = Open(TwoBooks("colour", secondBook));
+                Field<CheckBox>(form, "chkSmallSize").Checked = true;
+                Field<ComboBox>(form, "cboFileSizeLev").SelectedItem = "Small";
+                // Options... > Custom, colour and grey quality High, monochrome CCITT G4: colour and
+                // grey pages go through a JPEG, bilevel pages through a TIFF, each read back.
+                frmPDFOption options = new frmPDFOption(frmPDFOption.typeEBOOK.PDF);
+                options.Show();
+                Field<ComboBox>(options, "cboPdfFileSizeLev").SelectedIndex = 3;
+                Field<ComboBox>(options, "cboPCQty").SelectedItem = "High";
+                Field<ComboBox>(options, "cboPGQty").SelectedItem = "High";
+                Field<ComboBox>(options, "cboPMCps").SelectedIndex = 3;
+                Field<Button>(options, "btnOK").PerformClick();
+                Assert.Equal(MultiDocManType.Quality.High, GlobalVar.PdfOpz.color.quality);
+                Create(form);
+
+                AssertPdfPages(Path.Combine(dir, "mybook.pdf"), Halves(Concat(Widths(1, 12), Widths(1, 3))));
             }
-            AssertPdfPages(Path.Combine(dir, "mybook.pdf"), half.ToArray());
+            finally
+            {
+                File.WriteAllText(xml, kept);
+            }
         }
 
         [Fact]

@@ -1897,10 +1897,10 @@ namespace VelvoVia
             {
                 // Colour and grey images round-trip through JPEG, and bilevel images through TIFF,
                 // so the chosen quality or compression takes effect in the bitmap returned.
-                string newTmp = @"c:\Windows\temp\tmpBWIM.jpg";
+                string newTmp = Path.Combine(Path.GetTempPath(), "tmpBWIM.jpg");
                 if (pf == PixelFormat.Format1bppIndexed)
                 {
-                    newTmp = @"c:\Windows\temp\myBWIM.tif";
+                    newTmp = Path.Combine(Path.GetTempPath(), "myBWIM.tif");
                 }
 
                 EncoderValue cps = EncoderValue.CompressionNone;
@@ -1942,8 +1942,11 @@ namespace VelvoVia
                     saveImage(newTmp, bmp, 100, cps, ImageFormat.Tiff);
                 }
                 // Each call reuses the same temporary file name, so every image overwrites the one
-                // before.
+                // before. GDI+ under Mono writes no resolution into the file: the page read back
+                // keeps the one it was written with, so its size on the page does not change.
+                float dpiX = bmp.HorizontalResolution, dpiY = bmp.VerticalResolution;
                 bmp = new Bitmap(newTmp);
+                if (bmp.HorizontalResolution == 0) bmp.SetResolution(dpiX, dpiY);
             }
             return bmp;
         }
@@ -1996,14 +1999,9 @@ namespace VelvoVia
                 }
                 if (format == ImageFormat.Tiff)
                 {
-                    ImageCodecInfo iciTiff = GetEncoderInfo("image/tiff");
-                    System.Drawing.Imaging.Encoder encTiff = System.Drawing.Imaging.Encoder.Compression;
-                    EncoderParameter parmTiff = new EncoderParameter(encTiff, (long)encoderValue);
-                    EncoderParameters eParams = new EncoderParameters(1);
-
-                    eParams.Param[0] = parmTiff;
-                    image.Save(path, iciTiff, eParams);
-
+                    // GDI+ under Mono encodes no compressed TIFF: LibTiff writes it, as it writes
+                    // the TIFF books.
+                    TiffPageWriter.Save(image, path, encoderValue);
                 }
             }
             catch
