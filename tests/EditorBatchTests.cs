@@ -346,8 +346,10 @@ namespace Tests
                     if (steps.Contains("Loading o.png")) top = Math.Max(top, bar.Value);
                 }
             };
-            Thread worker = Run();
-            Pump(() => !worker.IsAlive);
+            // The run is made on the form's own thread: from the worker, the bar's drawing is
+            // posted, and steps this short would be drawn together.
+            Answer("Process Conteol", "OK");
+            typeof(FormMain).GetMethod("runBatch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
             string[] order = { "Loading o.png", "Rotating", "Deskew", "Auto-level", "Cropping", "Brightness and Contrast", "Sharpen",
                 "Remove Background", "Black Border Remove", "Despeckle", "Resize", "Convert Color", "Saving" };

@@ -93,11 +93,12 @@ namespace IxteRoEditorPro
         }
         private void SetValue()
         {
-            // The batch sets the bar from its worker thread: the drawing is done on the control's
-            // own thread (GDI+ under Mono corrupts its heap when two threads draw text at once).
+            // The batch sets the bar from its worker thread: the drawing is posted to the control's
+            // own thread (GDI+ under Mono corrupts its heap when two threads draw text at once),
+            // and the worker does not wait for it.
             if (IsHandleCreated && InvokeRequired)
             {
-                Invoke(new MethodInvoker(SetValue));
+                BeginInvoke(new MethodInvoker(SetValue));
                 return;
             }
             // The whole bar is rendered into a new bitmap and set as BackgroundImage on every
@@ -130,6 +131,19 @@ namespace IxteRoEditorPro
 
             g.Dispose();
             BackgroundImage = bm;
+        }
+        /// <summary>
+        /// The batch refreshes the bar from its worker thread too: posted like SetValue, since two
+        /// threads invalidating one window at once end the editor under Mono.
+        /// </summary>
+        public override void Refresh()
+        {
+            if (IsHandleCreated && InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(Refresh));
+                return;
+            }
+            base.Refresh();
         }
         private void ProgressLabel_Load(object sender, EventArgs e)
         {
