@@ -164,9 +164,9 @@ namespace IxteRoEditorPro
                     case 0:
                         save_deskew = pprop.filProp.LeftDeskew; //保存
                         status_left = "歪み補正左";  
-                        // Mode is matched against the exact text "自動". Any other value rotates by
-                        // the stored fixed angle.
-                        if (pprop.filProp.LeftDeskewMode == "自動") //自動モードのとき
+                        // Mode is matched against the exact text "+" (automatic, as the Setting
+                        // dialog stores it). Any other value rotates by the stored fixed angle.
+                        if (pprop.filProp.LeftDeskewMode == "+")
                             filter = new AutoDeskew(InterpolationMethod.NearestNeighbor);
                         else
                             filter = new Rotate(save_deskew, InterpolationMethod.NearestNeighbor);
@@ -174,7 +174,7 @@ namespace IxteRoEditorPro
                     case 1:
                         save_deskew = pprop.filProp.RightDeskew;//保存
                         status_right = "歪み補正右";
-                        if (pprop.filProp.RightDeskewMode == "自動")
+                        if (pprop.filProp.RightDeskewMode == "+")
                             filter = new AutoDeskew(InterpolationMethod.NearestNeighbor);
                         else
                             filter = new Rotate(save_deskew, InterpolationMethod.NearestNeighbor);
@@ -204,13 +204,14 @@ namespace IxteRoEditorPro
 
                 IFilter filter = null;
 
-                // The two level modes are compared as exact strings.
-                if (pprop.filProp.LevelMode == "オートコントラスト") //オートコントラスト
+                // The two level modes are compared as exact strings, as the Setting dialog
+                // stores them: "Manual" uses the stored min and max levels, "Auto" the defaults.
+                if (pprop.filProp.LevelMode == "Manual")
                 {
                     filter = new AutoLevel(pprop.filProp.LevelMin, pprop.filProp.LevelMax);
                 }
                  
-                if (pprop.filProp.LevelMode == "スマートレベル") //スマートモード
+                if (pprop.filProp.LevelMode == "Auto")
                 {
                     filter = new AutoLevel();
                 }  
