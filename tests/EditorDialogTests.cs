@@ -339,7 +339,7 @@ namespace Tests
         }
 
         /// <summary>Opens the Setting dialog of book index as FormMain does and waits until it has loaded.</summary>
-        static Setting Open(List<IxteRoEditorPro.FilterProperties> books, int index, string dir, List<int> recent)
+        static Setting Open(List<IxteRoEditorPro.FilterProperties> books, int index, string dir, List<int> recent, string left = null)
         {
             Setting dlg = new Setting();
             dlg.dProp = books;
@@ -348,7 +348,7 @@ namespace Tests
             dlg.BookName = books[index].Text;
             if (dir != null)
             {
-                dlg.FileLeft = SavePage(dir, "l.png");
+                dlg.FileLeft = left ?? SavePage(dir, "l.png");
                 dlg.FileRight = SavePage(dir, "r.png");
             }
             dlg.strSetting = Strings();
@@ -466,6 +466,80 @@ namespace Tests
                 Assert.Equal(EncoderValue.CompressionCCITT4, f.EncoderValue);
                 Assert.Equal(PixelFormat.Format1bppIndexed, f.PixelFormat);
                 Assert.Equal(new[] { 70, 500, 1, 99 }, new[] { f.JpegQuality, f.ImageDPI, f.ThresholdMode, f.ThresholdValue });
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
+        }
+
+        /// <summary>The page of Page() turned by degrees on a black ground.</summary>
+        static string SaveTurnedPage(string dir, string name, float degrees)
+        {
+            string path = Path.Combine(dir, name);
+            using (Bitmap page = Page())
+            using (Bitmap b = new Bitmap(360, 460, PixelFormat.Format24bppRgb))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.Clear(Color.Black);
+                g.TranslateTransform(180, 230);
+                g.RotateTransform(degrees);
+                g.DrawImage(page, -150, -200, 300, 400);
+                b.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void PreviewDeskewsAutomaticallyAndLevelsInEitherMode()
+        {
+            OnUi(delegate
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { Book("Book") }, 0, dir, new List<int>(),
+                    SaveTurnedPage(dir, "turned.png", 4));
+                Click(Get<Control>(dlg, "picDeskew"));
+                Click(Get<Control>(dlg, "picLevel"));
+                Get<CheckBox>(dlg, "chkDeskewLeft").Checked = true;
+                foreach (int mode in new[] { 0, 1 })
+                {
+                    Get<ComboBox>(dlg, "cmbLevel").SelectedIndex = mode;
+                    OnModal(f => f is ProcessPreview, delegate (Form f)
+                    {
+                        Assert.Equal("", Get<Label>(f, "lblStatus").Text);
+                        Process.Imaging.Filters.AutoDeskew deskew = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.Bilinear);
+                        deskew.Apply(Get<PictureControl.PicViewControl>(f, "picLeft").ImageBitmap).Dispose();
+                        Assert.InRange(deskew.skew, -1f, 1f);
+                        f.Close();
+                    }, () => Get<Button>(dlg, "btnPreview").PerformClick());
+                }
+                Close(dlg);
+                Directory.Delete(dir, true);
+            });
+        }
+
+        [Fact]
+        public void CropToolWithDeskewFallsBackToTheWholeDeskewedPage()
+        {
+            OnUi(delegate
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                Setting dlg = Open(new List<IxteRoEditorPro.FilterProperties> { Book("Book") }, 0, dir, new List<int>(),
+                    SaveTurnedPage(dir, "turned.png", 4));
+                Click(Get<Control>(dlg, "picDeskew"));
+                Click(Get<Control>(dlg, "picCrop"));
+                // Wider than the page: the tool falls back to the whole page, which deskewing has made larger.
+                NumericUpDown w = Get<NumericUpDown>(dlg, "numCropLW");
+                w.Value = 1000;
+                int pageWidth = 0;
+                OnModal(f => f is CropSetting, delegate (Form f)
+                {
+                    pageWidth = (int)Get<NumericUpDown>(f, "numCropW").Value;
+                    Get<Button>(f, "btnOK").PerformClick();
+                }, () => Get<Button>(dlg, "btnCropLeft").PerformClick());
+                Assert.True(pageWidth > 360, "the fallback is the deskewed page");
+                // Back in the dialog: the whole page from its corner, as wide as the dialog's own page.
+                Assert.Equal(new decimal[] { 0, 360 }, new[] { Get<NumericUpDown>(dlg, "numCropLX").Value, w.Value });
                 Close(dlg);
                 Directory.Delete(dir, true);
             });

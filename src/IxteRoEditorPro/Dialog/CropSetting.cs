@@ -88,6 +88,15 @@ namespace IxteRoEditorPro.Dialog
             if (imgSrc != null)
             {
                 picView.LoadImage(imgSrc);
+
+                if (deskew)
+                {
+                    Process.Imaging.Filters.AutoDeskew deskewFlt = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.NearestNeighbor);
+                    // The viewer already shows the undeskewed image; imgSrc, used by the limits
+                    // below, Reset and Preview, is replaced by the page the batch crops.
+                    imgSrc = deskewFlt.Apply(imgSrc);
+                }
+
                 // X and Y stop one pixel short of the edge so a crop always starts inside the
                 // image, while W and H can span the full size.
                 numCropX.Maximum = imgSrc.Width - 1;
@@ -102,14 +111,6 @@ namespace IxteRoEditorPro.Dialog
 
                 chkManual.Checked = false;
                 EnableNum(chkManual.Checked);
-
-                if (deskew)
-                {
-                    Process.Imaging.Filters.AutoDeskew deskewFlt = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.NearestNeighbor);
-                    // The viewer already shows the undeskewed image; only imgSrc, used by Reset
-                    // and Preview, is replaced.
-                    imgSrc = deskewFlt.Apply(imgSrc);
-                }
 
                 if(!chkManual.Checked)
                 {
