@@ -428,26 +428,31 @@ namespace IxteRoEditorPro.Dialog
 		{
 			evenLoad=true;
 			
+			// What touches the controls or their bitmaps is done on the controls' own thread, as the
+			// viewers load their images: GDI+ under Mono corrupts its heap when two threads use it.
 			if(System.IO.File.Exists(imgLeft))
 			{								
 				picLeft.LoadImage(imgLeft);
-				imgSrcLeft=Process.Imaging.Image.Clone((Bitmap)picLeft.ImageBitmap);
+				this.Invoke(new MethodInvoker(delegate{imgSrcLeft=Process.Imaging.Image.Clone((Bitmap)picLeft.ImageBitmap);}));
 			}
 			if(System.IO.File.Exists(imgRight))
 			{			
 				picRight.LoadImage(imgRight);
-				imgSrcRight=Process.Imaging.Image.Clone((Bitmap)picRight.ImageBitmap);
+				this.Invoke(new MethodInvoker(delegate{imgSrcRight=Process.Imaging.Image.Clone((Bitmap)picRight.ImageBitmap);}));
 			}
 
-			setValue();
-			evenLoad=false;
-			ControlEnable(true);
-			// SetCrop comes after setValue, because it reads the crop values that setValue has
-			// just put into the controls and propn.
-			SetCrop();
+			this.Invoke(new MethodInvoker(delegate
+			{
+				setValue();
+				evenLoad=false;
+				ControlEnable(true);
+				// SetCrop comes after setValue, because it reads the crop values that setValue has
+				// just put into the controls and propn.
+				SetCrop();
 			
-			this.Enabled=true;
-			CheckPreview();
+				this.Enabled=true;
+				CheckPreview();
+			}));
 			
 			this.BeginInvoke(new InvokeDelegate(this.SetAfterLoaded));			
 		}
