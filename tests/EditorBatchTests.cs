@@ -17,8 +17,8 @@ using Xunit;
 
 namespace Tests
 {
-    // The batch's worker thread touches the form's controls directly; under Mono that is safe only
-    // while no other test drives windows on another thread, so these tests run on their own.
+    // The batch's worker thread waits on the viewers and posts to the form's thread; these tests run on
+    // their own, so that no other test drives windows meanwhile.
     [CollectionDefinition("EditorBatch", DisableParallelization = true)]
     public class EditorBatchCollection
     {
@@ -31,6 +31,7 @@ namespace Tests
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly FormMain form;
+        bool ended;
 
         public EditorBatchTests()
         {
@@ -159,10 +160,10 @@ namespace Tests
             Application.DoEvents();
         }
 
-        /// <summary>Starts the run and answers the message box the worker shows at its end.</summary>
+        /// <summary>Starts the run and answers the message box the worker posts at its end.</summary>
         Thread Run()
         {
-            Answer("Process Conteol", "OK");
+            Answer("Process Conteol", "OK", f => ended = true);
             Click("runBatchToolStripMenuItem");
             return Field<Thread>(form, "tProc");
         }
@@ -228,7 +229,7 @@ namespace Tests
             b.filProp.CropRightBorder = Border(20, 30, 420, 520);
 
             Thread worker = Run();
-            Pump(() => !worker.IsAlive);
+            Pump(() => ended && !worker.IsAlive);
 
             Assert.Equal(new[] { "A005_x.jpg", "A007_x.jpg", "A009_x.jpg" }, Written("Book 1"));
             Assert.Equal(new[] { "B0001.tif", "B0002.tif" }, Written("Book 2"));
@@ -277,7 +278,7 @@ namespace Tests
                 p.filProp.ImageDPI = 150;
             }
             Thread worker = Run();
-            Pump(() => !worker.IsAlive);
+            Pump(() => ended && !worker.IsAlive);
             // The page is given the set resolution before it is saved (GDI+ under Mono writes none
             // into the file), and the viewer shows it with it.
             Assert.Equal(150f, Field<PictureControl.PicViewControl>(form, "picViewL").Image.HorizontalResolution);
@@ -348,8 +349,9 @@ namespace Tests
             };
             // The run is made on the form's own thread: from the worker, the bar's drawing is
             // posted, and steps this short would be drawn together.
-            Answer("Process Conteol", "OK");
+            Answer("Process Conteol", "OK", f => ended = true);
             typeof(FormMain).GetMethod("runBatch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Pump(() => ended);
 
             string[] order = { "Loading o.png", "Rotating", "Deskew", "Auto-level", "Cropping", "Brightness and Contrast", "Sharpen",
                 "Remove Background", "Black Border Remove", "Despeckle", "Resize", "Convert Color", "Saving" };
@@ -402,6 +404,34 @@ namespace Tests
         }
 
         [Fact]
+        public void TheRunChangesTheFormsLabelsStatusButtonsAndMenusOnlyOnTheFormsThread()
+        {
+            string[] pages = new string[6];
+            for (int i = 0; i < pages.Length; i++)
+                pages[i] = Page("t" + i + ".png", 0, 0, 230, ImageFormat.Png, 600);
+            Load(0, pages);
+            Prop(0);
+            Thread ui = Thread.CurrentThread;
+            List<string> elsewhere = new List<string>();
+            Action<string> seen = name => { if (Thread.CurrentThread != ui) lock (elsewhere) elsewhere.Add(name); };
+            foreach (string name in new[] { "lblFileLeft", "lblLeftOut", "lblFileRight", "lblRightOut" })
+                Field<Label>(form, name).TextChanged += delegate { seen(name); };
+            Field<ToolStripStatusLabel>(form, "toolStatusLabelProgress").TextChanged += delegate { seen("status"); };
+            Field<Button>(form, "btnRunBatch").EnabledChanged += delegate { seen("btnRunBatch"); };
+            Field<Button>(form, "btnStop").VisibleChanged += delegate { seen("btnStop"); };
+            foreach (string name in new[] { "pDFManagerToolStripMenuItem", "stopProcessToolStripMenuItem" })
+                Field<ToolStripMenuItem>(form, name).EnabledChanged += delegate { seen(name); };
+
+            Thread worker = Run();
+            Pause(worker);
+            Click("runBatchToolStripMenuItem");
+            Pump(() => ended && !worker.IsAlive);
+            Assert.Equal(pages.Length, Written("Book 1").Length);
+            Assert.Empty(elsewhere);
+            Assert.Equal("t5.png", Path.GetFileName(Field<Label>(form, "lblFileRight").Text));
+        }
+
+        [Fact]
         public void LevelAndDeskewModesChosenInTheSettingDialogAreTheOnesTheBatchApplies()
         {
             string left = Page("l.png", 4, 0, 180, ImageFormat.Png), right = Page("r.png", 4, 0, 180, ImageFormat.Png);
@@ -436,7 +466,7 @@ namespace Tests
             dlg.Dispose();
 
             Thread worker = Run();
-            Pump(() => !worker.IsAlive);
+            Pump(() => ended && !worker.IsAlive);
             using (Bitmap l = Read(Path.Combine(dir, "out", "Book 1", "0001.jpg")))
             using (Bitmap r = Read(Path.Combine(dir, "out", "Book 1", "0002.jpg")))
             {
@@ -457,7 +487,7 @@ namespace Tests
             Prop(1);
             Field<DualThumbnails>(form, "dualThumbBook").books[1].Bar.Checked = false;
             Thread worker = Run();
-            Pump(() => !worker.IsAlive);
+            Pump(() => ended && !worker.IsAlive);
 
             List<frmEbookCreator.Book> handed = null;
             string folder = null;

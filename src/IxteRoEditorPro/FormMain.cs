@@ -429,9 +429,6 @@ namespace IxteRoEditorPro
                         btnRunBatch.ImageIndex = 0;
                         runBatchToolStripMenuItem.Image = Properties.Resources.play;
                         btPlayStatus = 0;
-                        toolProgressMain.Value = 0;
-                        toolProgressMain.Visible = false;
-                        toolStatusLabelProgress.Text = "ready";
                         runStatus = RunStatus.Stoped;
                         // A suspended thread has to be resumed before Abort, because Thread.Abort
                         // throws on a suspended thread. Join then waits until the worker has
@@ -442,6 +439,14 @@ namespace IxteRoEditorPro
                         }
                         tProc.Abort();
                         tProc.Join();
+                        // The progress the worker posted before it ended is still queued: the
+                        // reset is posted after it.
+                        BeginInvoke(new MethodInvoker(delegate
+                        {
+                            toolProgressMain.Value = 0;
+                            toolProgressMain.Visible = false;
+                            toolStatusLabelProgress.Text = "ready";
+                        }));
 
                         btnStop.Visible = false;
                         stopProcessToolStripMenuItem.Enabled = false;
@@ -491,8 +496,8 @@ namespace IxteRoEditorPro
         /// Runs on the worker thread started by the Process menu. For every checked book it loads
         /// each left and right page, runs the enabled filters in a fixed order (rotation, deskew,
         /// levels, crop, brightness and contrast, sharpen, background, black border, despeckle,
-        /// resize, colour conversion), then saves the page and shows it. Controls on the form are
-        /// updated directly from this thread.
+        /// resize, colour conversion), then saves the page and shows it. The form's labels, status
+        /// strip, buttons, menus and closing message are posted to the form's own thread.
         /// </summary>
         private void runBatch()
         {
@@ -644,14 +649,12 @@ namespace IxteRoEditorPro
                         {
                             case 0:
                                 pgLblLeft.Value = 0;
-                                lblFileLeft.Text = filename;
-                                lblLeftOut.Text = outFile;
+                                BeginInvoke(new MethodInvoker(delegate { lblFileLeft.Text = filename; lblLeftOut.Text = outFile; }));
                                 pgLblLeft.Caption = "Loading ";
                                 break;
                             case 1:
                                 pgLblRight.Value = 0;
-                                lblFileRight.Text = filename;
-                                lblRightOut.Text = outFile;
+                                BeginInvoke(new MethodInvoker(delegate { lblFileRight.Text = filename; lblRightOut.Text = outFile; }));
                                 pgLblRight.Caption = "Loading ";
                                 break;
                         }
@@ -1138,12 +1141,16 @@ namespace IxteRoEditorPro
                             }
                         }
 
-                        setLeftRightMenu();
+                        BeginInvoke(new MethodInvoker(setLeftRightMenu));
 
                         // Overall progress is the share of pages finished in this book. For
                         // example, page x=4 of 10 gives (5/10)*100 = 50.
-                        toolProgressMain.Value = (int)(((x + 1.0f) / max) * 100.0f);
-                        toolStatusLabelProgress.Text = msgStatus.BatchProc + " " + (x + 1) + "/" + max + " " + toolProgressMain.Value + " %";
+                        int done = x + 1;
+                        BeginInvoke(new MethodInvoker(delegate
+                        {
+                            toolProgressMain.Value = (int)(((float)done / max) * 100.0f);
+                            toolStatusLabelProgress.Text = msgStatus.BatchProc + " " + done + "/" + max + " " + toolProgressMain.Value + " %";
+                        }));
 
                         // The bitmap was handed to the viewer above and is disposed here, then a
                         // collection is forced so large page bitmaps do not pile up between pages.
@@ -1172,11 +1179,14 @@ namespace IxteRoEditorPro
                             {
                                 SuspendRequested = false;
                                 runStatus = RunStatus.Pause;
-                                btnRunBatch.ImageIndex = 0;
                                 btPlayStatus = 0;
-                                btnRunBatch.Enabled = true;
-                                btnStop.Visible = false;
-                                stopProcessToolStripMenuItem.Enabled = false;
+                                BeginInvoke(new MethodInvoker(delegate
+                                {
+                                    btnRunBatch.ImageIndex = 0;
+                                    btnRunBatch.Enabled = true;
+                                    btnStop.Visible = false;
+                                    stopProcessToolStripMenuItem.Enabled = false;
+                                }));
                                 tProc.Suspend();
                             }
                         }
@@ -1185,25 +1195,28 @@ namespace IxteRoEditorPro
                         IsRunning = false;
 
                     }
-                    pDFManagerToolStripMenuItem.Enabled = true;
+                    BeginInvoke(new MethodInvoker(delegate { pDFManagerToolStripMenuItem.Enabled = true; }));
                 }
             }
-            toolProgressMain.Value = 0;
-            toolProgressMain.Visible = false;
-            toolStatusLabelProgress.Text = msgStatus.Complete;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                toolProgressMain.Value = 0;
+                toolProgressMain.Visible = false;
+                toolStatusLabelProgress.Text = msgStatus.Complete;
 
-            btnRunBatch.ImageIndex = 0;
+                btnRunBatch.ImageIndex = 0;
+                lblPlay.Text = "RUN";
+                runBatchToolStripMenuItem.Enabled = true;
+                stopProcessToolStripMenuItem.Enabled = false;
+                btnStop.Visible = false;
+            }));
             btPlayStatus = 0;
-            lblPlay.Text = "RUN";
             runStatus = RunStatus.Stoped;
-            runBatchToolStripMenuItem.Enabled = true;
-            stopProcessToolStripMenuItem.Enabled = false;
-            btnStop.Visible = false;
             pgLblLeft.Value = 0;
             pgLblRight.Value = 0;
             pgLblLeft.Caption = "";
             pgLblRight.Caption = "";
-            MessageBox.Show("Process Complete", "Process Conteol", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            BeginInvoke(new MethodInvoker(delegate { MessageBox.Show("Process Complete", "Process Conteol", MessageBoxButtons.OK, MessageBoxIcon.Information); }));
         }
 
         private void raw_loadProgressChanged(object sender, ProgressChangedEventArgs e)
