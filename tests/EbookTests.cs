@@ -338,6 +338,28 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(null, false)]
+        [InlineData(null, true)]
+        [InlineData("picTif", false)]
+        [InlineData("picTif", true)]
+        public void TheRunChangesTheFormOnlyOnItsOwnThread(string picture, bool perBook)
+        {
+            frmEbookCreator form = Open(TwoBooks("colour", "colour"));
+            Choose(form, picture, 1, perBook);
+            Field<CheckBox>(form, "chkPreview").Checked = true;
+            Thread ui = Thread.CurrentThread;
+            List<string> elsewhere = new List<string>();
+            Action<string> seen = name => { if (Thread.CurrentThread != ui) lock (elsewhere) elsewhere.Add(name); };
+            Field<Label>(form, "statPDF").TextChanged += delegate { seen("statPDF"); };
+            Field<ProgressBar>(form, "pgbAll").VisibleChanged += delegate { seen("pgbAll"); };
+            form.FormClosed += delegate { seen("Close"); };
+            Create(form);
+
+            Assert.Empty(elsewhere);
+            Assert.True(File.Exists(Path.Combine(dir, (perBook ? "book02" : "mybook") + (picture == null ? ".pdf" : ".tif"))));
+        }
+
         [Fact]
         public void CancelDuringARunAsksAndStopsIt()
         {
@@ -376,6 +398,12 @@ namespace Tests
             answer.Start();
             Field<Button>(form, "btnCancleProc").PerformClick();
             answer.Stop();
+            // The reset is posted behind what the worker had posted before it ended.
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
 
             Assert.True(asked);
             Assert.False(worker.IsAlive);

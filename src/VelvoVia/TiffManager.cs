@@ -350,10 +350,9 @@ namespace VelvoVia
             // without throwing.
             GlobalVar.IsRegionCritical = true;
             int total =imageFiles.Count;
-            Progress.Visible = true;
+            // The bar and the preview belong to the form's thread: their changes are posted to it.
             // Maximum equals the page count and each page adds 1, so the bar ends exactly full.
-            Progress.Maximum = total;
-            Progress.Value = 0;
+            Progress.BeginInvoke(new MethodInvoker(delegate { Progress.Visible = true; Progress.Maximum = total; Progress.Value = 0; }));
             Bitmap MultiTiffBitmap = null;
             Bitmap currBitmap = null;
             TiffPageWriter writer = null;
@@ -414,14 +413,15 @@ namespace VelvoVia
                     }
                     if(showPreview)
                     {
-                    	picShow.Image = Image.FromStream(File.OpenRead(tiffImageName));
+                    	Image preview = Image.FromStream(File.OpenRead(tiffImageName));
+                    	picShow.BeginInvoke(new MethodInvoker(delegate { picShow.Image = preview; }));
                     }
                     frame++;
 
                     //the new Progress
                     this.setCurrFrame = frame;
                     
-                        Progress.Value += 1;
+                        Progress.BeginInvoke(new MethodInvoker(delegate { Progress.Value += 1; }));
 
                 }
 

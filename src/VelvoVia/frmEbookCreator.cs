@@ -1319,12 +1319,11 @@ namespace VelvoVia
                     max += booksAll[i].fileNames.Count;
 
                 }
-                pgbAll.Maximum = max;
-                pgbAll.Visible = true;
-                pgb1.Visible = true;
+                BeginInvoke(new MethodInvoker(delegate { pgbAll.Maximum = max; pgbAll.Visible = true; pgb1.Visible = true; }));
                 for (int bookPos = 0; bookPos < mm; bookPos++)
                 {
-                    statPDF.Text = "Processing " + (bookPos + 1).ToString() + " of " + mm.ToString() + "  Books";
+                    string status = "Processing " + (bookPos + 1).ToString() + " of " + mm.ToString() + "  Books";
+                    BeginInvoke(new MethodInvoker(delegate { statPDF.Text = status; }));
 
                     string bookName = booksAll[bookPos].name.ToString();
 
@@ -1382,7 +1381,7 @@ namespace VelvoVia
                             pdfDoc = new BWindows.pdfDocument(string.Empty, string.Empty);
                             for (int i = 0; i < splitCount; i++)
                             {
-                                pgb1.Value = 0;
+                                BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 0; }));
 
                                 string filePath = booksAll[bookPos].fileNames[page].ToString();
 
@@ -1398,9 +1397,8 @@ namespace VelvoVia
                                 if (chkPreview.Checked == true && bmp != null)
                                 {
 
-                                    picSource.Image =
-
-                                        Image.FromFile(filePath);
+                                    Image preview = Image.FromFile(filePath);
+                                    BeginInvoke(new MethodInvoker(delegate { picSource.Image = preview; }));
                                 }
 
                                 Image img = bmp;
@@ -1416,7 +1414,7 @@ namespace VelvoVia
                                 // 2550 px at 300 dpi gives ratio 4.1667 and a page width of 612.
                                 double ratioWidth = pxWidth / xWidth;
                                 double ratioHeight = pxHeight / xHeight;
-                                pgb1.Value = 99;
+                                BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
                                 pageWidth = (int)(img.Width / ratioWidth);
                                 pageHeigth = (int)(img.Height / ratioHeight); ;
@@ -1426,10 +1424,14 @@ namespace VelvoVia
                                 img.Dispose();
                                 bmp.Dispose();
                                 page++;
-                                pgb1.Value = 100;
                                 pdfCount++;
-                                if (pdfCount <= pgbAll.Maximum && pdfCount >= 0)
-                                    pgbAll.Value = pdfCount;
+                                int done = pdfCount;
+                                BeginInvoke(new MethodInvoker(delegate
+                                {
+                                    pgb1.Value = 100;
+                                    if (done <= pgbAll.Maximum && done >= 0)
+                                        pgbAll.Value = done;
+                                }));
 
                             }
 
@@ -1463,7 +1465,7 @@ namespace VelvoVia
                             for (int i = pageCurr; i < nn; i++)
                             {
 
-                                pgb1.Value = 0;
+                                BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 0; }));
                                 string filePath = booksAll[bookPos].fileNames[page].ToString();
 
                                 Bitmap bmp = new Bitmap(filePath);
@@ -1475,11 +1477,12 @@ namespace VelvoVia
 
                                 if (chkPreview.Checked == true && bmp != null)
                                 {
-                                    picSource.Image = Image.FromFile(filePath);
+                                    Image preview = Image.FromFile(filePath);
+                                    BeginInvoke(new MethodInvoker(delegate { picSource.Image = preview; }));
                                 }
 
                                 Image img = bmp;
-                                pgb1.Value = 99;
+                                BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
                                 double xWidth = img.Width / img.HorizontalResolution;
                                 double xHeight = img.Height / img.VerticalResolution;
                                 double pxWidth = img.Width / 72d;
@@ -1494,10 +1497,14 @@ namespace VelvoVia
                                 img.Dispose();
                                 bmp.Dispose();
                                 page++;
-                                pgb1.Value = 100;
                                 pdfCount++;
-                                if (pdfCount <= pgbAll.Maximum && pdfCount >= 0)
-                                    pgbAll.Value = pdfCount;
+                                int done = pdfCount;
+                                BeginInvoke(new MethodInvoker(delegate
+                                {
+                                    pgb1.Value = 100;
+                                    if (done <= pgbAll.Maximum && done >= 0)
+                                        pgbAll.Value = done;
+                                }));
                             }
 
                             GlobalVar.IsRegionCritical = true;
@@ -1512,7 +1519,7 @@ namespace VelvoVia
                         if (chkIfUseSubfolder == false)
                         {
                             GlobalVar.IsRegionCritical = true;
-                            pgb1.Visible = false;
+                            BeginInvoke(new MethodInvoker(delegate { pgb1.Visible = false; }));
                             mergePdfFiles(tmpPath.ToString() + bookName, myDestPath.ToString());
                             DirectoryInfo dirTmp = new DirectoryInfo(tmpPath.ToString());
                             if (dirTmp.Exists)
@@ -1523,12 +1530,15 @@ namespace VelvoVia
                         }
                     }
                 }
-                pgbAll.Value = pgbAll.Maximum;
-                objReset();
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    pgbAll.Value = pgbAll.Maximum;
+                    objReset();
+                    pgb1.Visible = false;
+                    pgbAll.Visible = false;
+                    statPDF.Text = "";
+                }));
                 IsCompleted = true;
-                pgb1.Visible = false;
-                pgbAll.Visible = false;
-                statPDF.Text = "";
                 GlobalVar.IsRegionCritical = true;
                 for (int x = 0; x < booksAll.Count; x++)
                 {
@@ -1540,18 +1550,21 @@ namespace VelvoVia
                     dirPdfTmp.Delete(true);
                 }
                 GlobalVar.IsRegionCritical = false;
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
             catch (ThreadAbortException)
             {
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
-                objReset();
-                btnPdfCreate.Enabled = true;
-                btnClose.Enabled = true;
-                btnCancleProc.Enabled = false;
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
+                    objReset();
+                    btnPdfCreate.Enabled = true;
+                    btnClose.Enabled = true;
+                    btnCancleProc.Enabled = false;
+                }));
             }
         }
 
@@ -1570,12 +1583,13 @@ namespace VelvoVia
                     max += booksAll[i].fileNames.Count;
 
                 }
-                pgbAll.Maximum = max;
-                pgbAll.Visible = true;
-
-                statPDF.Text = "Processing 1 of " + mm.ToString() + "  Books";
-
-                pgb1.Visible = true;
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    pgbAll.Maximum = max;
+                    pgbAll.Visible = true;
+                    statPDF.Text = "Processing 1 of " + mm.ToString() + "  Books";
+                    pgb1.Visible = true;
+                }));
                 List<string> filesMerge = new List<string>();
                 filesMerge = AllBookFiles();
                 int n = filesMerge.Count;
@@ -1616,7 +1630,7 @@ namespace VelvoVia
                         pdfDoc = new BWindows.pdfDocument(string.Empty, string.Empty);
                         for (int i = 0; i < splitCount; i++)
                         {
-                            pgb1.Value = 0;
+                            BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 0; }));
 
                             string filePath = filesMerge[page].ToString();
 
@@ -1631,9 +1645,8 @@ namespace VelvoVia
                             if (chkPreview.Checked == true && bmp != null)
                             {
 
-                                picSource.Image =
-
-                                    Image.FromFile(filePath);
+                                Image preview = Image.FromFile(filePath);
+                                BeginInvoke(new MethodInvoker(delegate { picSource.Image = preview; }));
                             }
 
                             Image img = bmp;
@@ -1644,7 +1657,7 @@ namespace VelvoVia
                             double pxHeight = img.Height / 72d;
                             double ratioWidth = pxWidth / xWidth;
                             double ratioHeight = pxHeight / xHeight;
-                            pgb1.Value = 99;
+                            BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
                             pageWidth = (int)(img.Width / ratioWidth);
                             pageHeigth = (int)(img.Height / ratioHeight); ;
@@ -1654,13 +1667,16 @@ namespace VelvoVia
                             img.Dispose();
                             bmp.Dispose();
                             page++;
-                            pgb1.Value = 100;
                             pdfCount++;
-                            if (pdfCount <= pgbAll.Maximum && pdfCount >= 0)
-                                pgbAll.Value = pdfCount;
-
-                            statPDF.Text = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
-
+                            int done = pdfCount;
+                            string status = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
+                            BeginInvoke(new MethodInvoker(delegate
+                            {
+                                pgb1.Value = 100;
+                                if (done <= pgbAll.Maximum && done >= 0)
+                                    pgbAll.Value = done;
+                                statPDF.Text = status;
+                            }));
                         }
 
 
@@ -1690,7 +1706,7 @@ namespace VelvoVia
                         for (int i = pageCurr; i < n; i++)
                         {
 
-                            pgb1.Value = 0;
+                            BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 0; }));
                             string filePath = filesMerge[page].ToString();
 
                             Bitmap bmp = new Bitmap(filePath);
@@ -1702,11 +1718,12 @@ namespace VelvoVia
 
                             if (chkPreview.Checked == true && bmp != null)
                             {
-                                picSource.Image = Image.FromFile(filePath);
+                                Image preview = Image.FromFile(filePath);
+                                BeginInvoke(new MethodInvoker(delegate { picSource.Image = preview; }));
                             }
 
                             Image img = bmp;
-                            pgb1.Value = 99;
+                            BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
                             double xWidth = img.Width / img.HorizontalResolution;
                             double xHeight = img.Height / img.VerticalResolution;
                             double pxWidth = img.Width / 72d;
@@ -1721,11 +1738,16 @@ namespace VelvoVia
                             img.Dispose();
                             bmp.Dispose();
                             page++;
-                            pgb1.Value = 100;
                             pdfCount++;
-                            if (pdfCount <= pgbAll.Maximum && pdfCount >= 0)
-                                pgbAll.Value = pdfCount;
-                            statPDF.Text = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
+                            int done = pdfCount;
+                            string status = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
+                            BeginInvoke(new MethodInvoker(delegate
+                            {
+                                pgb1.Value = 100;
+                                if (done <= pgbAll.Maximum && done >= 0)
+                                    pgbAll.Value = done;
+                                statPDF.Text = status;
+                            }));
                         }
 
                         GlobalVar.IsRegionCritical = true;
@@ -1737,11 +1759,10 @@ namespace VelvoVia
                         Application.DoEvents();
                     }
 
-                    pgbAll.Visible = true;
-                    statPDF.Text = "Merging Split Procedure";
+                    BeginInvoke(new MethodInvoker(delegate { pgbAll.Visible = true; statPDF.Text = "Merging Split Procedure"; }));
                     if (chkIfUseSubfolder == false)
                     {
-                        pgbAll.Style = ProgressBarStyle.Marquee;
+                        BeginInvoke(new MethodInvoker(delegate { pgbAll.Style = ProgressBarStyle.Marquee; }));
                         GlobalVar.IsRegionCritical = true;
                         // The merge and the removal of the temporary folder run inside the
                         // critical region, so a cancel cannot interrupt them between the two
@@ -1750,16 +1771,17 @@ namespace VelvoVia
                         DirectoryInfo dirTmp = new DirectoryInfo(Member.GetPathTmp);
                         dirTmp.Delete(true);
                         GlobalVar.IsRegionCritical = false;
-                        pgbAll.Value = pgbAll.Maximum;
-                        pgbAll.Style = ProgressBarStyle.Blocks;
+                        BeginInvoke(new MethodInvoker(delegate { pgbAll.Value = pgbAll.Maximum; pgbAll.Style = ProgressBarStyle.Blocks; }));
                     }
-                    pgbAll.Value = pgbAll.Maximum;
-                    statPDF.Text = "";
+                    BeginInvoke(new MethodInvoker(delegate { pgbAll.Value = pgbAll.Maximum; statPDF.Text = ""; }));
                     if (chkOpenOutput.Checked) openOutputFile();
-                    objReset();
                     IsCompleted = true;
-                    pgbAll.Visible = false;
-                    Close();
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        objReset();
+                        pgbAll.Visible = false;
+                        Close();
+                    }));
                 }
             }
             catch (ThreadAbortException)
@@ -1767,11 +1789,14 @@ namespace VelvoVia
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
-                objReset();
-                btnPdfCreate.Enabled = true;
-                btnCancleProc.Enabled = false;
-                btnClose.Enabled = true;
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
+                    objReset();
+                    btnPdfCreate.Enabled = true;
+                    btnCancleProc.Enabled = false;
+                    btnClose.Enabled = true;
+                }));
             }
         }
 
@@ -2210,16 +2235,20 @@ namespace VelvoVia
                             }
                         }
 
-
-                        this.objReset();
-                        pgb1.Value = 0;
-                        pgbAll.Value = 0;
-                        pgb1.Visible = false;
-                        pgbAll.Visible = false;
-                        statPDF.Text = "Process stoped ...";
-                        btnCancleProc.Enabled = false;
-                        btnPdfCreate.Enabled = true;
-                        btnClose.Enabled = true;
+                        // What the worker posted before it ended is still queued: the reset is
+                        // posted after it.
+                        BeginInvoke(new MethodInvoker(delegate
+                        {
+                            this.objReset();
+                            pgb1.Value = 0;
+                            pgbAll.Value = 0;
+                            pgb1.Visible = false;
+                            pgbAll.Visible = false;
+                            statPDF.Text = "Process stoped ...";
+                            btnCancleProc.Enabled = false;
+                            btnPdfCreate.Enabled = true;
+                            btnClose.Enabled = true;
+                        }));
                     }
                     else
                     {
@@ -2264,10 +2293,7 @@ namespace VelvoVia
         {
             try
             {
-
-                pgbAll.Value = 0;
-                pgbAll.Visible = false;
-                pgb1.Visible = true;
+                BeginInvoke(new MethodInvoker(delegate { pgbAll.Value = 0; pgbAll.Visible = false; pgb1.Visible = true; }));
                 sourceTiffFullName.Clear();
                 List<string> filesMerge = new List<string>();
 
@@ -2283,8 +2309,7 @@ namespace VelvoVia
                 int limit = 0;
                 string tifFile;
                 TiffManager tiff = new TiffManager();
-                this.pgb1.Maximum = count;
-                this.pgbAll.Maximum = count;
+                BeginInvoke(new MethodInvoker(delegate { this.pgb1.Maximum = count; this.pgbAll.Maximum = count; }));
                 for (int x = 0; x < count; x++)
                 {
 
@@ -2378,11 +2403,14 @@ namespace VelvoVia
                             }
                         }
                     }
-                    pgb1.Value = Convert.ToInt16(n);
-                    statPDF.Text = "Processing " + n + " of " + count + "  Files";
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        pgb1.Value = Convert.ToInt16(n);
+                        statPDF.Text = "Processing " + n + " of " + count + "  Files";
+                    }));
                 }
 
-                statPDF.Text = "Merging Procedure";
+                BeginInvoke(new MethodInvoker(delegate { statPDF.Text = "Merging Procedure"; }));
 
                 tiff.JoinTiffImages(sourceTiffFullName,
                 Member.GetDesFullName,
@@ -2395,21 +2423,27 @@ namespace VelvoVia
                 if (chkOpenOutput.Checked) openOutputFile();
                 IsCompleted = true;
 
-                objReset();
-                picSource.Image = null;
-                Close();
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    objReset();
+                    picSource.Image = null;
+                    Close();
+                }));
             }
             catch (ThreadAbortException)
             {
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
-                objReset();
-                btnPdfCreate.Enabled = true;
-                btnCancleProc.Enabled = false;
-                btnClose.Enabled = true;
-                statPDF.Text = "";
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
+                    objReset();
+                    btnPdfCreate.Enabled = true;
+                    btnCancleProc.Enabled = false;
+                    btnClose.Enabled = true;
+                    statPDF.Text = "";
+                }));
             }
 
         }
@@ -2422,18 +2456,14 @@ namespace VelvoVia
             try
             {
                 var totFiles = booksAll.Count;
-                pgbAll.Maximum = totFiles;
-                pgbAll.Value = 0;
-                pgbAll.Visible = true;
-                pgb1.Visible = true;
+                BeginInvoke(new MethodInvoker(delegate { pgbAll.Maximum = totFiles; pgbAll.Value = 0; pgbAll.Visible = true; pgb1.Visible = true; }));
                 for (int bookPos = 0; bookPos < totFiles; bookPos++)
                 {
-                    pgb1.Value = 0;
                     // The list is a field and is shared between books. It is cleared here so each
                     // book joins only its own pages.
                     sourceTiffFullName.Clear();
                     int totSize = booksAll[bookPos].fileNames.Count;
-                    pgb1.Maximum = totSize;
+                    BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 0; pgb1.Maximum = totSize; }));
                     string bookName = booksAll[bookPos].name;
 
                     DirectoryInfo dirInfoTmp = new DirectoryInfo(Application.StartupPath.ToString().Trim());
@@ -2540,15 +2570,22 @@ namespace VelvoVia
                     if (chkOpenOutput.Checked) openOutputFile(bookName + ".tif");
                     IsCompleted = true;
                     string a = (bookPos + 1).ToString();
-                    statPDF.Text = "Processing " + a + " of " + totFiles.ToString() + "  Books";
-                    if (bookPos <= pgb1.Maximum) pgb1.Value = bookPos;
-                    if (pgbAll.Value < pgbAll.Maximum) pgbAll.Value += 1;
+                    int booksDone = bookPos;
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        statPDF.Text = "Processing " + a + " of " + totFiles.ToString() + "  Books";
+                        if (booksDone <= pgb1.Maximum) pgb1.Value = booksDone;
+                        if (pgbAll.Value < pgbAll.Maximum) pgbAll.Value += 1;
+                    }));
                 }
 
-                objReset();
-                pgbAll.Visible = false;
-                picSource.Image = null;
-                Close();
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    objReset();
+                    pgbAll.Visible = false;
+                    picSource.Image = null;
+                    Close();
+                }));
 
             }
             catch (ThreadAbortException)
@@ -2556,12 +2593,15 @@ namespace VelvoVia
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
-                objReset();
-                btnPdfCreate.Enabled = true;
-                btnCancleProc.Enabled = false;
-                btnClose.Enabled = true;
-                statPDF.Text = "";
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(e.Message.ToString() + "\nProcess Stoped.");
+                    objReset();
+                    btnPdfCreate.Enabled = true;
+                    btnCancleProc.Enabled = false;
+                    btnClose.Enabled = true;
+                    statPDF.Text = "";
+                }));
             }
         }
 
