@@ -125,6 +125,8 @@ namespace Tests
             }
             finally
             {
+                // The driver ends with its test, whether or not its steps ran.
+                run.driver.Dispose();
                 Environment.CurrentDirectory = oldDir;
             }
         }
@@ -161,6 +163,7 @@ namespace Tests
     {
         readonly List<string> log = new List<string>();
         readonly Queue<Func<bool>> steps = new Queue<Func<bool>>();
+        internal readonly System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 50 };
         DateTime deadline;
 
         public string[] Start(string folder, string serverUrl, string scenario, int backDateDays)
@@ -181,7 +184,6 @@ namespace Tests
             Form main = new Form();
             Act act = new Act();
             act.AnswerReturn += a => log.Add("answer:" + a);
-            System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 50 };
             driver.Tick += Drive;
             driver.Start();
             deadline = DateTime.Now.AddSeconds(60);

@@ -31,6 +31,7 @@ namespace Tests
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly FormMain form;
+        readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
         bool ended;
 
         public EditorBatchTests()
@@ -44,6 +45,9 @@ namespace Tests
 
         public void Dispose()
         {
+            // A timer that answers a window ends with its test, whether or not its window came.
+            foreach (System.Windows.Forms.Timer timer in timers)
+                timer.Dispose();
             form.Dispose();
             Directory.Delete(dir, true);
         }
@@ -70,9 +74,10 @@ namespace Tests
         }
 
         // Answers the next window of that type or title with the button of that text (null: Cancel).
-        static void Answer(string typeOrTitle, string button, Action<Form> look = null)
+        void Answer(string typeOrTitle, string button, Action<Form> look = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timers.Add(timer);
             timer.Interval = 50;
             timer.Tick += delegate
             {

@@ -313,8 +313,14 @@ namespace Tests
                         }
                 };
                 ok.Start();
-                Get<Button>(dlg, "btnCropLeft").PerformClick();
-                ok.Dispose();
+                try
+                {
+                    Get<Button>(dlg, "btnCropLeft").PerformClick();
+                }
+                finally
+                {
+                    ok.Dispose();
+                }
                 Assert.Equal(new decimal[] { 20, 30, 200, 300 }, new[] { x.Value, y.Value, w.Value, h.Value });
 
                 Get<TextBox>(dlg, "txtDesination").Text = dir;
@@ -385,8 +391,14 @@ namespace Tests
                     }
             };
             t.Start();
-            click();
-            t.Dispose();
+            try
+            {
+                click();
+            }
+            finally
+            {
+                t.Dispose();
+            }
             Assert.True(done);
         }
 

@@ -12,18 +12,28 @@ using Xunit;
 namespace Tests
 {
     // The editor as Program starts it: FormMain shown, the trial dialog answered with Cancel.
-    public class EditorTests
+    public class EditorTests : IDisposable
     {
+        readonly List<Timer> timers = new List<Timer>();
+
+        // A timer that answers a window ends with its test, whether or not its window came.
+        public void Dispose()
+        {
+            foreach (Timer timer in timers)
+                timer.Dispose();
+        }
+
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
         }
 
         // Answers every dialog of the given type name with its Cancel button, and records its title.
-        static List<string> AnswerWithCancel(string dialogType)
+        List<string> AnswerWithCancel(string dialogType)
         {
             List<string> seen = new List<string>();
             Timer timer = new Timer();
+            timers.Add(timer);
             timer.Interval = 50;
             timer.Tick += delegate
             {
@@ -42,7 +52,7 @@ namespace Tests
             return seen;
         }
 
-        static FormMain Start(out List<string> licenceDialogs)
+        FormMain Start(out List<string> licenceDialogs)
         {
             licenceDialogs = AnswerWithCancel("frmActivation");
             FormMain form = new FormMain();
