@@ -358,11 +358,15 @@ namespace Tests
                 dlg.FileRight = SavePage(dir, "r.png");
             }
             dlg.strSetting = Strings();
+            Thread enabledOn = null;
+            dlg.EnabledChanged += delegate { if (dlg.Enabled) enabledOn = Thread.CurrentThread; };
             dlg.Show();
             Waiting wait = Get<Waiting>(dlg, "frmWait");
             // SetLang, the last step of the load, has named the profile commands.
             ToolStripMenuItem load = Get<ToolStripMenuItem>(dlg, "existingProfileToolStripMenuItem");
             Pump(() => dlg.Enabled && !wait.Visible && load.Text == "Existing");
+            // The loading thread fills and enables the dialog on the dialog's own thread.
+            Assert.Same(Thread.CurrentThread, enabledOn);
             return dlg;
         }
 

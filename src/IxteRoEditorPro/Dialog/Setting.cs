@@ -323,7 +323,9 @@ namespace IxteRoEditorPro.Dialog
 			frmWait.Location=new System.Drawing.Point(Location.X+(this.Width>>1)-(frmWait.Width>>1),Location.Y+(this.Height>>1)-(frmWait.Height>>1));
 			frmWait.Show();
 			System.Threading.Thread th=new System.Threading.Thread(new System.Threading.ThreadStart(Loading));
-			th.Start();
+			// Started through BeginInvoke: under Mono the dialog knows its own thread only once its
+			// handle is made, after Load, and until then Loading's Invokes would run on Loading's thread.
+			this.BeginInvoke(new MethodInvoker(th.Start));
 		}
 		
 		/// <summary>
@@ -420,7 +422,8 @@ namespace IxteRoEditorPro.Dialog
 		}
 
 		/// <summary>
-		/// Runs on the thread started in Setting_Load, not on the UI thread. evenLoad is true while
+		/// Runs on the thread that Setting_Load starts once the dialog's thread is known, not on the
+		/// UI thread. evenLoad is true while
 		/// setValue fills the controls. Finishing the UI setup is posted back through BeginInvoke,
 		/// so SetAfterLoaded runs on the UI thread.
 		/// </summary>
