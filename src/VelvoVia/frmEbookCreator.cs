@@ -1304,6 +1304,22 @@ namespace VelvoVia
         }
 
         /// <summary>
+        /// Posts the end of one page to the form's thread: the page bar full, the overall bar at
+        /// done while done is within its Maximum, and the status text when one is given.
+        /// </summary>
+        private void PostPageDone(int done, string status)
+        {
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                pgb1.Value = 100;
+                if (done <= pgbAll.Maximum && done >= 0)
+                    pgbAll.Value = done;
+                if (status != null)
+                    statPDF.Text = status;
+            }));
+        }
+
+        /// <summary>
         /// Creates the PDF file from various formats.It does does many things here to create a PDF file.
         /// </summary>
         private void procPDFMultiFileNames()
@@ -1425,13 +1441,7 @@ namespace VelvoVia
                                 bmp.Dispose();
                                 page++;
                                 pdfCount++;
-                                int done = pdfCount;
-                                BeginInvoke(new MethodInvoker(delegate
-                                {
-                                    pgb1.Value = 100;
-                                    if (done <= pgbAll.Maximum && done >= 0)
-                                        pgbAll.Value = done;
-                                }));
+                                PostPageDone(pdfCount, null);
 
                             }
 
@@ -1498,13 +1508,7 @@ namespace VelvoVia
                                 bmp.Dispose();
                                 page++;
                                 pdfCount++;
-                                int done = pdfCount;
-                                BeginInvoke(new MethodInvoker(delegate
-                                {
-                                    pgb1.Value = 100;
-                                    if (done <= pgbAll.Maximum && done >= 0)
-                                        pgbAll.Value = done;
-                                }));
+                                PostPageDone(pdfCount, null);
                             }
 
                             GlobalVar.IsRegionCritical = true;
@@ -1668,15 +1672,7 @@ namespace VelvoVia
                             bmp.Dispose();
                             page++;
                             pdfCount++;
-                            int done = pdfCount;
-                            string status = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
-                            BeginInvoke(new MethodInvoker(delegate
-                            {
-                                pgb1.Value = 100;
-                                if (done <= pgbAll.Maximum && done >= 0)
-                                    pgbAll.Value = done;
-                                statPDF.Text = status;
-                            }));
+                            PostPageDone(pdfCount, "Processing " + page.ToString() + " of " + n.ToString() + "  Files");
                         }
 
 
@@ -1739,15 +1735,7 @@ namespace VelvoVia
                             bmp.Dispose();
                             page++;
                             pdfCount++;
-                            int done = pdfCount;
-                            string status = "Processing " + page.ToString() + " of " + n.ToString() + "  Files";
-                            BeginInvoke(new MethodInvoker(delegate
-                            {
-                                pgb1.Value = 100;
-                                if (done <= pgbAll.Maximum && done >= 0)
-                                    pgbAll.Value = done;
-                                statPDF.Text = status;
-                            }));
+                            PostPageDone(pdfCount, "Processing " + page.ToString() + " of " + n.ToString() + "  Files");
                         }
 
                         GlobalVar.IsRegionCritical = true;
