@@ -175,6 +175,10 @@ namespace Tests
                 Click(f, "closeImageToolStripMenuItem");
                 Assert.Null(View(f).ImageBitmap);
                 Assert.Null(Field(f, "bmpSrc"));
+                // A filter chosen with no image open does nothing.
+                Click(f, "sharpenToolStripMenuItem");
+                Click(f, "deskewToolStripMenuItem");
+                Assert.Null(View(f).ImageBitmap);
             }
             File.Delete(path);
         }

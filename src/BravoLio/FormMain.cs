@@ -99,6 +99,8 @@ namespace BravoLio
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
                 FileInfo fi = new FileInfo(openFileDlg.FileName);
+                // The previous source is released once the new one is loaded.
+                Bitmap old = bmpSrc;
                 // ToUpper makes the extension test case-insensitive, so ".cr2" and ".CR2" both
                 // take the Canon RAW path.
                 if (fi.Extension.ToUpper() == ".CR2" || fi.Extension.ToUpper() == ".CRW")
@@ -110,6 +112,7 @@ namespace BravoLio
                 else {
                     bmpSrc = new Bitmap(openFileDlg.FileName);
                 }
+                if (old != null) old.Dispose();
                 // The viewer is told to clear before the new image is loaded.
                 picView.ClearImage = true;
                 picView.LoadImage((Bitmap)bmpSrc);
@@ -174,6 +177,7 @@ namespace BravoLio
         {
             // Deskew is passed bmpSrc itself rather than a clone, and it is not written to the
             // log.
+            if (bmpSrc == null) return;
             var deskew = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.Bilinear);
             picView.LoadImage((Bitmap)deskew.Apply(bmpSrc));
             // The skew angle is measured during Apply, so it is read only after Apply has run.
@@ -216,7 +220,9 @@ namespace BravoLio
         {
             // The displayed image becomes the new source, and later filters and reloads start from
             // it.
+            Bitmap old = bmpSrc;
             bmpSrc = Process.Imaging.Image.Clone((Bitmap)picView.ImageBitmap);
+            if (old != null) old.Dispose();
         }
         /// <summary>
         /// Every filter runs on a fresh clone of bmpSrc, so filters do not chain. Each one starts
@@ -225,6 +231,8 @@ namespace BravoLio
         /// </summary>
         private void ApplyFilter(Process.Imaging.Filters.IFilter filter)
         {
+            // With no image open there is nothing to filter.
+            if (bmpSrc == null) return;
             listLog.Items.Add(filter.ToString());
             // Start and end times have one-second resolution, so short filters log the same time
             // twice.
@@ -362,7 +370,7 @@ namespace BravoLio
         /// </summary>
         private ImageCodecInfo GetEncoderInfo(string mineType)
         {
-            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageDecoders();
+            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageEncoders();
             for (int j = 0; j < codecs.Length; j++)
             {
                 if (codecs[j].MimeType == mineType)
