@@ -169,6 +169,10 @@ namespace Tests
             tile.imageQuality = (ImageQuality)0x0164FF0F;
             Assert.False(Field<bool>(tile, "isRawJpeg"));
             Assert.True(Field<bool>(tile, "isRaw"));
+            // Selecting the tile draws it again, with the selected overlay.
+            System.Drawing.Image shown = tile.BackgroundImage;
+            tile.Selected = true;
+            Assert.NotSame(shown, tile.BackgroundImage);
         }
 
         [Fact]

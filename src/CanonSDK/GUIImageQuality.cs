@@ -124,7 +124,7 @@ namespace CanonSDK
         public bool Selected
         {
             get { return selected; }
-            set { selected = value; }
+            set { selected = value; DrawImage(); }
         }
 
         private void SetImage()
@@ -291,7 +291,9 @@ namespace CanonSDK
                 g.DrawImage(border, new Point(0, 0));
             }
 
+            Image old = this.BackgroundImage;
             this.BackgroundImage = finalBMP;
+            if (old != null) old.Dispose();
             g.Dispose();
         }
     }

@@ -37,6 +37,7 @@ namespace CanonSDK.Command
         {
             uint err = 0;
             IntPtr outputStream = new IntPtr();
+            GCHandle gc = new GCHandle();
             EdsDirectoryItemInfo dirItemInfo = new EdsDirectoryItemInfo();
             // Each later step runs only when every earlier step returned EDS_ERR_OK.
             err = EDSDK.EDSDK.EdsGetDirectoryItemInfo(directoryItem, out dirItemInfo);
@@ -58,7 +59,7 @@ namespace CanonSDK.Command
             }
             if (err == EDSDK.EDSDK.EDS_ERR_OK)
             {
-                GCHandle gc = GCHandle.Alloc(this);
+                gc = GCHandle.Alloc(this);
                 err = EDSDK.EDSDK.EdsSetProgressCallback(outputStream, inProgressCallback, EdsProgressOption.Periodically, (IntPtr)gc);
             }
             if (err == EDSDK.EDSDK.EDS_ERR_OK)
@@ -74,6 +75,7 @@ namespace CanonSDK.Command
             directoryItem = IntPtr.Zero;//メモリを解放
             EDSDK.EDSDK.EdsRelease(outputStream);
             outputStream = IntPtr.Zero;//メモリを解放
+            if (gc.IsAllocated) gc.Free();
 
             if (err == EDSDK.EDSDK.EDS_ERR_OK)
             {
