@@ -112,6 +112,12 @@ namespace Tests
                     Show(crop);
                     Assert.Equal(240m, Get<NumericUpDown>(crop, "numCropW").Value);
                     Assert.Equal(new Rectangle(30, 40, 240, 320), Get<PictureControl.PicViewControl>(crop, "picView").CropRect);
+                    // Auto Detect finds the page's border on the page, also after a cropped preview.
+                    Get<Button>(crop, "btnAutoDetect").PerformClick();
+                    Rectangle detected = Get<PictureControl.PicViewControl>(crop, "picView").CropRect;
+                    Get<Button>(crop, "btnPreview").PerformClick();
+                    Get<Button>(crop, "btnAutoDetect").PerformClick();
+                    Assert.Equal(detected, Get<PictureControl.PicViewControl>(crop, "picView").CropRect);
                     Close(crop);
 
                     BrightContrast bc = new BrightContrast(20, -10, (Bitmap)page.Clone());
@@ -181,6 +187,46 @@ namespace Tests
                     Assert.Equal(new Size(240, 320), shown.Size);
                     Close(pp);
                 }
+            });
+        }
+
+        [Fact]
+        public void CropPreviewDetectsThePageOnItsOwnThread()
+        {
+            OnUi(delegate
+            {
+                CropPreview cp = new CropPreview();
+                cp.BmpLeft = Page();
+                // A 100 x 100 crop asks for detection on load.
+                cp.CropRectLeft = new Rectangle(0, 0, 100, 100);
+                TableLayoutPanel table = Get<TableLayoutPanel>(cp, "tblMain");
+                Thread enabledOn = null;
+                table.EnabledChanged += delegate { if (table.Enabled) enabledOn = Thread.CurrentThread; };
+                Show(cp);
+                Pump(() => enabledOn != null && !Get<Waiting>(cp, "frmWait").Visible);
+                Assert.Same(Thread.CurrentThread, enabledOn);
+                Assert.Equal(40m, Get<NumericUpDown>(cp, "numCropLY").Value);
+                Assert.Equal(cp.CropRectLeft, Get<Rectangle>(cp, "cropLeft"));
+
+                // Another spread picked, one with a right page only: the left view is emptied.
+                string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+                DualThumbnails.BookStruct book = new DualThumbnails.BookStruct();
+                book.Thumb = new List<cThumb> { new cThumb(), new cThumb() };
+                book.Thumb[0].BothThumb = new Bitmap(8, 8);
+                book.Thumb[1].BothThumb = new Bitmap(8, 8);
+                book.Thumb[1].Index = 1;
+                book.Thumb[1].FileRight = SavePage(dir, "r.png");
+                cp.Book = book;
+                OnModal(f => f is SelectThumb, delegate (Form f)
+                {
+                    ((SelectThumb)f).ThumbIndex = 1;
+                    f.DialogResult = DialogResult.OK;
+                }, () => Get<Button>(cp, "btnOpen").PerformClick());
+                Assert.Null(cp.BmpLeft);
+                Assert.Null(Get<PictureControl.PicViewControl>(cp, "picLeft").ImageBitmap);
+                Assert.NotNull(Get<PictureControl.PicViewControl>(cp, "picRight").ImageBitmap);
+                Close(cp);
+                Directory.Delete(dir, true);
             });
         }
 
@@ -269,9 +315,12 @@ namespace Tests
             IxteRoEditorPro.FilterProperties b = new IxteRoEditorPro.FilterProperties();
             b.filepath = file;
             b.setting();
-            File.Delete(file);
             Assert.Equal(a.nameProp, b.nameProp);
             Assert.Equal(a.filProp, b.filProp);
+            // A profile whose format name is not known has no format, and it still saves.
+            b.filProp.ImageFormat = null;
+            b.saveSetting();
+            File.Delete(file);
         }
 
         [Fact]
@@ -436,9 +485,12 @@ namespace Tests
                 Get<ComboBox>(dlg, "cmbBgMode").SelectedIndex = 2;
                 // Letter in inches, then a custom 8.5 x 11.5 in, then 500 dpi typed in.
                 ComboBox paper = Get<ComboBox>(dlg, "cmbPaperReSize");
-                paper.SelectedIndex = 5;
-                Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
                 NumericUpDown rw = Get<NumericUpDown>(dlg, "numResizeWidth"), rh = Get<NumericUpDown>(dlg, "numResizeHeight");
+                // A click on a size box that changes nothing leaves the preset chosen next.
+                Click(rw);
+                paper.SelectedIndex = 5;
+                Assert.Equal(5, paper.SelectedIndex);
+                Get<ComboBox>(dlg, "cmbUnit").SelectedIndex = 1;
                 Click(rw);
                 rw.Value = 8.5m;
                 Click(rh);
@@ -557,6 +609,14 @@ namespace Tests
                 // Back in the dialog: the whole page from its corner, as wide as the dialog's own page.
                 Assert.Equal(new decimal[] { 0, 360 }, new[] { Get<NumericUpDown>(dlg, "numCropLX").Value, w.Value });
                 Close(dlg);
+                // Given the turned page itself, the tool shows the deskewed page that its numbers measure.
+                CropSetting crop = new CropSetting();
+                using (Bitmap turned = new Bitmap(SaveTurnedPage(dir, "t.png", 4)))
+                    crop.Image = new Bitmap(turned);
+                crop.deskew = true;
+                Show(crop);
+                Assert.Equal(Get<NumericUpDown>(crop, "numCropW").Maximum, Get<PictureControl.PicViewControl>(crop, "picView").ImageBitmap.Width);
+                Close(crop);
                 Directory.Delete(dir, true);
             });
         }

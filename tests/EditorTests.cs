@@ -244,6 +244,8 @@ namespace Tests
     {
         public string[] CheckUpdate()
         {
+            // Only this domain's controls: the update window's labels must be set on its own thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
             string[] seen = null;
             Timer timer = new Timer();
             timer.Interval = 50;

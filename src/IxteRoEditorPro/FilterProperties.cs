@@ -502,8 +502,9 @@ namespace IxteRoEditorPro
             strini = setvalue(strini, sesMain, "Pixel=", ((int)filProp.PixelFormat).ToString());
             strini = setvalue(strini, sesMain, "DPI=", filProp.ImageDPI.ToString());
             // ImageFormat.ToString gives "Jpeg", "Tiff", "Bmp", "Gif" or "Png" for the standard
-            // formats. These are exactly the names getFormatByString accepts on the next load.
-            strini = setvalue(strini, sesMain, "Format=", filProp.ImageFormat.ToString());
+            // formats. These are exactly the names getFormatByString accepts on the next load. A
+            // format left null by an unknown name is written empty and read back as null.
+            strini = setvalue(strini, sesMain, "Format=", Convert.ToString(filProp.ImageFormat));
             strini = setvalue(strini, sesMain, "CompMode=", ((int)filProp.EncoderValue).ToString());
             strini = setvalue(strini, sesMain, "CompQuality=", filProp.JpegQuality.ToString());
             strini = setvalue(strini, sesMain, "ThreholMode=", filProp.ThresholdMode.ToString());

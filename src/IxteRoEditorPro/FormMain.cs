@@ -2146,7 +2146,8 @@ namespace IxteRoEditorPro
                 // Otherwise the first book gets the defaults and then the stored setting.
                 if (pconf.capConfig.LastUseIndex > 0)
                 {
-                    if (pconf.capConfig.LastUseIndex - 1 < pconf.capConfig.SettingFile.Count)
+                    // An index past the list is reset to the first settings file.
+                    if (pconf.capConfig.LastUseIndex >= pconf.capConfig.SettingFile.Count)
                     {
                         pconf.capConfig.LastUseIndex = 0;
                         pconf.saveSetting();

@@ -106,9 +106,9 @@ namespace IxteRoEditorPro
             Bitmap bm = new Bitmap(this.Width, this.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics g = Graphics.FromImage(bm);
             // Fill width spans the inner track, Width minus a 2-pixel cap on each side, scaled by
-            // value over max: Width 104, value 25, max 100 gives 25. Minimum is not used here, and
-            // max of zero divides by zero.
-            int val_width = (int)(((float)(Width - 4) * percent_value)/max);
+            // value over the range from Minimum to Maximum: Width 104, value 25, range 0..100
+            // gives 25. A range of zero divides by zero.
+            int val_width = (int)(((float)(Width - 4) * (percent_value - min))/(max - min));
             g.DrawImage(imgBg, new Point(0, 0));
             // At zero the fill is skipped; the stretched fill starts after the 2-pixel left cap.
             if(percent_value > 0)
@@ -130,7 +130,9 @@ namespace IxteRoEditorPro
             drawFont.Dispose();
 
             g.Dispose();
+            Image old = BackgroundImage;
             BackgroundImage = bm;
+            if (old != null) old.Dispose();
         }
         /// <summary>
         /// The batch refreshes the bar from its worker thread too: posted like SetValue, since two
@@ -169,11 +171,15 @@ namespace IxteRoEditorPro
             Graphics gBg = Graphics.FromImage(imgBg);
             Graphics gVal = Graphics.FromImage(imgVal);
             gBg.DrawImage(imgSkin.Images[0], 0, 0);
+            // The image list hands out a new copy on each read, so the two tiles are read once.
+            Image fill = imgSkin.Images[1], track = imgSkin.Images[2];
             for (int i = 0; i < Width; i++)
             {
-                gVal.DrawImage(imgSkin.Images[1], i, 0);
-                gBg.DrawImage(imgSkin.Images[2], i + 2, 0);
+                gVal.DrawImage(fill, i, 0);
+                gBg.DrawImage(track, i + 2, 0);
             }
+            fill.Dispose();
+            track.Dispose();
             // The right cap is drawn last so it covers the tiled middle that ran past Width - 2.
             gBg.DrawImage(imgSkin.Images[3], Width - 2, 0);
             gVal.Dispose();

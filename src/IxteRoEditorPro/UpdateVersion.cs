@@ -49,25 +49,38 @@ namespace IxteRoEditorPro
             // Placeholder text, shown until Checking writes the result.
             lblLatestversion.Text = "Get latest version...";
             // The lookup runs on its own thread so the form can appear while the latest version is
-            // still being fetched.
+            // still being fetched. The start is posted, so the form's handle is made before
+            // Checking posts its results to it.
             Thread t = new Thread(Checking);
-            t.Start();
+            this.BeginInvoke(new MethodInvoker(t.Start));
         }
 
         private void Checking()
         {
             CheckUpdate cu = new CheckUpdate();
-            lblCurrentVersion.Text = cu.AssemblyVersion; // Current software version
-            lblLatestversion.Text = cu.CheckVersion(); // Latest software version
-            // Any difference in the two texts enables the download, whether the latest is newer or
-            // not; identical texts keep it disabled.
-            if (lblCurrentVersion.Text != lblLatestversion.Text) // Button state
+            string latest = cu.CheckVersion();
+            // The labels and the button are set on the form's thread; a form already closed
+            // takes no result.
+            try
             {
-                btnDownload.Enabled = true;
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    lblCurrentVersion.Text = cu.AssemblyVersion; // Current software version
+                    lblLatestversion.Text = latest; // Latest software version
+                    // Any difference in the two texts enables the download, whether the latest is newer or
+                    // not; identical texts keep it disabled.
+                    if (lblCurrentVersion.Text != lblLatestversion.Text) // Button state
+                    {
+                        btnDownload.Enabled = true;
+                    }
+                    else
+                    {
+                        btnDownload.Enabled = false;
+                    }
+                }));
             }
-            else
+            catch (InvalidOperationException)
             {
-                btnDownload.Enabled = false;
             }
         }
 

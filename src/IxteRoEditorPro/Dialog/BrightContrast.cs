@@ -194,8 +194,8 @@ namespace IxteRoEditorPro.Dialog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void processImage()
 		{
-			// processed acts as a busy flag. If Apply or LoadImage throws, it stays false and
-			// later calls do nothing.
+			// processed acts as a busy flag. It is set again when Apply or LoadImage throws, so
+			// later calls still preview.
 			if (!processed)
 			{
 				return;
@@ -213,6 +213,7 @@ namespace IxteRoEditorPro.Dialog
 			}
 			catch
 			{
+				processed = true;
 			}
 		}
 

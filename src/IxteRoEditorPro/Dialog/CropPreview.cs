@@ -481,12 +481,22 @@ namespace IxteRoEditorPro.Dialog
 						this.bmpLeft.RotateFlip( this.leftRotate  );
 						this.picLeft.LoadImage( (Bitmap)this.bmpLeft );
 					}
+					else
+					{
+						this.bmpLeft = null;
+						this.picLeft.ClearImage = true;
+					}
 
 					if( System.IO.File.Exists( this.book.Thumb[this.thumbIndex].FileRight ) )
 					{
 						this.bmpRight = LoadBitmap( this.book.Thumb[this.thumbIndex].FileRight );
 						this.bmpRight.RotateFlip( this.rightRotate );
 						this.picRight.LoadImage( (Bitmap)this.bmpRight );
+					}
+					else
+					{
+						this.bmpRight = null;
+						this.picRight.ClearImage = true;
 					}
 
 				}
@@ -869,9 +879,10 @@ namespace IxteRoEditorPro.Dialog
 							
 
 				// Detection runs off the UI thread, and the table is disabled meanwhile so no
-				// input reaches the crop controls.
+				// input reaches the crop controls. The start is posted, so when Load calls this the
+				// dialog's handle is made before AutoDetect's Invokes reach it.
 				Thread thAutoDetect = new Thread( new ThreadStart(AutoDetect) );
-				thAutoDetect.Start();
+				this.BeginInvoke( new MethodInvoker( thAutoDetect.Start ) );
 			}
 			else
 			{
@@ -938,14 +949,17 @@ namespace IxteRoEditorPro.Dialog
 					this.rectContentLeft = CenterContent( this.pageLDet.reGetPageArea(),this.pageLDet.getContent() );
 					this.rectBorderLeft = this.pageLDet.getPageArea();
 
-					if( this.cropOption == CropOptional.LocalContent )
+					this.Invoke( new MethodInvoker( delegate
 					{
-						SetCropValueLeft( this.rectContentLeft );
-					}
-					else // border
-					{
-						SetCropValueLeft( this.rectBorderLeft );
-					}
+						if( this.cropOption == CropOptional.LocalContent )
+						{
+							SetCropValueLeft( this.rectContentLeft );
+						}
+						else // border
+						{
+							SetCropValueLeft( this.rectBorderLeft );
+						}
+					} ) );
 				}
 
 				// right
@@ -963,53 +977,65 @@ namespace IxteRoEditorPro.Dialog
 
 					// Only the numeric boxes are set here. The crop rectangles are rebuilt from
 					// those boxes below, so the values shown and the crop applied always match.
-					if( this.cropOption == CropOptional.LocalContent )
+					this.Invoke( new MethodInvoker( delegate
 					{
-						SetCropValueRight( this.rectContentRight );
-					}
-					else // border
-					{
-						SetCropValueRight( this.rectBorderRight );
-					}
+						if( this.cropOption == CropOptional.LocalContent )
+						{
+							SetCropValueRight( this.rectContentRight );
+						}
+						else // border
+						{
+							SetCropValueRight( this.rectBorderRight );
+						}
+					} ) );
 				}	
 
-				// Left
-				if( this.picLeft.ImageBitmap != null )
+				// The crop frames, the waiting form and the table belong to the dialog's thread.
+				this.Invoke( new MethodInvoker( delegate
 				{
-					this.cropLeft = new Rectangle( (int)this.numCropLX.Value, (int)this.numCropLY.Value, 
-												  (int)this.numCropLW.Value, (int)this.numCropLH.Value );
+					// Left
+					if( this.picLeft.ImageBitmap != null )
+					{
+						this.cropLeft = new Rectangle( (int)this.numCropLX.Value, (int)this.numCropLY.Value, 
+													  (int)this.numCropLW.Value, (int)this.numCropLH.Value );
 			
-					this.picLeft.CropRect = this.cropLeft;
-					this.picLeft.ShowCrop = true;
-				}
-				// Right
-				if( this.picRight.ImageBitmap != null )
-				{
-					this.cropRight = new Rectangle( (int)this.numCropRX.Value, (int)this.numCropRY.Value, 
-												   (int)this.numCropRW.Value, (int)this.numCropRH.Value );
+						this.picLeft.CropRect = this.cropLeft;
+						this.picLeft.ShowCrop = true;
+					}
+					// Right
+					if( this.picRight.ImageBitmap != null )
+					{
+						this.cropRight = new Rectangle( (int)this.numCropRX.Value, (int)this.numCropRY.Value, 
+													   (int)this.numCropRW.Value, (int)this.numCropRH.Value );
 			
-					this.picRight.CropRect = this.cropRight;
-					this.picRight.ShowCrop = true;
-				}
+						this.picRight.CropRect = this.cropRight;
+						this.picRight.ShowCrop = true;
+					}
 
 
-				frmWait.Close();
-				frmWait.Dispose();
+					frmWait.Close();
+					frmWait.Dispose();
 
-				this.processing = false;
-				tblMain.Enabled = true;
+					this.processing = false;
+					tblMain.Enabled = true;
+				} ) );
 				// proceed is set only after a full successful pass. If an exception reaches the
 				// catch, it stays false, so the next Detector call detects from scratch.
 				this.proceed = true;
 			}
-			catch 
+			catch( Exception ex )
 			{
-				// The waiting form is closed on failure as well, and processing is cleared so the
-				// crop option buttons respond again.
-				frmWait.Close();
-				frmWait.Dispose();
+				// The waiting form is closed on failure as well, processing is cleared so the
+				// crop option buttons respond again, the table is enabled and the error shown.
+				this.Invoke( new MethodInvoker( delegate
+				{
+					frmWait.Close();
+					frmWait.Dispose();
 
-				this.processing = false;
+					this.processing = false;
+					tblMain.Enabled = true;
+					MessageBox.Show( ex.Message );
+				} ) );
 			}
 		}
 

@@ -92,9 +92,10 @@ namespace IxteRoEditorPro.Dialog
                 if (deskew)
                 {
                     Process.Imaging.Filters.AutoDeskew deskewFlt = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.NearestNeighbor);
-                    // The viewer already shows the undeskewed image; imgSrc, used by the limits
-                    // below, Reset and Preview, is replaced by the page the batch crops.
+                    // imgSrc, used by the viewer, the limits below, Reset and Preview, is replaced
+                    // by the page the batch crops.
                     imgSrc = deskewFlt.Apply(imgSrc);
+                    picView.LoadImage(imgSrc);
                 }
 
                 // X and Y stop one pixel short of the edge so a crop always starts inside the
@@ -160,9 +161,10 @@ namespace IxteRoEditorPro.Dialog
         {
             Process.Imaging.Filters.BorderDetect filter = new Process.Imaging.Filters.BorderDetect();
             Process.Imaging.Filters.BorderDetect.Border border = new Process.Imaging.Filters.BorderDetect.Border();
-            // Detection runs on whatever the viewer currently shows, which may be a cropped
-            // preview rather than imgSrc.
-            Bitmap img = picView.ImageBitmap;
+            // Detection runs on imgSrc, and the viewer shows it again in place of a cropped
+            // preview, so the frame is drawn over the page it was detected on.
+            Bitmap img = imgSrc;
+            picView.LoadImage(imgSrc);
             border = filter.GetBorder(img);
             p_start.X = border.Left;
             p_start.Y = border.Top;

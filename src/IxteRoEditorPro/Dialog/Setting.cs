@@ -2304,7 +2304,9 @@ namespace IxteRoEditorPro.Dialog
 						hi=propn.filProp.ResizeHeight;
 						break;
 				}
-				// This branch returns before ResizeByMouseKey is cleared at the end of the method.
+				// Cleared before limitMinSize sets the boxes, as this branch returns before the end
+				// of the method, so the preset stays chosen.
+				ResizeByMouseKey=false;
 				limitMinSize(wi,hi);
 				return;
 			}
