@@ -56,6 +56,12 @@ namespace Tests
             Assert.Equal(Color.White.ToArgb(), viewLeft.ImageBitmap.GetPixel(10, 35).ToArgb());
             Assert.Equal(Color.FromArgb(30, 30, 30).ToArgb(), viewLeft.ImageBitmap.GetPixel(10, 50).ToArgb());
             Assert.Equal(0, dlg.BackRightConstT);
+            // Auto shows the detected page again, and that is the page the dialog hands back.
+            Field<Button>(dlg, "btnLeftAuto").PerformClick();
+            Assert.Equal(Color.FromArgb(175, 170, 165).ToArgb(), dlg.finalImg.GetPixel(10, 35).ToArgb());
+            // A second press of the eyedropper button turns it off.
+            Field<Button>(dlg, "btnLeftChangeCur").PerformClick();
+            Assert.False(Field<bool>(viewLeft, "showEyeDrop"));
 
             Field<Button>(dlg, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, dlg.DialogResult);

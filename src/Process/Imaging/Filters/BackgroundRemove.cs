@@ -349,8 +349,9 @@ namespace Process.Imaging.Filters
                 // filters the already filtered image rather than the source.
                 Bitmap src = picViewLeft.ImageBitmap;
                 Bitmap dst = filter.Apply(src);
-                // finalImg is set only here, so it holds the last filter result; Auto and Reset
-                // change the view but leave finalImg as it was.
+                // finalImg holds what the view shows: the last filter result here, the auto or
+                // source image after Auto and Reset.
+                if (finalImg != null) finalImg.Dispose();
                 finalImg=(Bitmap)dst.Clone();
                 picViewLeft.LoadImage(dst);
             }
@@ -445,6 +446,8 @@ namespace Process.Imaging.Filters
             // shown in the auto image.
             constLeftRed = constLeftGreen = constLeftBlue = constLeftGray =0;
             picViewLeft.LoadImage(imgLeftAuto);
+            if (finalImg != null) finalImg.Dispose();
+            finalImg = (Bitmap)picViewLeft.ImageBitmap.Clone();
             ShowColorLeft();
         }
 
@@ -456,9 +459,10 @@ namespace Process.Imaging.Filters
             // Reset sets the consts to -255 so that any later click replaces them. The swatch is
             // not refreshed here.
             constLeftRed = constLeftGreen = constLeftBlue = constLeftGray =  -255;
-            // The untouched source is shown again; the filtered result kept in finalImg is not
-            // cleared.
+            // The untouched source is shown again, and finalImg follows it.
             picViewLeft.LoadImage(imgLeft);
+            if (finalImg != null) finalImg.Dispose();
+            finalImg = (Bitmap)picViewLeft.ImageBitmap.Clone();
         }
 
         /// <summary>
@@ -466,7 +470,7 @@ namespace Process.Imaging.Filters
         /// </summary>
         private void btnLeftChangeCur_Click(object sender, System.EventArgs e)
         {
-            picViewLeft.ShowEyeDrop = !userLeftMode;
+            picViewLeft.ShowEyeDrop = userLeftMode = !userLeftMode;
         }
 
         private void picViewLeft_Point_Change(object sender, System.EventArgs e)
@@ -500,8 +504,8 @@ namespace Process.Imaging.Filters
             {
                 Bitmap src = picViewRight.ImageBitmap;
                 Bitmap dst = filter.Apply(src);
-                // finalImg2 changes only here, so Auto and Reset leave it holding the last filter
-                // result.
+                // finalImg2 holds what the view shows, as finalImg does on the left.
+                if (finalImg2 != null) finalImg2.Dispose();
                 finalImg2 = (Bitmap)dst.Clone();
                 picViewRight.LoadImage(dst);
             }
@@ -583,6 +587,8 @@ namespace Process.Imaging.Filters
         {
             constRightRed = constRightGreen = constRightBlue = constRightGray= 0;
             picViewRight.LoadImage(imgRightAuto);
+            if (finalImg2 != null) finalImg2.Dispose();
+            finalImg2 = (Bitmap)picViewRight.ImageBitmap.Clone();
             ShowColorRight();
         }
 
@@ -594,6 +600,8 @@ namespace Process.Imaging.Filters
             // Consts set to -255 so the next click replaces them.
             constRightRed = constRightGreen = constRightBlue = constRightGray = - 255;
             picViewRight.LoadImage(imgRight);
+            if (finalImg2 != null) finalImg2.Dispose();
+            finalImg2 = (Bitmap)picViewRight.ImageBitmap.Clone();
         }
 
         /// <summary>
@@ -601,7 +609,7 @@ namespace Process.Imaging.Filters
         /// </summary>
         private void btnRightChangeCur_Click(object sender, System.EventArgs e)
         {
-            picViewRight.ShowEyeDrop = !userRightMode;
+            picViewRight.ShowEyeDrop = userRightMode = !userRightMode;
         }
 
         private void picViewRight_Point_Change(object sender, System.EventArgs e)

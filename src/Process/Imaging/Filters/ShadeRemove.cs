@@ -28,6 +28,7 @@ namespace Process.Imaging.Filters
                 srcImg.PixelFormat != PixelFormat.Format24bppRgb)
             {
                 MessageBox.Show(Lang.Filters2_98);
+                destImg.Dispose();
                 return srcImg;
             }
             return destImg;

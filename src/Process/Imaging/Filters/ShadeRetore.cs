@@ -45,6 +45,7 @@ namespace Process.Imaging.Filters
                 MessageBox.Show(Lang.Filters2_99);
                 destImg.UnlockBits(dstBmData);
                 srcImg.UnlockBits(srcBmData);
+                destImg.Dispose();
                 return srcImg;
             }
             System.IntPtr Scan02 = srcBmData.Scan0;
