@@ -251,6 +251,21 @@ namespace Tests
         }
 
         [Fact]
+        public void APageSizeGivenToTheMakerIsTheSizeOfEveryPdfPage()
+        {
+            frmEbookCreator form = new frmEbookCreator(TwoBooks("colour", "colour"), "mybook", dir, 300, 200);
+            form.Show();
+            Create(form);
+
+            using (PdfDocument pdf = PdfReader.Open(Path.Combine(dir, "mybook.pdf"), PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(15, pdf.PageCount);
+                foreach (PdfPage page in pdf.Pages)
+                    Assert.Equal(new[] { 200.0, 300.0 }, new[] { page.Width.Point, page.Height.Point });
+            }
+        }
+
+        [Fact]
         public void ColourTiffWithLzwKeepsTheColourPages()
         {
             frmEbookCreator form = Open(TwoBooks("colour", "colour"));
@@ -425,6 +440,11 @@ namespace Tests
                 Field<ComboBox>(dlg, "cboPdfFileSizeLev").SelectedIndex = 3;
                 Field<ComboBox>(dlg, "cboPCRPS").Text = "75";
                 Field<ComboBox>(dlg, "cboPGQty").SelectedIndex = 0;
+                // Text that is no number is corrected when the box is left.
+                ComboBox grey = Field<ComboBox>(dlg, "cboPGRPS");
+                grey.Text = "abc";
+                typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grey, new object[] { EventArgs.Empty });
+                Assert.Equal("100", grey.Text);
                 Field<Button>(dlg, "btnOK").PerformClick();
                 Assert.True(dlg.IsDisposed || !dlg.Visible);
 

@@ -126,7 +126,7 @@ namespace VelvoVia
                 encoderParams.Param[0] = new EncoderParameter(enc, (long)EncoderValue.MultiFrame);
                 encoderParams.Param[1] = new EncoderParameter(Encoder.Compression, (long)compressEncoder);
                 int frame = 0;
-				ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+				ImageCodecInfo info = GetEncoderInfo("image/tiff");
                 foreach (string tiffImageName in imageFiles)
                 {
                     if (frame == 0)
@@ -178,7 +178,7 @@ namespace VelvoVia
             finally
             {
                 
-                MultiTiffBitmap.Dispose();
+                if (MultiTiffBitmap != null) MultiTiffBitmap.Dispose();
             }
         }
 
@@ -197,7 +197,7 @@ namespace VelvoVia
                 encoderParams.Param[0] = new EncoderParameter(enc, (long)EncoderValue.MultiFrame);
                 encoderParams.Param[1] = new EncoderParameter(Encoder.Compression, (long)compressEncoder);
                 int frame = 0;
-				ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+				ImageCodecInfo info = GetEncoderInfo("image/tiff");
                 int now;
                 foreach (string tiffImageName in imageFiles)
                 {
@@ -260,7 +260,7 @@ namespace VelvoVia
             finally
             {
                 
-                MultiTiffBitmap.Dispose();
+                if (MultiTiffBitmap != null) MultiTiffBitmap.Dispose();
             }
         }
 
@@ -282,7 +282,7 @@ namespace VelvoVia
                 
   
                 int frame = 0;
-				ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+				ImageCodecInfo info = GetEncoderInfo("image/tiff");
                 int now;
                 foreach (string tiffImageName in imageFiles)
                 {
@@ -338,7 +338,7 @@ namespace VelvoVia
             finally
             {
                 
-                MultiTiffBitmap.Dispose();
+                if (MultiTiffBitmap != null) MultiTiffBitmap.Dispose();
             }
         }
         
@@ -433,7 +433,7 @@ namespace VelvoVia
             finally
             {
                 
-                MultiTiffBitmap.Dispose();
+                if (MultiTiffBitmap != null) MultiTiffBitmap.Dispose();
                 // This also disposes this instance's source `image`.
                 Dispose();
             }
@@ -456,7 +456,7 @@ namespace VelvoVia
                 
                 Bitmap MultiTiffBitmap = null;
                 int frame = 0;
-				ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+				ImageCodecInfo info = GetEncoderInfo("image/tiff");
                 foreach (string tiffImageName in imageFiles)
                 {
                     if (frame == 0)
@@ -681,7 +681,7 @@ namespace VelvoVia
                 encoderParams.Param[0] = new EncoderParameter(enc, (long)EncoderValue.MultiFrame);
                 encoderParams.Param[1] = new EncoderParameter(Encoder.Compression, (long)compressEncoder);
                 int frame = 0;
-				ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+				ImageCodecInfo info = GetEncoderInfo("image/tiff");
                 foreach (string tiffImageName in imageFiles)
                 {
                     if (frame == 0)
@@ -730,7 +730,7 @@ namespace VelvoVia
             finally
             {
                 
-                MultiTiffBitmap.Dispose();
+                if (MultiTiffBitmap != null) MultiTiffBitmap.Dispose();
                 Dispose();
             }
         }
@@ -853,7 +853,7 @@ namespace VelvoVia
                     encoderParams.Param[0] = new EncoderParameter(enc, (long)format);
 
 
-                    ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+                    ImageCodecInfo info = GetEncoderInfo("image/tiff");
 
                     string tifFilename = string.Format("{0}pageNumber_{1}.bmp", strNewFileName, i.ToString());
                     // Each page is written with the requested compression as its only parameter.
@@ -949,7 +949,7 @@ namespace VelvoVia
                     encoderParams.Param[0] = new EncoderParameter(enc, (long)format);
 
 
-                    ImageCodecInfo info = GetEncoderInfo("image/jpeg");
+                    ImageCodecInfo info = GetEncoderInfo("image/tiff");
 
 
                     strIndex = Convert.ToString(startSuffixNo + i);
@@ -1087,8 +1087,8 @@ namespace VelvoVia
         #endregion
         public void Dispose()
         {
-            // Releases the source file loaded by the constructor.
-            image.Dispose();
+            // Releases the source file loaded by the constructor, when one was.
+            if (image != null) image.Dispose();
             GC.SuppressFinalize(this);
         }
         #endregion

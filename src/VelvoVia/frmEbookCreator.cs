@@ -112,6 +112,8 @@ namespace VelvoVia
         private int m;
         private int pageHeigth;
         private int pageWidth;
+        // Set by the page-size constructors: every PDF page then takes that size, not its image's.
+        private bool pageSizeGiven;
         private int NumLoop;
         private bool ChkbtnExitClick;
         private bool IsCompleted;
@@ -396,6 +398,7 @@ namespace VelvoVia
         {
             pageHeigth = (int)hieght;
             pageWidth = (int)width;
+            pageSizeGiven = true;
             InitializeComponent();
             PdfMode();
             cboTiffCps.SelectedIndex = 0;
@@ -405,6 +408,11 @@ namespace VelvoVia
             fileName = fileNameDest;
             txtFileName.Text = fileName;
             txtDestination.Text = folderDest;
+            // One empty book, as the default constructor makes, to take the files added.
+            Book ff;
+            ff.name = "book" + 1.ToString("00");
+            ff.fileNames = new List<string>();
+            AddAllBooks(new List<Book> { ff });
             getXMLOptimizer();
         }
 
@@ -424,6 +432,7 @@ namespace VelvoVia
         {
             pageHeigth = (int)hieght;
             pageWidth = (int)width;
+            pageSizeGiven = true;
             InitializeComponent();
             PdfMode();
             cboTiffCps.SelectedIndex = 0;
@@ -851,6 +860,8 @@ namespace VelvoVia
             {
                 Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
                 t.Start();
+                // Waited for, so a run or the next move reads the rebuilt list.
+                t.Join();
             }
         }
 
@@ -892,6 +903,7 @@ namespace VelvoVia
                     {
                         Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
                         t.Start();
+                        t.Join();
                     }
                 }
             }
@@ -924,6 +936,7 @@ namespace VelvoVia
                     {
                         Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
                         t.Start();
+                        t.Join();
                     }
                 }
                 else
@@ -1432,8 +1445,8 @@ namespace VelvoVia
                                 double ratioHeight = pxHeight / xHeight;
                                 BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
-                                pageWidth = (int)(img.Width / ratioWidth);
-                                pageHeigth = (int)(img.Height / ratioHeight); ;
+                                if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
+                                if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight); ;
 
                                 pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                                 pdfPage.addImage(img, pageHeigth, pageWidth);
@@ -1500,8 +1513,8 @@ namespace VelvoVia
                                 double ratioWidth = pxWidth / xWidth;
                                 double ratioHeight = pxHeight / xHeight;
 
-                                pageWidth = (int)(img.Width / ratioWidth);
-                                pageHeigth = (int)(img.Height / ratioHeight);
+                                if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
+                                if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight);
                                 pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                                 pdfPage.addImage(img, pageHeigth, pageWidth);
                                 img.Dispose();
@@ -1663,8 +1676,8 @@ namespace VelvoVia
                             double ratioHeight = pxHeight / xHeight;
                             BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
-                            pageWidth = (int)(img.Width / ratioWidth);
-                            pageHeigth = (int)(img.Height / ratioHeight); ;
+                            if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
+                            if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight); ;
 
                             pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                             pdfPage.addImage(img, pageHeigth, pageWidth);
@@ -1727,8 +1740,8 @@ namespace VelvoVia
                             double ratioWidth = pxWidth / xWidth;
                             double ratioHeight = pxHeight / xHeight;
 
-                            pageWidth = (int)(img.Width / ratioWidth);
-                            pageHeigth = (int)(img.Height / ratioHeight);
+                            if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
+                            if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight);
                             pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                             pdfPage.addImage(img, pageHeigth, pageWidth);
                             img.Dispose();
@@ -2029,9 +2042,9 @@ namespace VelvoVia
         /// <returns></returns>
         private ImageCodecInfo GetEncoderInfo(string mineType)
         {
-            // The search runs over the decoder list and matches on MIME type. It returns null when
+            // The search runs over the encoder list and matches on MIME type. It returns null when
             // nothing matches.
-            ImageCodecInfo[] encoders = ImageCodecInfo.GetImageDecoders();
+            ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
             for (int j = 0; j < encoders.Length; ++j)
             {
                 if (encoders[j].MimeType == mineType)

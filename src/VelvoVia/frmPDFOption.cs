@@ -605,10 +605,12 @@ namespace VelvoVia
         #region CheckValue
         /// <summary>
         /// Clamps the reduce percentage to 0-100: for example, 150 becomes "100" and -5 becomes
-        /// "0". Text that is not an Int16 number throws instead of being corrected.
+        /// "0". Text that is not an Int16 number, empty or too long, becomes "100".
         /// </summary>
         private void checkValReducePaper(ComboBox cboReduce)
         {
+            short value;
+            if (!Int16.TryParse(cboReduce.Text, out value)) { cboReduce.Text = "100"; }
             if (Convert.ToInt16(cboReduce.Text) > 100) { cboReduce.Text = "100"; }
             if (Convert.ToInt16(cboReduce.Text) < 0) { cboReduce.Text = "0"; }
         }

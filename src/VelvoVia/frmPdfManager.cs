@@ -793,7 +793,7 @@ namespace VelvoVia
                 // differs from the current value.
                 int v = (int)(((float)i / (float)max) * 100d);
 
-                if (v != pgbPDF.Value && v <= max)
+                if (v != pgbPDF.Value && v <= pgbPDF.Maximum)
                 {
                     pgbPDF.Value = v;
                 }
@@ -1024,6 +1024,8 @@ namespace VelvoVia
                 int tempCount = 0, sourceCount;
                 string filename, fullPath;
                 TiffManager Tiff = new TiffManager();
+                // A run starts from no pages, whatever an earlier failed or cancelled run left.
+                sourceTiffFullName.Clear();
 
                 for (int i = 0; i < count; i++)
                 {
@@ -1465,7 +1467,9 @@ namespace VelvoVia
                         //Eliminate Temp Dir
                         DirectoryInfo d = new DirectoryInfo(Member.GetPathTmp);
 
-                        if (page > pageSplit)
+                        // Once a chunk of ten is in the temp folder, the chunks are merged; before
+                        // that, and in a single-file run, the open document is the whole output.
+                        if (count > pageSplit && page >= pageSplit)
                         {
                             // Example: page = 23 gives 3 leftover pages (20-22), written as
                             // <name>23.pdf. The loop variable k ends at page, which becomes the
@@ -1516,6 +1520,8 @@ namespace VelvoVia
                             FileInfo[] tmpFileInfo;
 
                             tmpFileInfo = d.GetFiles("*.pdf");
+                            // Merged in the order of the chunks' numbers: name2 before name10.
+                            Array.Sort(tmpFileInfo, (a, b) => a.Name.Length != b.Name.Length ? a.Name.Length - b.Name.Length : string.CompareOrdinal(a.Name, b.Name));
 
                             //merging process
                             Thread tM = new Thread(() => mergePdfFiles(tmpFileInfo));

@@ -1,5 +1,6 @@
 using LibTiff;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -207,9 +208,9 @@ namespace VelvoVia.TIFF
                         {
                             switch (argval)
                             {
-                                // Only the exact value "seperate" selects separate planes. Any
+                                // Only the exact value "separate" selects separate planes. Any
                                 // other value except "contig" prints usage.
-                                case "seperate":
+                                case "separate":
                                     planarconfig = PlanarConfig.SEPARATE;
                                     break;
                                 case "contig":
@@ -310,6 +311,15 @@ namespace VelvoVia.TIFF
                     // "scan.tif" copies every directory, "scan.tif,3" copies only 3,
                     // "scan.tif,2,5" copies 2 then 5, and "scan.tif,3," copies 3 to the end.
                     string[] parts = args[i].Split(pageSeparator);
+                    // A range "a-b" in the list stands for each directory from a to b.
+                    List<string> listed = new List<string> { parts[0] };
+                    for (int k = 1; k < parts.Length; k++)
+                    {
+                        int dash = parts[k].IndexOf('-');
+                        if (dash <= 0) { listed.Add(parts[k]); continue; }
+                        for (int d = int.Parse(parts[k].Substring(0, dash)); d <= int.Parse(parts[k].Substring(dash + 1)); d++) listed.Add(d.ToString());
+                    }
+                    parts = listed.ToArray();
                     using (Tiff tiffIn = Tiff.Open(parts[0], "r"))
                     {
                         if (tiffIn == null)
@@ -338,7 +348,9 @@ namespace VelvoVia.TIFF
                                 // The preview shows the first frame of the source through GDI+,
                                 // and only in runs with more than one source.
                                 var bm = new Bitmap(parts[0]);
-                                picSource.Image = bm;
+                                // The box shows a copy, so it still has an image to paint once
+                                // bm is released.
+                                picSource.Image = new Bitmap(bm);
                                 picSource.Refresh();
                                 try
                                 {
@@ -394,7 +406,7 @@ namespace VelvoVia.TIFF
 
                             if (!tiffIn.SetDirectory((short)dirnum))
                             {
-                                Console.Error.Write("{0}: Error, setting subdirectory no. {1} in {2}, can't merge", tiffIn.FileName(), pageSeparator, dirnum);
+                                Console.Error.Write("{0}: Error, setting subdirectory no. {1} in {2}, can't merge", tiffIn.FileName(), dirnum, parts[0]);
                                 return;
                             }
 
@@ -523,7 +535,8 @@ namespace VelvoVia.TIFF
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void usage()
         {
-            using (TextWriter err = Console.Error)
+            // The process-wide error writer is used, not disposed.
+            TextWriter err = Console.Error;
             {
                 err.Write("{0}\n\n", Tiff.GetVersion());
                 for (int i = 0; m_stuff[i] != null; i++)

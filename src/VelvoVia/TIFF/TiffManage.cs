@@ -98,7 +98,8 @@ namespace VelvoVia.TIFF
                 Bitmap bitmap = new Bitmap(fileName);
                 if (isPreview)
                 {
-                    picSource.Image = bitmap;
+                    // A copy, so the box keeps an image to paint once bitmap is released.
+                    picSource.Image = new Bitmap(bitmap);
                     picSource.Refresh();
                 }
                 fileNames[0] = ConverImage(bitmap, fileName, fileFormatOutput,
@@ -153,14 +154,13 @@ namespace VelvoVia.TIFF
                     Bitmap bitmap = new Bitmap(fileFormatinput);
                     if (isPreview)
                     {
-                        picSource.Image = bitmap;
+                        picSource.Image = new Bitmap(bitmap);
                         picSource.Refresh();
                     }
                     fileNames[i] = ConverImage(bitmap, fileFormatinput, fileFormatOutput,
                         compression, isPreview, isResize);
                     // The bitmap keeps its file open until it is disposed, so it must be released
-                    // before the next page is loaded. When a preview is shown, picSource still
-                    // holds the disposed bitmap.
+                    // before the next page is loaded. A preview shows a copy of it.
                     bitmap.Dispose();
                     if (indexFile < 100)
                     {
@@ -254,9 +254,9 @@ namespace VelvoVia.TIFF
         public static void SplitTiffImage(string fileMultiTiff, int indexPage, string outFile, LibTiff.Compression compression,
             bool isPreview, int indexFiles, ProgressBar pgb1, ProgressBar pgbAll, PictureBox picSource, Label lblStatus)
         {
-            // The ",0x<n>" suffix asks TiffCP to copy only directory n of the multipage file. Page
+            // The ",<n>" suffix asks TiffCP to copy only directory n of the multipage file. Page
             // numbers start at 0.
-            var inputFile = fileMultiTiff + ",0x" + indexPage.ToString();
+            var inputFile = fileMultiTiff + "," + indexPage.ToString();
             var args = new string[] { inputFile, outFile };
             // TiffCP (the tiffcp copier) is left out of the build.
             throw new NotSupportedException("TiffCP is not part of this build.");
