@@ -58,6 +58,7 @@ namespace IxteRoEditorPro
             status_left = "";
             status_right = "";
             pprop = filterProperties;
+            procCount = processCount(pprop.filProp.ImageFilter);
         }
 
         //////////////////////////////
@@ -66,7 +67,8 @@ namespace IxteRoEditorPro
         //获取处理数
         public int ProcessCount
         {
-            // This returns procCount. The steps actually run are counted in prog instead.
+            // The steps enabled when the process was made; the steps actually run are counted in
+            // prog.
             get { return procCount; }
         }
 

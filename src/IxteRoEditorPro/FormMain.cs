@@ -679,7 +679,7 @@ namespace IxteRoEditorPro
                         }
                         else
                         {
-                            img = Process.Imaging.Image.Clone((Bitmap)new Bitmap(filename));
+                            using (Bitmap file = new Bitmap(filename)) img = Process.Imaging.Image.Clone(file);
                         }
 
                         if (pprop[book_i].filProp.ImageFilter.Rotation)

@@ -500,9 +500,8 @@ namespace IxteRoEditorPro.Dialog
 					}
 
 				}
-
-				frm.Dispose();
 			}
+			frm.Dispose();
 		}
 
 		/// <summary>
@@ -1160,7 +1159,9 @@ namespace IxteRoEditorPro.Dialog
 				// The preview crops a clone of bmpLeft using the rectangle currently on the
 				// control, so the source bitmap stays intact and Revert can reload it.
 				Crop cropPreview = new Crop( this.picLeft.CropRect, this.padLeft );
-				this.picLeft.LoadImage( (Bitmap)cropPreview.Apply( ThumbPagesControl.Images.Clone((Bitmap)this.bmpLeft ) ) );
+				// The viewer keeps its own copy, so the cropped result is released.
+				using( Bitmap cropped = (Bitmap)cropPreview.Apply( ThumbPagesControl.Images.Clone((Bitmap)this.bmpLeft ) ) )
+					this.picLeft.LoadImage( cropped );
 				this.btnLPreview.Text = "Revert";
 			}
 			else // Revert
@@ -1234,7 +1235,9 @@ namespace IxteRoEditorPro.Dialog
 
 				// Same preview and revert rule as the left page, using padRight.
 				Crop cropPreview = new Crop( this.picRight.CropRect, this.padRight );
-				this.picRight.LoadImage( (Bitmap)cropPreview.Apply( ThumbPagesControl.Images.Clone((Bitmap)this.bmpRight ) ) );
+				// The viewer keeps its own copy, so the cropped result is released.
+				using( Bitmap cropped = (Bitmap)cropPreview.Apply( ThumbPagesControl.Images.Clone((Bitmap)this.bmpRight ) ) )
+					this.picRight.LoadImage( cropped );
 				this.btnRPreview.Text = "Revert";
 				
 			}
