@@ -465,12 +465,13 @@ namespace Tests
         [Fact]
         public void BitonalConversionSetsWhiteAboveTheThresholdOfTheChannelSum()
         {
-            // The sum read is G + R + A (see TiffManage.convertToBitonal): a grey of 100 gives 455,
-            // a grey of 150 gives 555.
-            Bitmap grey = new Bitmap(2, 1, PixelFormat.Format24bppRgb);
+            // The sum read is B + G + R: a grey of 150 gives 450, a grey of 180 gives 540; so does
+            // a pixel of blue 240, green 150 and red 150.
+            Bitmap grey = new Bitmap(3, 1, PixelFormat.Format24bppRgb);
             grey.SetResolution(300, 300);
-            grey.SetPixel(0, 0, Color.FromArgb(100, 100, 100));
-            grey.SetPixel(1, 0, Color.FromArgb(150, 150, 150));
+            grey.SetPixel(0, 0, Color.FromArgb(150, 150, 150));
+            grey.SetPixel(1, 0, Color.FromArgb(180, 180, 180));
+            grey.SetPixel(2, 0, Color.FromArgb(150, 150, 240));
 
             Bitmap at500 = BitonalConverter.Converter.ConvertToBitonal(grey, 500);
             Bitmap at600 = BitonalConverter.Converter.ConvertToBitonal(grey, 600);
@@ -478,6 +479,7 @@ namespace Tests
             Assert.Equal(PixelFormat.Format1bppIndexed, at500.PixelFormat);
             Assert.Equal(Color.Black.ToArgb(), at500.GetPixel(0, 0).ToArgb());
             Assert.Equal(Color.White.ToArgb(), at500.GetPixel(1, 0).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), at500.GetPixel(2, 0).ToArgb());
             Assert.Equal(Color.Black.ToArgb(), at600.GetPixel(1, 0).ToArgb());
         }
     }

@@ -451,11 +451,9 @@ namespace VelvoVia.TIFF
 
                 for (int x = 0; x < width; ++x)
                 {
-                    // Reads bytes 1..3 of each 32bpp ARGB pixel from extractBytes, which on
-                    // little-endian memory are G, R and A, not R, G, B. Because A is included, a
-                    // fully opaque pixel already contributes 255, so a cutoff of 500 is crossed
-                    // when G+R exceed 245.
-                    index = sourceData[xIndex + 1] + sourceData[xIndex + 2] + sourceData[xIndex + 3];
+                    // Reads bytes 0..2 of each 32bpp ARGB pixel from extractBytes, which on
+                    // little-endian memory are B, G and R; alpha, byte 3, is left out.
+                    index = sourceData[xIndex] + sourceData[xIndex + 1] + sourceData[xIndex + 2];
                     if (index > cutoff)
                     {
                         pixel += (byte) (bit);
