@@ -858,10 +858,8 @@ namespace VelvoVia
             }
 
             {
-                Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
-                t.Start();
-                // Waited for, so a run or the next move reads the rebuilt list.
-                t.Join();
+                // Rebuilt before the handler returns, so a run or the next move reads the new list.
+                refreshLsvFileToPDF();
             }
         }
 
@@ -901,9 +899,7 @@ namespace VelvoVia
                         this.lsvFilesToPDF.Items.Insert(index[i] + 1, objItem);
                     }
                     {
-                        Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
-                        t.Start();
-                        t.Join();
+                        refreshLsvFileToPDF();
                     }
                 }
             }
@@ -934,9 +930,7 @@ namespace VelvoVia
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     picSource.Image = null;
                     {
-                        Thread t = new Thread(new ThreadStart(refreshLsvFileToPDF));
-                        t.Start();
-                        t.Join();
+                        refreshLsvFileToPDF();
                     }
                 }
                 else
@@ -1445,8 +1439,11 @@ namespace VelvoVia
                                 double ratioHeight = pxHeight / xHeight;
                                 BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
-                                if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
-                                if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight); ;
+                                if (!pageSizeGiven)
+                                {
+                                    pageWidth = (int)(img.Width / ratioWidth);
+                                    pageHeigth = (int)(img.Height / ratioHeight);
+                                }
 
                                 pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                                 pdfPage.addImage(img, pageHeigth, pageWidth);
@@ -1513,8 +1510,11 @@ namespace VelvoVia
                                 double ratioWidth = pxWidth / xWidth;
                                 double ratioHeight = pxHeight / xHeight;
 
-                                if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
-                                if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight);
+                                if (!pageSizeGiven)
+                                {
+                                    pageWidth = (int)(img.Width / ratioWidth);
+                                    pageHeigth = (int)(img.Height / ratioHeight);
+                                }
                                 pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                                 pdfPage.addImage(img, pageHeigth, pageWidth);
                                 img.Dispose();
@@ -1676,8 +1676,11 @@ namespace VelvoVia
                             double ratioHeight = pxHeight / xHeight;
                             BeginInvoke(new MethodInvoker(delegate { pgb1.Value = 99; }));
 
-                            if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
-                            if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight); ;
+                            if (!pageSizeGiven)
+                            {
+                                pageWidth = (int)(img.Width / ratioWidth);
+                                pageHeigth = (int)(img.Height / ratioHeight);
+                            }
 
                             pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                             pdfPage.addImage(img, pageHeigth, pageWidth);
@@ -1740,8 +1743,11 @@ namespace VelvoVia
                             double ratioWidth = pxWidth / xWidth;
                             double ratioHeight = pxHeight / xHeight;
 
-                            if (!pageSizeGiven) pageWidth = (int)(img.Width / ratioWidth);
-                            if (!pageSizeGiven) pageHeigth = (int)(img.Height / ratioHeight);
+                            if (!pageSizeGiven)
+                            {
+                                pageWidth = (int)(img.Width / ratioWidth);
+                                pageHeigth = (int)(img.Height / ratioHeight);
+                            }
                             pdfPage = pdfDoc.addPage(pageHeigth, pageWidth);
                             pdfPage.addImage(img, pageHeigth, pageWidth);
                             img.Dispose();

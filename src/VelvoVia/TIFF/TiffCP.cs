@@ -317,7 +317,8 @@ namespace VelvoVia.TIFF
                     {
                         int dash = parts[k].IndexOf('-');
                         if (dash <= 0) { listed.Add(parts[k]); continue; }
-                        for (int d = int.Parse(parts[k].Substring(0, dash)); d <= int.Parse(parts[k].Substring(dash + 1)); d++) listed.Add(d.ToString());
+                        int last = int.Parse(parts[k].Substring(dash + 1));
+                        for (int d = int.Parse(parts[k].Substring(0, dash)); d <= last; d++) listed.Add(d.ToString());
                     }
                     parts = listed.ToArray();
                     using (Tiff tiffIn = Tiff.Open(parts[0], "r"))
