@@ -3,7 +3,6 @@ using CmD6QmcsgiPn76lhP6;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IxteRoEditorPro
@@ -49,10 +48,8 @@ namespace IxteRoEditorPro
 
 		private char[] charSeparators;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Configure()
 		{
-			capConfig = default(ConfigCap);
 			capConfig.SettingName = new List<string>();
 			capConfig.SettingFile = new List<string>();
 			capConfig.UserSettingName = new List<string>();
@@ -69,7 +66,6 @@ namespace IxteRoEditorPro
 			};
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadConfig()
 		{
 			string str = Application.StartupPath + LSH1IvEDia2sKbWgPr.ySdEOnZ47(12636);
@@ -81,12 +77,12 @@ namespace IxteRoEditorPro
 			{
 				using (StreamReader streamReader = File.OpenText(filepath))
 				{
-					string text;
-					while ((text = streamReader.ReadLine()) != null)
+					string line;
+					while ((line = streamReader.ReadLine()) != null)
 					{
 						// Each line is rejoined with a separator so the lookups below search the
 						// whole file as one string.
-						strconf = strconf + text + LSH1IvEDia2sKbWgPr.ySdEOnZ47(12654);
+						strconf = strconf + line + LSH1IvEDia2sKbWgPr.ySdEOnZ47(12654);
 					}
 					streamReader.Close();
 				}
@@ -101,10 +97,9 @@ namespace IxteRoEditorPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void readSetting()
 		{
-			bool flag = false;
+			bool pathExpanded = false;
 			// Split keeps empty entries, so an empty value still gives one empty name.
 			strName = getvalue(strconf, LSH1IvEDia2sKbWgPr.ySdEOnZ47(12724), LSH1IvEDia2sKbWgPr.ySdEOnZ47(12740)).Split(charSeparators);
 			strFile = getvalue(strconf, LSH1IvEDia2sKbWgPr.ySdEOnZ47(12766), LSH1IvEDia2sKbWgPr.ySdEOnZ47(12782)).Split(charSeparators);
@@ -117,12 +112,12 @@ namespace IxteRoEditorPro
 				capConfig.SettingName.Add(strName[i].Trim());
 			}
 			// IndexOf returns -1 when the text is absent and 0 when it is at the start; both count
-			// as not found. Only the first file entry is checked and expanded. The flag makes the
+			// as not found. Only the first file entry is checked and expanded. pathExpanded makes the
 			// expanded path get written back.
 			if (strFile[0].IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(12808)) <= 0)
 			{
 				strFile[0] = Application.StartupPath + LSH1IvEDia2sKbWgPr.ySdEOnZ47(12814) + strFile[0];
-				flag = true;
+				pathExpanded = true;
 			}
 			for (int i = 0; i < strFile.Length; i++)
 			{
@@ -144,7 +139,7 @@ namespace IxteRoEditorPro
 					capConfig.UserSettingFile.Add(userStrFile[i].Trim());
 				}
 			}
-			if (flag)
+			if (pathExpanded)
 			{
 				saveSetting();
 			}
@@ -154,25 +149,23 @@ namespace IxteRoEditorPro
 		/// Joins trimmed entries with a separator between them and none after the last. {" a", "b
 		/// "} gives "a", separator, "b". A null or empty array gives "".
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string mergeString(string[] strin)
 		{
-			string text = "";
+			string merged = "";
 			if (strin != null)
 			{
 				for (int i = 0; i < strin.Length; i++)
 				{
-					text += strin[i].Trim();
+					merged += strin[i].Trim();
 					if (i < strin.Length - 1)
 					{
-						text += LSH1IvEDia2sKbWgPr.ySdEOnZ47(13008);
+						merged += LSH1IvEDia2sKbWgPr.ySdEOnZ47(13008);
 					}
 				}
 			}
-			return text;
+			return merged;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void saveSetting()
 		{
 			try
@@ -204,18 +197,17 @@ namespace IxteRoEditorPro
 		/// is skipped. A missing section, key or terminator makes IndexOf or Substring throw. Empty
 		/// input returns "".
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getvalue(string ini, string session, string param)
 		{
 			string result = "";
 			if (ini.Length > 0)
 			{
 				int startIndex = ini.IndexOf(session);
-				int num = ini.IndexOf(param, startIndex);
-				int startIndex2 = num + param.Length;
-				int num2 = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13280), startIndex2);
-				int length = num2 - startIndex2;
-				result = ini.Substring(startIndex2, length);
+				int keyIndex = ini.IndexOf(param, startIndex);
+				int valueStart = keyIndex + param.Length;
+				int valueEnd = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13280), valueStart);
+				int length = valueEnd - valueStart;
+				result = ini.Substring(valueStart, length);
 				result = result.Replace(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13286), "").Trim();
 			}
 			return result;
@@ -225,19 +217,18 @@ namespace IxteRoEditorPro
 		/// Replaces the text between the marker after the key and the next terminator. Empty input
 		/// is returned unchanged.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string setvalue(string ini, string session, string param, string value)
 		{
 			if (ini.Length > 0)
 			{
 				int startIndex = ini.IndexOf(session);
-				int num = ini.IndexOf(param, startIndex);
-				num = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13292), num);
-				int num2 = num + 1;
-				int num3 = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13298), num2);
-				int count = num3 - num2;
-				ini = ini.Remove(num2, count);
-				ini = ini.Insert(num2, LSH1IvEDia2sKbWgPr.ySdEOnZ47(13304) + value);
+				int markerIndex = ini.IndexOf(param, startIndex);
+				markerIndex = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13292), markerIndex);
+				int valueStart = markerIndex + 1;
+				int valueEnd = ini.IndexOf(LSH1IvEDia2sKbWgPr.ySdEOnZ47(13298), valueStart);
+				int count = valueEnd - valueStart;
+				ini = ini.Remove(valueStart, count);
+				ini = ini.Insert(valueStart, LSH1IvEDia2sKbWgPr.ySdEOnZ47(13304) + value);
 			}
 			return ini;
 		}

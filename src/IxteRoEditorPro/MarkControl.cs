@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IxteRoEditorPro
@@ -24,30 +23,25 @@ namespace IxteRoEditorPro
 
 		public Point Center
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				Point location = Location;
 				// Offsets the top-left corner by two pixels in parent coordinates. A marker at
 				// (100, 50) reports (102, 52).
-				return new Point(location.X + 2, Location.Y + 2);
+				return new Point(Location.X + 2, Location.Y + 2);
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MarkControl()
 		{
 			InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MarkControl(CursorSize cursor)
 			: this()
 		{
-			CursorSize cursorSize = cursor;
 			// A value outside the enum matches no case and leaves the control's default cursor in
 			// place.
-			switch (cursorSize)
+			switch (cursor)
 			{
 				case CursorSize.SizeNWSE:
 					Cursor = Cursors.SizeNWSE;
@@ -67,7 +61,6 @@ namespace IxteRoEditorPro
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			// DrawRectangle with width and height 6 covers pixels 0 to 6, so the outline fills the
@@ -78,7 +71,6 @@ namespace IxteRoEditorPro
 			pen.Dispose();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -88,7 +80,6 @@ namespace IxteRoEditorPro
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			base.Size = new Size(7, 7);

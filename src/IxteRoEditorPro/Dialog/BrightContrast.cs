@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace IxteRoEditorPro.Dialog
@@ -72,7 +71,6 @@ namespace IxteRoEditorPro.Dialog
 
 		private Button btnReset;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public BrightContrast()
 		{
 			// Must be true before processImage, which returns early while it is false.
@@ -82,7 +80,6 @@ namespace IxteRoEditorPro.Dialog
 			processImage();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public BrightContrast(int Brightness, int Contrast, Bitmap img)
 		{
 			processed = true;
@@ -96,7 +93,6 @@ namespace IxteRoEditorPro.Dialog
 			processImage();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void setting()
 		{
 			picView.LoadImage(imgSrc);
@@ -106,12 +102,10 @@ namespace IxteRoEditorPro.Dialog
 
 		public Bitmap ImgSrc
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return imgSrc;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				imgSrc = value;
@@ -120,12 +114,10 @@ namespace IxteRoEditorPro.Dialog
 
 		public int Brightness
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return brightness;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				brightness = value;
@@ -134,19 +126,16 @@ namespace IxteRoEditorPro.Dialog
 
 		public int Contrast
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return contrast;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				contrast = value;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void numBrightness_ValueChanged(object sender, EventArgs e)
 		{
 			// The number box drives the track bar, and the field is read back from the track bar.
@@ -157,7 +146,6 @@ namespace IxteRoEditorPro.Dialog
 			tmTrick.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void trackBrightness_Scroll(object sender, EventArgs e)
 		{
 			// Assigning the same value raises no ValueChanged. Otherwise the box handler syncs the
@@ -165,7 +153,6 @@ namespace IxteRoEditorPro.Dialog
 			numBrightness.Value = trackBrightness.Value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void numContrast_ValueChanged(object sender, EventArgs e)
 		{
 			trackContrast.Value = (int)numContrast.Value;
@@ -173,13 +160,11 @@ namespace IxteRoEditorPro.Dialog
 			tmTrick.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void trackContrast_Scroll(object sender, EventArgs e)
 		{
 			numContrast.Value = trackContrast.Value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tmTrick_Tick(object sender, EventArgs e)
 		{
 			// The timer keeps ticking until the fields match the track bars and no run is in
@@ -191,7 +176,6 @@ namespace IxteRoEditorPro.Dialog
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void processImage()
 		{
 			// processed acts as a busy flag. It is set again when Apply or LoadImage throws, so
@@ -217,31 +201,26 @@ namespace IxteRoEditorPro.Dialog
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void fitWindowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitPage);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void fitWidthToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitWidth);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void fitHeightToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.FitHeight);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void actualSizeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			picView.ViewDisplay(PictureControl.PicViewControl.ViewType.Actual);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			// Setting DialogResult closes the modal dialog. The caller then reads Brightness and
@@ -249,7 +228,6 @@ namespace IxteRoEditorPro.Dialog
 			base.DialogResult = DialogResult.OK;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BrightContrast_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// The bitmap passed to the constructor is disposed here. After closing, the caller
@@ -261,12 +239,10 @@ namespace IxteRoEditorPro.Dialog
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BrightContrast_Load(object sender, EventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnReset_Click(object sender, EventArgs e)
 		{
 			// Each box raises ValueChanged only if its value actually changes, which then
@@ -275,7 +251,6 @@ namespace IxteRoEditorPro.Dialog
 			numContrast.Value = 0;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void picView_ImageChanged(object sender, EventArgs e)
 		{
 			try
@@ -289,7 +264,6 @@ namespace IxteRoEditorPro.Dialog
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

@@ -1172,7 +1172,6 @@ namespace IxteRoEditorPro.Dialog
 		private string fileNaming()
 		{
 			string ret="";
-			int num = propn.nameProp.Step;
 			int n=propn.nameProp.Start;
 			for(int i=0;i<3;i++)
 			{
