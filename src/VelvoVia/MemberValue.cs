@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 namespace VelvoVia
 {
@@ -22,12 +21,10 @@ namespace VelvoVia
 
 		public string MultiDocFormat
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_multiDocFormat;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_multiDocFormat = value;
@@ -36,12 +33,10 @@ namespace VelvoVia
 
 		public string FileFilter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_fileFilter;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_fileFilter = value;
@@ -50,12 +45,10 @@ namespace VelvoVia
 
 		public string Extension
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_extension;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_extension = value;
@@ -69,7 +62,6 @@ namespace VelvoVia
 		/// </summary>
 		public string SetDestFullName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_destFullName = value;
@@ -78,7 +70,6 @@ namespace VelvoVia
 
 		public string GetDesFullName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_destFullName;
@@ -87,7 +78,6 @@ namespace VelvoVia
 
 		public string SetPathTmp
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_pathTmp = value;
@@ -96,7 +86,6 @@ namespace VelvoVia
 
 		public string GetPathTmp
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_pathTmp;
@@ -105,7 +94,6 @@ namespace VelvoVia
 
 		public string GetSubDirTmp
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_subDirTmp;
@@ -114,7 +102,6 @@ namespace VelvoVia
 
 		public string SetSubDirTmp
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				m_subDirTmp = value;
@@ -124,7 +111,6 @@ namespace VelvoVia
 		/// <summary>
 		/// Leaves every setting null.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MemberValue()
 		{
 		}

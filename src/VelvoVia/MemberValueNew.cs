@@ -15,29 +15,17 @@ namespace VelvoVia
         private int m_filterIndex;
         public string MultiDocFormat
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_multiDocFormat; }
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_multiDocFormat = value; }
         }
         public string FileFilter
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_fileFilter; }
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_fileFilter = value; }
         }
         public string Extension
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_extension; }
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_extension = value; }
         }
         /// <summary>
@@ -46,14 +34,10 @@ namespace VelvoVia
         /// </summary>
         public string SetDestFullName
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_destFullName = value; }
         }
         public string GetDesFullName
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_destFullName; }
         }
         /// <summary>
@@ -62,20 +46,14 @@ namespace VelvoVia
         /// </summary>
         public string SetPathTmp
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_pathTmp = value; }
         }
         public string GetPathTmp
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_pathTmp; }
         }
         public string GetSubDirTmp
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_subDirTmp; }
         }
         /// <summary>
@@ -83,8 +61,6 @@ namespace VelvoVia
         /// </summary>
         public string SetSubDirTmp
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_subDirTmp = value; }
         }
         /// <summary>
@@ -92,18 +68,12 @@ namespace VelvoVia
         /// </summary>
         public int FilterIndex
         {
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return this.m_filterIndex; }
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { this.m_filterIndex = value; }
         }
         /// <summary>
         /// Assigns no field, so every string property returns null until a caller sets it.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MemberValueNew() { }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Process.Imaging;
 
@@ -60,7 +59,6 @@ namespace VelvoVia
         }
         #endregion
         #region Constructors
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TiffManager(string imageFileName)
         {
             _ImageFileName = imageFileName;
@@ -74,7 +72,6 @@ namespace VelvoVia
             GetPageNumber();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TiffManager()
         {
         }
@@ -83,7 +80,6 @@ namespace VelvoVia
 
 
         #region Define Functions
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetPageNumber()
         {
             // The first frame dimension is taken as the page dimension. _PageNumber is a count,
@@ -97,7 +93,6 @@ namespace VelvoVia
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetFileNameStartString(string strFullName)
         {
             // Expects a backslash-separated path whose file name has an extension. For example,
@@ -110,7 +105,6 @@ namespace VelvoVia
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImages(string[] imageFiles, string outFile, EncoderValue compressEncoder)
         {
             Bitmap MultiTiffBitmap = null;
@@ -182,7 +176,6 @@ namespace VelvoVia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImages(string[] imageFiles, string outFile, EncoderValue compressEncoder,ProgressBar Progress,Label lblStat,PictureBox picShow,bool showPreview)
         {
             int total =imageFiles.Length;
@@ -264,7 +257,6 @@ namespace VelvoVia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImages(ArrayList imageFiles, string outFile, EncoderValue compressEncoder,ProgressBar Progress,Label lblStat,PictureBox picShow,bool showPreview)
         {
             int total =imageFiles.Count;
@@ -343,7 +335,6 @@ namespace VelvoVia
         }
         
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImages(ArrayList imageFiles, string outFile, EncoderValue compressEncoder,ProgressBar Progress,PictureBox picShow,bool showPreview,bool isResize)
         {
             // Set for the whole join. The line that clears it runs only when the join finishes
@@ -441,7 +432,6 @@ namespace VelvoVia
             GlobalVar.IsRegionCritical = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImages(ArrayList imageFiles, string outFile, EncoderValue compressEncoder)
         {
             try
@@ -506,14 +496,12 @@ namespace VelvoVia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string getExtensionFromFilename(string fullName)
         {
                     FileInfo fi =new FileInfo(fullName);
                     return fi.Extension;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Bitmap ResizeTiffImage(Bitmap bmp,EncoderValue compressEncoder)
         {
             //The interpolation method	
@@ -620,7 +608,6 @@ namespace VelvoVia
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void saveImage(string path, Bitmap image, int quality, EncoderValue encoderValue, ImageFormat format)
         {
             try
@@ -665,7 +652,6 @@ namespace VelvoVia
 
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void JoinTiffImagesStop(string[] imageFiles, string outFile, EncoderValue compressEncoder,ProgressBar Progress)
         {
             Bitmap MultiTiffBitmap = null;
@@ -737,7 +723,6 @@ namespace VelvoVia
         #endregion
 
         #region Tiff Function
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveAPage(int pageNumber,EncoderValue compressEncoder,string strFileName)
         {
             try
@@ -762,7 +747,6 @@ namespace VelvoVia
 
         #region GetEncoder
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ImageCodecInfo GetEncoderInfo(String mimeType)
         {
             ImageCodecInfo[] encoders;
@@ -779,7 +763,6 @@ namespace VelvoVia
         #endregion
 
         //GetSpecificPage(x) goes to position x in the multi image tiff file and returns it
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Image GetSpecificPage(int pageNumber)
         {
             MemoryStream ms = null;
@@ -821,7 +804,6 @@ namespace VelvoVia
         }
     
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ArrayList SplitTiffImage(string outPutDirectory,EncoderValue format)
         {
             // File names follow "<dir>\<base>pageNumber_<i>.bmp" with i from 0. For example,
@@ -872,7 +854,6 @@ namespace VelvoVia
             return ArrFileList;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ArrayList SplitTiffImage(string outPutDirectory,EncoderValue format,int startSuffixNo)
         {
             string strPrefix = "PageNumber_";
@@ -923,7 +904,6 @@ namespace VelvoVia
         }
         
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ArrayList SplitTiffImage(string outPutDirectory,EncoderValue format,int startSuffixNo,string prefix)
         {
             string strIndex;
@@ -974,7 +954,6 @@ namespace VelvoVia
         }
         
          #region Convert the tiff format
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertTiffFormat(string sourceFile,string strNewImageFileName, EncoderValue compressEncoder, int threshold)
         {
             // Acts only for CCITT3/CCITT4 targets and only when the source is not already 1bpp.
@@ -990,7 +969,6 @@ namespace VelvoVia
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertImage1bitPreview(EncoderValue compressEncoder, int threshold, ref Bitmap bitBitmap)
         {
             Bitmap bmp = new Bitmap(_ImageFileName);
@@ -1003,7 +981,6 @@ namespace VelvoVia
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertImage1bit(string sourceFile,string strNewImageFileName, EncoderValue compressEncoder, int threshold)
         {
             Bitmap bmp = new Bitmap(sourceFile);
@@ -1025,7 +1002,6 @@ namespace VelvoVia
             bmpRBG.Dispose();
             bmpBiTonal.Dispose();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertImage1bit(string outputFileName, EncoderValue compressEncoder, int threshold)
         {
             // Cleared at the end only if every step completes without throwing.
@@ -1052,7 +1028,6 @@ namespace VelvoVia
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ConvertTiffFormat(string strNewImageFileName, EncoderValue compressEncoder, int threshold)
         {
             if (compressEncoder == EncoderValue.CompressionCCITT3 || compressEncoder == EncoderValue.CompressionCCITT4)

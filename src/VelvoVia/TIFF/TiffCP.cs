@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
@@ -21,7 +20,6 @@ namespace VelvoVia.TIFF
         /// <summary>
         /// Merge to (1 or more) images together into a tiff output.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Process(string[] args, Compression compression, bool isPreview, int indexFiles, ProgressBar pgb1, ProgressBar pgbAll, PictureBox picSource, Label lblStatus)
         {
             Copier copier = new Copier();
@@ -533,7 +531,6 @@ namespace VelvoVia.TIFF
             null
         };
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void usage()
         {
             // The process-wide error writer is used, not disposed.

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
@@ -14,7 +13,6 @@ namespace VelvoVia.TIFF
 {
     public static class TiffManage
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MergeTiffFiles(string[] inputFiles, string outPut, LibTiff.Compression compression,
             int indexFiles, string dirTemp, bool isPreview, bool isResize, ProgressBar pgb1, ProgressBar pgbAll,
             PictureBox picSource, Label lblStatus)
@@ -22,7 +20,7 @@ namespace VelvoVia.TIFF
             // The counter behind the temp-file numbering is shared static state, reset at each
             // merge. It increases once per page across all input files.
             indexFile = 0;
-            ArrayList array = new ArrayList();
+            ArrayList pageFiles = new ArrayList();
             int numPages = 0;
             // Counts every page up front so the per-page bar has its full range before any
             // conversion starts.
@@ -37,17 +35,17 @@ namespace VelvoVia.TIFF
                     pgb1, pgbAll, picSource, lblStatus);
                 for (int f = 0; f < fileNames.Length; f++)
                 {
-                    array.Add(fileNames[f]);
+                    pageFiles.Add(fileNames[f]);
                 }
             }
-            int count = array.Count;
+            int count = pageFiles.Count;
             // TiffCP takes the sources followed by the destination as the last element, so the
             // output path goes in the extra slot.
             string[] fileNamesA = new string[count + 1];
             fileNamesA[count] = outPut;
             for (int i = 0; i < count; i++)
             {
-                fileNamesA[i] = array[i].ToString();
+                fileNamesA[i] = pageFiles[i].ToString();
             }
             try
             {
@@ -63,7 +61,6 @@ namespace VelvoVia.TIFF
             throw new NotSupportedException("TiffCP is not part of this build.");
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string[] SetFileName(string fileName, string tempDir, LibTiff.Compression compression,
             int indexFiles, bool isPreview, bool isResize, ProgressBar pgb1, ProgressBar pgbAll, PictureBox picSource,
             Label lblStatus)
@@ -183,7 +180,6 @@ namespace VelvoVia.TIFF
             return fileNames;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string SetResizeFile(Bitmap bmp, string fileName, string outFile, bool isResize,
             LibTiff.Compression compression)
         {
@@ -210,7 +206,6 @@ namespace VelvoVia.TIFF
             return fnProcessed;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string ConverImage(Bitmap bmp, string fileName, string outFile, LibTiff.Compression compression,
             bool isPreview, bool isResize)
         {
@@ -250,7 +245,6 @@ namespace VelvoVia.TIFF
             return fnProcessed;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SplitTiffImage(string fileMultiTiff, int indexPage, string outFile, LibTiff.Compression compression,
             bool isPreview, int indexFiles, ProgressBar pgb1, ProgressBar pgbAll, PictureBox picSource, Label lblStatus)
         {
@@ -262,7 +256,6 @@ namespace VelvoVia.TIFF
             throw new NotSupportedException("TiffCP is not part of this build.");
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static int GetNumberOfPages(string fileName)
         {
             // An unreadable file reports 0 pages. In that case SetFileName allocates an empty
@@ -277,7 +270,6 @@ namespace VelvoVia.TIFF
             }
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] GetTiffImageBytes(Bitmap img, bool byScanlines)
         {
             try
@@ -387,7 +379,6 @@ namespace VelvoVia.TIFF
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] GetImageRasterBytes(Bitmap img)
         {
             var rect = new Rectangle(0, 0, img.Width, img.Height);
@@ -418,7 +409,6 @@ namespace VelvoVia.TIFF
             return bytes;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap convertToBitonal(Bitmap original, int cutoff)
         {
             int stride;
@@ -494,7 +484,6 @@ namespace VelvoVia.TIFF
             return newBitmap;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] extractBytes(Bitmap original, out int stride)
         {
             Bitmap working = null;
@@ -542,7 +531,6 @@ namespace VelvoVia.TIFF
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static EncoderValue GetEncoderValueFromCompression(LibTiff.Compression compression)
         {
             EncoderValue encoderValue = EncoderValue.CompressionNone;
@@ -564,7 +552,6 @@ namespace VelvoVia.TIFF
             return encoderValue;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Bitmap ResizeTiffImage(Bitmap bmp, EncoderValue compressEncoder)
         {
             Process.Imaging.InterpolationMethod method = Process.Imaging.InterpolationMethod.Bilinear;

@@ -27,7 +27,6 @@ namespace VelvoVia.Utility
 		/// </summary>
 		public static bool IsEnable
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return m_IsEnable; }
 		}
 		
@@ -35,7 +34,6 @@ namespace VelvoVia.Utility
 		/// Disable the close button.
 		/// </summary>
 		/// <param name="form">Windows Form</param>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void Disable(Form form)
 		{
 			// The flag is set before the native calls, so it keeps the new value even when the
@@ -58,7 +56,6 @@ namespace VelvoVia.Utility
 		/// Enable the close button.
 		/// </summary>
 		/// <param name="form">Windows Form</param>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void Enable(Form form)
 		{
 			m_IsEnable = true;
