@@ -5,12 +5,12 @@ namespace Process.Imaging.Filters
     /// </summary>
     internal static class Lang
     {
-        public static string Filters2_98
+        public static string ShadeRemoveUnsupportedFormat
         {
             get { return "Shade removal works only on 8-bit grey or 24-bit colour images."; }
         }
 
-        public static string Filters2_99
+        public static string ShadeRestoreUnsupportedFormat
         {
             get { return "Shade restoration works only on 8-bit grey or 24-bit colour images."; }
         }

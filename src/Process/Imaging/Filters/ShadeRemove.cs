@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Process.Imaging.Filters
@@ -11,12 +10,10 @@ namespace Process.Imaging.Filters
     /// </summary>
     public sealed class ShadeRemove : IFilter
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ShadeRemove()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap Apply(Bitmap srcImg)
         {
             int width = srcImg.Width;
@@ -27,7 +24,7 @@ namespace Process.Imaging.Filters
             if (srcImg.PixelFormat != PixelFormat.Format8bppIndexed &&
                 srcImg.PixelFormat != PixelFormat.Format24bppRgb)
             {
-                MessageBox.Show(Lang.Filters2_98);
+                MessageBox.Show(Lang.ShadeRemoveUnsupportedFormat);
                 destImg.Dispose();
                 return srcImg;
             }

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Process.Imaging.Filters
@@ -10,18 +9,15 @@ namespace Process.Imaging.Filters
     /// </summary>
     public sealed class ShadeRetore : IFilter
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ShadeRetore()
         {
         }
 
         #region Remove and return Image canceled noise shade
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReadShade(Bitmap srcShade)
         {
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public unsafe Bitmap Apply(Bitmap srcImg)
         {
             int width = srcImg.Width;
@@ -29,9 +25,9 @@ namespace Process.Imaging.Filters
             // Bytes per pixel: 1 for 8bpp indexed, otherwise 3 (24bpp).
             int byteCount = srcImg.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed ? 1 : 3;
             Bitmap destImg = new Bitmap(width, height);
-            PixelFormat fmtnn = srcImg.PixelFormat == PixelFormat.Format8bppIndexed ? PixelFormat.Format8bppIndexed : PixelFormat.Format24bppRgb;
-            BitmapData srcBmData = srcImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, fmtnn);
-            BitmapData dstBmData = destImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, fmtnn);
+            PixelFormat lockFormat = srcImg.PixelFormat == PixelFormat.Format8bppIndexed ? PixelFormat.Format8bppIndexed : PixelFormat.Format24bppRgb;
+            BitmapData srcBmData = srcImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, lockFormat);
+            BitmapData dstBmData = destImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, lockFormat);
 
             int srcStride = srcBmData.Stride;
             // Number of unused bytes in the filtered image
@@ -42,14 +38,13 @@ namespace Process.Imaging.Filters
             if (srcImg.PixelFormat != PixelFormat.Format8bppIndexed &&
                 srcImg.PixelFormat != PixelFormat.Format24bppRgb)
             {
-                MessageBox.Show(Lang.Filters2_99);
+                MessageBox.Show(Lang.ShadeRestoreUnsupportedFormat);
                 destImg.UnlockBits(dstBmData);
                 srcImg.UnlockBits(srcBmData);
                 destImg.Dispose();
                 return srcImg;
             }
-            System.IntPtr Scan02 = srcBmData.Scan0;
-            byte* src = (byte*)(Scan02.ToPointer());
+            byte* src = (byte*)srcBmData.Scan0.ToPointer();
             byte* dst = (byte*)dstBmData.Scan0.ToPointer();
 
             for (int y = 0; y < height; y++)

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
   
 
 namespace Process.Imaging.Filters
@@ -22,7 +21,6 @@ namespace Process.Imaging.Filters
         int LocalSize;
         ThresholdMethod thresholdMethod;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public rgb2bin()
         {
             // Default threshold, used until a picture is loaded.
@@ -30,7 +28,6 @@ namespace Process.Imaging.Filters
             LocalSize = 10;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public rgb2bin(Bitmap picGet)
         {
             this.Threshold = 128;
@@ -38,7 +35,6 @@ namespace Process.Imaging.Filters
             loadPictureSpeed(picGet);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public rgb2bin(Bitmap picGet, bool isSpeed)
         {
             this.Threshold = 128;
@@ -46,13 +42,10 @@ namespace Process.Imaging.Filters
             loadPictureSpeed(picGet);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool[,] getData() { return binImage; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool[,] getDataInvert() { return binImageInvert; }
 
         // Xử lý chuyển ảnh RGB sang trạng thái tuyến tính - TICK
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public unsafe void loadPictureSpeed(Bitmap picGet)
         {
             // convert image to grayscale
@@ -106,7 +99,6 @@ namespace Process.Imaging.Filters
 
 
         #region Support Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetGlobalThreshold(ImageStatistics imgStat)
         {
             // Midpoint of the darkest and brightest gray levels. For example, (30 + 201) >> 1 =
@@ -114,7 +106,6 @@ namespace Process.Imaging.Filters
             return (imgStat.Gray.MaxLevel + imgStat.Gray.MinLevel) >> 1;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private unsafe int GetLocalThreshold(BitmapData imgData, int x, int y)
         {
             const int TWICE_MEDIAN = 128;
