@@ -25,11 +25,11 @@ namespace BravoLio
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem imageProcessingToolStripMenuItem;
         private ToolStripMenuItem rotateToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private ToolStripMenuItem toolStripMenuItem3;
+        private ToolStripMenuItem rotate90ToolStripMenuItem;
+        private ToolStripMenuItem rotate180ToolStripMenuItem;
         private TableLayoutPanel tableLayoutPanel2;
         private BravoLio.HistogramControl histogram;
-        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem rotate270ToolStripMenuItem;
         private ToolStripMenuItem deskewToolStripMenuItem;
         private ToolStripMenuItem brightnessContrastToolStripMenuItem;
         private ToolStripMenuItem sharpenToolStripMenuItem;
@@ -115,7 +115,7 @@ namespace BravoLio
                 if (old != null) old.Dispose();
                 // The viewer is told to clear before the new image is loaded.
                 picView.ClearImage = true;
-                picView.LoadImage((Bitmap)bmpSrc);
+                picView.LoadImage(bmpSrc);
             }  
         }
 
@@ -123,7 +123,7 @@ namespace BravoLio
         {
             // This shows bmpSrc again. Filters only ever ran on clones, so any filter result on
             // screen is discarded.
-            picView.LoadImage((Bitmap)bmpSrc);
+            picView.LoadImage(bmpSrc);
         }
         private void closeImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -144,7 +144,7 @@ namespace BravoLio
         {
             Application.Exit();
         }
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void rotate90ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (bmpSrc != null)
             {
@@ -152,25 +152,25 @@ namespace BravoLio
                 // reloads and every later filter. Rotate90 turns clockwise, so this is the
                 // toolbar's "rotate right".
                 bmpSrc.RotateFlip(RotateFlipType.Rotate90FlipNone);
-                picView.LoadImage((Bitmap)bmpSrc);
+                picView.LoadImage(bmpSrc);
             }
         }
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void rotate180ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (bmpSrc != null)
             {
                 bmpSrc.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                picView.LoadImage((Bitmap)bmpSrc);
+                picView.LoadImage(bmpSrc);
             }
         }
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void rotate270ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (bmpSrc != null)
             {
                 // Rotate270 clockwise is a 90° turn to the left, used by the toolbar's "rotate
                 // left".
                 bmpSrc.RotateFlip(RotateFlipType.Rotate270FlipNone);
-                picView.LoadImage((Bitmap)bmpSrc);
+                picView.LoadImage(bmpSrc);
             }
         }
         private void deskewToolStripMenuItem_Click(object sender, EventArgs e)
@@ -179,7 +179,7 @@ namespace BravoLio
             // log.
             if (bmpSrc == null) return;
             var deskew = new Process.Imaging.Filters.AutoDeskew(Process.Imaging.InterpolationMethod.Bilinear);
-            picView.LoadImage((Bitmap)deskew.Apply(bmpSrc));
+            picView.LoadImage(deskew.Apply(bmpSrc));
             // The skew angle is measured during Apply, so it is read only after Apply has run.
             stbStatus.Text = "Ángulo=" + deskew.skew.ToString();
         }
@@ -221,7 +221,7 @@ namespace BravoLio
             // The displayed image becomes the new source, and later filters and reloads start from
             // it.
             Bitmap old = bmpSrc;
-            bmpSrc = Process.Imaging.Image.Clone((Bitmap)picView.ImageBitmap);
+            bmpSrc = Process.Imaging.Image.Clone(picView.ImageBitmap);
             if (old != null) old.Dispose();
         }
         /// <summary>
@@ -237,7 +237,7 @@ namespace BravoLio
             // Start and end times have one-second resolution, so short filters log the same time
             // twice.
             listLog.Items.Add("Inicio:" + DateTime.Now.ToString("HH: mm: ss"));
-            picView.LoadImage((Bitmap)filter.Apply(Process.Imaging.Image.Clone(bmpSrc)));
+            picView.LoadImage(filter.Apply(Process.Imaging.Image.Clone(bmpSrc)));
             ClearMemory();
             listLog.Items.Add("Fin:" + DateTime.Now.ToString("HH: mm: ss"));
         }
@@ -296,11 +296,11 @@ namespace BravoLio
 
         private void toolStripBtRotateLeft_Click(object sender, EventArgs e)
         {
-            toolStripMenuItem4_Click(sender, e);
+            rotate270ToolStripMenuItem_Click(sender, e);
         }
         private void toolStripBtRotateRight_Click(object sender, EventArgs e)
         {
-            toolStripMenuItem2_Click(sender, e);
+            rotate90ToolStripMenuItem_Click(sender, e);
         }
         private void toolStripBtOpen_Click(object sender, EventArgs e)
         {
