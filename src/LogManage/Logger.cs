@@ -91,11 +91,11 @@ namespace LogManage {
                 if (logFileName.Length > 0) {
                     string pathName = logFileName;
                     string wb = "";
-                    FileMode _m = FileMode.OpenOrCreate;
+                    FileMode _mode = FileMode.OpenOrCreate;
                     if (File.Exists(logFileName))
-                        _m = FileMode.Append;
+                        _mode = FileMode.Append;
                 
-                    FileStream fs = new FileStream(pathName, _m);// open or create from top.
+                    FileStream fs = new FileStream(pathName, _mode);// open or create from top.
                     wb = message + "\r\n";
                     // ASCII encoding writes any non-ASCII character as '?'.
                     byte[] bytes = System.Text.Encoding.ASCII.GetBytes(wb);
