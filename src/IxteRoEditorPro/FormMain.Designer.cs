@@ -53,10 +53,10 @@ namespace IxteRoEditorPro
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.rotateLeftToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.rotateRightToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fitWindowToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fitWidthToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fitHeightToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.actualSizeToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.rotateLeftToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.rotateRightToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
@@ -212,10 +212,10 @@ namespace IxteRoEditorPro
             // contextMenuRight
             // 
             this.contextMenuRight.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4,
+            this.fitWindowToolStripMenuItem3,
+            this.fitWidthToolStripMenuItem3,
+            this.fitHeightToolStripMenuItem3,
+            this.actualSizeToolStripMenuItem3,
             this.toolStripSeparator4,
             this.rotateLeftToolStripMenuItem3,
             this.rotateRightToolStripMenuItem3});
@@ -465,29 +465,29 @@ namespace IxteRoEditorPro
             this.rotateRightToolStripMenuItem2.Text = "Rotate &right";
             this.rotateRightToolStripMenuItem2.Click += new System.EventHandler(this.rotateRightToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // fitWindowToolStripMenuItem3
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "Fit &window";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.fitWindowToolStripMenuItem1_Click);
+            this.fitWindowToolStripMenuItem3.Name = "fitWindowToolStripMenuItem3";
+            this.fitWindowToolStripMenuItem3.Text = "Fit &window";
+            this.fitWindowToolStripMenuItem3.Click += new System.EventHandler(this.fitWindowToolStripMenuItem1_Click);
             // 
-            // toolStripMenuItem2
+            // fitWidthToolStripMenuItem3
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Text = "Fit w&idth";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.fitWidthToolStripMenuItem1_Click);
+            this.fitWidthToolStripMenuItem3.Name = "fitWidthToolStripMenuItem3";
+            this.fitWidthToolStripMenuItem3.Text = "Fit w&idth";
+            this.fitWidthToolStripMenuItem3.Click += new System.EventHandler(this.fitWidthToolStripMenuItem1_Click);
             // 
-            // toolStripMenuItem3
+            // fitHeightToolStripMenuItem3
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Text = "Fit &height";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.fitHeightToolStripMenuItem1_Click);
+            this.fitHeightToolStripMenuItem3.Name = "fitHeightToolStripMenuItem3";
+            this.fitHeightToolStripMenuItem3.Text = "Fit &height";
+            this.fitHeightToolStripMenuItem3.Click += new System.EventHandler(this.fitHeightToolStripMenuItem1_Click);
             // 
-            // toolStripMenuItem4
+            // actualSizeToolStripMenuItem3
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Text = "&Actual size";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.actualSizeToolStripMenuItem1_Click);
+            this.actualSizeToolStripMenuItem3.Name = "actualSizeToolStripMenuItem3";
+            this.actualSizeToolStripMenuItem3.Text = "&Actual size";
+            this.actualSizeToolStripMenuItem3.Click += new System.EventHandler(this.actualSizeToolStripMenuItem1_Click);
             // 
             // toolStripSeparator4
             // 

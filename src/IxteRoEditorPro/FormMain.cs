@@ -47,10 +47,10 @@ namespace IxteRoEditorPro
         private System.Windows.Forms.ToolStripMenuItem fitHeightToolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem actualSizeToolStripMenuItem2;
         private System.Windows.Forms.ContextMenuStrip contextMenuRight;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem fitWindowToolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem fitWidthToolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem fitHeightToolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem actualSizeToolStripMenuItem3;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem rotateLeftToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rotateRightToolStripMenuItem;

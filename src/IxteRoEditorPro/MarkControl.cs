@@ -82,7 +82,7 @@ namespace IxteRoEditorPro
 
 		private void InitializeComponent()
 		{
-			base.Size = new Size(7, 7);
+			Size = new Size(7, 7);
 			BackColor = Color.Yellow;
 		}
 	}

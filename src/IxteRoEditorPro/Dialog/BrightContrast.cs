@@ -225,7 +225,7 @@ namespace IxteRoEditorPro.Dialog
 		{
 			// Setting DialogResult closes the modal dialog. The caller then reads Brightness and
 			// Contrast.
-			base.DialogResult = DialogResult.OK;
+			DialogResult = DialogResult.OK;
 		}
 
 		private void BrightContrast_FormClosing(object sender, FormClosingEventArgs e)
