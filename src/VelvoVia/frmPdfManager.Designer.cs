@@ -58,7 +58,7 @@ namespace VelvoVia
             this.lblTime = new System.Windows.Forms.Label();
             this.btnnonThreadProc = new System.Windows.Forms.Button();
             this.btnTiff = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnOffice = new System.Windows.Forms.Button();
             this.btnPdfCreate = new System.Windows.Forms.Button();
             this.btnStop = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -478,7 +478,7 @@ namespace VelvoVia
             this.panel3.Controls.Add(this.lblTime);
             this.panel3.Controls.Add(this.btnnonThreadProc);
             this.panel3.Controls.Add(this.btnTiff);
-            this.panel3.Controls.Add(this.button1);
+            this.panel3.Controls.Add(this.btnOffice);
             this.panel3.Controls.Add(this.btnPdfCreate);
             this.panel3.Controls.Add(this.btnStop);
             this.panel3.Controls.Add(this.btnCancel);
@@ -529,15 +529,15 @@ namespace VelvoVia
             this.btnTiff.Name = "btnTiff";
             this.btnTiff.Click += new System.EventHandler(this.btnTiff_Click);
             // 
-            // button1
+            // btnOffice
             // 
-            this.button1.Location = new System.Drawing.Point(128, 40);
-            this.button1.Size = new System.Drawing.Size(60, 26);
-            this.button1.TabIndex = 27;
-            this.button1.Text = "Office";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Name = "button1";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnOffice.Location = new System.Drawing.Point(128, 40);
+            this.btnOffice.Size = new System.Drawing.Size(60, 26);
+            this.btnOffice.TabIndex = 27;
+            this.btnOffice.Text = "Office";
+            this.btnOffice.UseVisualStyleBackColor = true;
+            this.btnOffice.Name = "btnOffice";
+            this.btnOffice.Click += new System.EventHandler(this.btnOffice_Click);
             // 
             // btnPdfCreate
             // 

@@ -170,7 +170,7 @@ namespace VelvoVia
         private Label lblThreshold;
         private TrackBar tckThreshold;
         private Label lblTholdVal;
-        private Button button1;
+        private Button btnOffice;
 
         /// <summary>
         /// Temp chunk files go into a subfolder of the startup folder. The path ends in a backslash
@@ -1933,7 +1933,7 @@ namespace VelvoVia
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOffice_Click(object sender, EventArgs e)
         {
             Office24BitImage();
         }
