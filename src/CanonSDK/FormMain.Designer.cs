@@ -32,8 +32,8 @@ namespace CanonSDK
             this.panel1 = new System.Windows.Forms.Panel();
             this.cameraControl2 = new CanonSDK.CameraControl();
             this.txtInfo = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnSaveImages = new System.Windows.Forms.Button();
+            this.btnPrevQuality = new System.Windows.Forms.Button();
             this.lblQ = new System.Windows.Forms.Label();
             this.imgQ = new System.Windows.Forms.ImageList(this.components);
             this.pgBarRight = new System.Windows.Forms.ProgressBar();
@@ -132,8 +132,8 @@ namespace CanonSDK
             // 
             this.panel1.Controls.Add(this.cameraControl2);
             this.panel1.Controls.Add(this.txtInfo);
-            this.panel1.Controls.Add(this.button2);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.btnSaveImages);
+            this.panel1.Controls.Add(this.btnPrevQuality);
             this.panel1.Controls.Add(this.lblQ);
             this.panel1.Controls.Add(this.pgBarRight);
             this.panel1.Controls.Add(this.lblRightStatus);
@@ -293,25 +293,25 @@ namespace CanonSDK
             this.lblQ.Text = "2";
             this.lblQ.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // button1
+            // btnPrevQuality
             // 
-            this.button1.Location = new System.Drawing.Point(104, 80);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(90, 25);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "<";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnPrevQuality.Location = new System.Drawing.Point(104, 80);
+            this.btnPrevQuality.Name = "btnPrevQuality";
+            this.btnPrevQuality.Size = new System.Drawing.Size(90, 25);
+            this.btnPrevQuality.TabIndex = 6;
+            this.btnPrevQuality.Text = "<";
+            this.btnPrevQuality.UseVisualStyleBackColor = true;
+            this.btnPrevQuality.Click += new System.EventHandler(this.btnPrevQuality_Click);
             // 
-            // button2
+            // btnSaveImages
             // 
-            this.button2.Location = new System.Drawing.Point(200, 80);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(90, 25);
-            this.button2.TabIndex = 7;
-            this.button2.Text = "Save images";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnSaveImages.Location = new System.Drawing.Point(200, 80);
+            this.btnSaveImages.Name = "btnSaveImages";
+            this.btnSaveImages.Size = new System.Drawing.Size(90, 25);
+            this.btnSaveImages.TabIndex = 7;
+            this.btnSaveImages.Text = "Save images";
+            this.btnSaveImages.UseVisualStyleBackColor = true;
+            this.btnSaveImages.Click += new System.EventHandler(this.btnSaveImages_Click);
             // 
             // txtInfo
             // 

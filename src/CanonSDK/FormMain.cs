@@ -42,8 +42,8 @@ namespace CanonSDK
         private Button btnDownload;
         private TextBox txtInfo;
         private ImageList imgQ;
-        private Button button1;
-        private Button button2;
+        private Button btnPrevQuality;
+        private Button btnSaveImages;
         private Label lblQ;
         private CameraLCD cameraLCD1;
         private System.ComponentModel.IContainer components;
@@ -262,7 +262,7 @@ namespace CanonSDK
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnSaveImages_Click(object sender, EventArgs e)
         {
             // Each image in the list is written as a PNG named by its index, overwriting any file
             // already there with the same name.
@@ -273,7 +273,7 @@ namespace CanonSDK
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnPrevQuality_Click(object sender, EventArgs e)
         {
             // ImageIndex moves back in steps of 3, and nothing happens below 3; the label then
             // shows the 1-based group number, for example index 6 becomes 3 and the text shows 2.
