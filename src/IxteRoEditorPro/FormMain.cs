@@ -1411,35 +1411,35 @@ namespace IxteRoEditorPro
         /// </summary>
         private void ProcessSetting(int book_index)
         {
-            IxteRoEditorPro.Dialog.Setting process_suppression = new IxteRoEditorPro.Dialog.Setting();
-            process_suppression.BookName = dualThumbBook.books[book_index].Bar.TitleName;
+            IxteRoEditorPro.Dialog.Setting settingDialog = new IxteRoEditorPro.Dialog.Setting();
+            settingDialog.BookName = dualThumbBook.books[book_index].Bar.TitleName;
             if (dualThumbBook.books[book_index].Thumb.Count > 0)
             {
                 // An empty fileLeft means no preview pair has been chosen yet for this book.
                 // Loading the book clears it to that state.
                 if (bothFileSetting[book_index].fileLeft != "")
                 {
-                    process_suppression.FileLeft = bothFileSetting[book_index].fileLeft;
-                    process_suppression.FileRight = bothFileSetting[book_index].fileRight;
+                    settingDialog.FileLeft = bothFileSetting[book_index].fileLeft;
+                    settingDialog.FileRight = bothFileSetting[book_index].fileRight;
                 }
                 else
                 {
-                    process_suppression.FileLeft = dualThumbBook.books[book_index].Thumb[0].FileLeft;
-                    process_suppression.FileRight = dualThumbBook.books[book_index].Thumb[0].FileRight;
+                    settingDialog.FileLeft = dualThumbBook.books[book_index].Thumb[0].FileLeft;
+                    settingDialog.FileRight = dualThumbBook.books[book_index].Thumb[0].FileRight;
                 }
             }
             update_name_prop();
-            process_suppression.dProp = pprop;
-            process_suppression.config = pconf;
-            process_suppression.recenter = recent_prop;
-            process_suppression.prop_index = book_index;
-            process_suppression.strSetting = strSetting;
-            if (process_suppression.ShowDialog() == DialogResult.OK)
+            settingDialog.dProp = pprop;
+            settingDialog.config = pconf;
+            settingDialog.recenter = recent_prop;
+            settingDialog.prop_index = book_index;
+            settingDialog.strSetting = strSetting;
+            if (settingDialog.ShowDialog() == DialogResult.OK)
             {
                 // On OK the dialog's list replaces pprop. The book moves into the recent list,
                 // which holds at most 5 books; when full, the oldest entry is dropped first.
-                pprop = process_suppression.dProp;
-                bothFileSetting[book_index] = new BothFile(process_suppression.FileLeft,process_suppression.FileRight);
+                pprop = settingDialog.dProp;
+                bothFileSetting[book_index] = new BothFile(settingDialog.FileLeft,settingDialog.FileRight);
                 if (!find_recent(book_index))
                 {
                     if (recent_prop.Count >= 5)
@@ -1449,7 +1449,7 @@ namespace IxteRoEditorPro
                     recent_prop.Add(book_index);
                 }
             }
-            process_suppression.Dispose();
+            settingDialog.Dispose();
         }
 
         private bool find_recent(int index)
