@@ -163,9 +163,8 @@ namespace IxteRoEditorPro.Dialog
             Process.Imaging.Filters.BorderDetect.Border border = new Process.Imaging.Filters.BorderDetect.Border();
             // Detection runs on imgSrc, and the viewer shows it again in place of a cropped
             // preview, so the frame is drawn over the page it was detected on.
-            Bitmap img = imgSrc;
             picView.LoadImage(imgSrc);
-            border = filter.GetBorder(img);
+            border = filter.GetBorder(imgSrc);
             p_start.X = border.Left;
             p_start.Y = border.Top;
             // Border.Width and Border.Height are the size of the page, so the end corner is the
